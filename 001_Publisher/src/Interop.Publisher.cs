@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace Publisher
+namespace Microsoft.Office.Interop.Publisher
 {
 	/// <summary>
 	///  Class DocumentEvents_SinkHelper.

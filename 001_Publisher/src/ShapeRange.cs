@@ -1,4 +1,4 @@
-namespace Publisher {
+namespace Microsoft.Office.Interop.Publisher {
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;

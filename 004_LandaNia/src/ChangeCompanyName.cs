@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using LandaNia.Logic;
 using LandaNia.Data;
-using LandaNia.Logic.ResLocator;
+using static LandaNia.Logic.ResLocator;
 
 namespace LandaNia
 {

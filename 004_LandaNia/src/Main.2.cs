@@ -12,14 +12,10 @@ namespace LandaNia
 	using MySql.Data.MySqlClient;
 	using System.Drawing.Printing;
 	using LandaNia.Data;
-	using LandaNia.Api;
 	using LandaNia.Logic;
 	using LandaNia.UI;
 	using LandaNia.UI.DataLoadeFRMS.DataStorageAdapterAdjusters;
-	using LandaNia.UI.EditorContolls;
 	using LandaNia.UI.OptionForms;
-	using LandaNia.UI.TilesControl;
-	using LandaNia.OnlineUpdate;
 	using LandaNia.Data.LogFiles;
 
 

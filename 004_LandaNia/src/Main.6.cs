@@ -7,13 +7,8 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 
 using Microsoft.Win32;
-using Microsoft.Office.Interop.Outlook;
-using Word = Microsoft.Office.Interop.Word;
-using Comet.IO.Zip;
 using Publisher = Microsoft.Office.Interop.Publisher;
 using System.Drawing;
-using Excel = Microsoft.Office.Interop.Excel;
-using Office = Microsoft.Office;
 using SHDocVw;
 
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Timers;
-using LandaNia.Secure;
 using System.Text;
 using IxsaRex;
 using System.Data;

@@ -6,7 +6,6 @@ using System.Data;
 using System.Text;
 using System.Net.Sockets;
 using Redemption;
-using ADODB;
 using mshtml;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using ADODB;
 using MySql.Data.MySqlClient;
 using mshtml;
 namespace LandaNia

@@ -9,7 +9,6 @@ using Word = IxsaRex.WORD9.Interop;
 
 using LandaNia.Logic;
 using LandaNia.Data;
-using ADODB;
 
 namespace LandaNia
 {

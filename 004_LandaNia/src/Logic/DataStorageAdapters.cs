@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Data;
 
 using System.Runtime.Serialization;
-using ADODB;
 using MySql.Data.MySqlClient;
 using System.Drawing;
 namespace LandaNia.Logic

@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 
 using LandaNia.Data;
-using LandaNia.Utils;
 
 namespace LandaNia.Logic
 {

@@ -8,14 +8,6 @@ using LandaNia.Data.LogFiles;
 
 namespace LandaNia.Logic
 {
-	#region Event delegates
-
-	public delegate void SendingFinishedDelegate(object sender, SendingFinishedEventArgs e);
-	public delegate void RecipientProcessedDelegate(object sender, RecipientProcessedEventArgs e);
-	public delegate void BeginRecipientProcessingDelegate(object sender, BeginRecipientProcessingEventArgs e);
-
-	#endregion
-
 	public class DocumentSender
 	{
 		#region Events

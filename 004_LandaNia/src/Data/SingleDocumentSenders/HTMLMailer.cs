@@ -10,7 +10,6 @@ using LandaNia.Data.LogFiles;
 using System.Collections;
 
 using CDO;
-using ADODB;
 
 
 namespace LandaNia.Data.SingleDocumentSenders

@@ -7,8 +7,6 @@ using MySql;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 
-using LandaNia.Common;
-using LandaNia.AppCommon;
 using LandaNia.Editors.Wizards;
 
 namespace LandaNia.UI.DataLoadeFRMS

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Office.Interop.Word; //For the Document that will be loaded
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

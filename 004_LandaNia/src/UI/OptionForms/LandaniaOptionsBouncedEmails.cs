@@ -6,7 +6,6 @@ using LandaNia.Logic;
 using LandaNia.UI;
 using System.Collections.Specialized;
 
-using LandaNia.UI.Utils;
 using Microsoft.Win32;
 
 namespace LandaNia.UI.OptionForms

@@ -8,7 +8,6 @@ using System.Collections.Specialized;
 using LandaNia.Data;
 using LandaNia.Logic;
 using LandaNia.Logic.EMail;
-using LandaNia.UI.EditPages;
 using onlyconnect;
 
 

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using LandaNia.Logic;
-using LandaNia.Logic.ResLocator;
+using static LandaNia.Logic.ResLocator;
 using LandaNia.Logic.EMail;
 using LandaNia.Data;
 
