@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
 using LandaNia.Data;
+using LogFiles = LandaNia.Data.LogFiles;
 using LandaNia.Editors;
 using LandaNia.Logic;
 

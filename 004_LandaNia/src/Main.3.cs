@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using LandaNia.Logic;
 using LandaNia.Data;
+using LogFiles = LandaNia.Data.LogFiles;
 using LandaNia.UI.OptionForms;
 using LandaNia.Editors;
 using IxsaRex.OUTLOOK9.Interop;

@@ -299,7 +299,7 @@ namespace LandaNia
             // The default banner page can be opened only when a custom banner is set in the
             // preferences.
             this.mnuOpenDefaultBannerPage.Enabled = !(LandaniaPreferences.Instance.CustomBanner.Banner == null);
-            this.mnuInsertPicture.Enabled = this.mnuInsertTable.Enabled = ((ctrl is LandaNia.Editors.FullHTMLEditor) || (ctrl is LandaNia.Editors.WordEditor)) && ((LandaNia.Logic.IEditor)ctrl).IsDesignMode;
+            this.mnuInsertPicture.Enabled = this.mnuInsertTable.Enabled = ((ctrl is LandaNia.FullHTMLEditor) || (ctrl is LandaNia.WordEditor)) && ((LandaNia.Logic.IEditor)ctrl).IsDesignMode;
         }
 
         private void mnuInsertPicture_Click(object sender, System.EventArgs e)
@@ -476,8 +476,8 @@ namespace LandaNia
             {
                 this.mnuUnorderedList.Checked = ((LandaNia.Logic.IEditor)ctrl).SelectionNumbering;
                 this.mnuOrderedList.Checked = ((LandaNia.Logic.IEditor)ctrl).SelectionBullets;
-                this.mnuUnorderedList.Enabled = this.mnuOrderedList.Enabled = (ctrl is LandaNia.Editors.FullHTMLEditor) && ((LandaNia.Logic.IEditor)ctrl).IsDesignMode;
-                this.mnuFont.Enabled = (((LandaNia.Logic.IEditor)ctrl).IsDesignMode) && (!(ctrl is LandaNia.Editors.PublisherEditor));
+                this.mnuUnorderedList.Enabled = this.mnuOrderedList.Enabled = (ctrl is LandaNia.FullHTMLEditor) && ((LandaNia.Logic.IEditor)ctrl).IsDesignMode;
+                this.mnuFont.Enabled = (((LandaNia.Logic.IEditor)ctrl).IsDesignMode) && (!(ctrl is LandaNia.PublisherEditor));
             }
             else if (ctrl is System.Windows.Forms.TextBoxBase)
             {
@@ -669,7 +669,7 @@ namespace LandaNia
             if (e.ChangedEditor == null) return;
 
             e.ChangedEditor.MenuCompanyFields = this.mnuCompanyFields.CloneMenu();
-            e.ChangedEditor.MenuRecipientFields = this.mnuWellemexFields.CloneMenu();
+            e.ChangedEditor.MenuRecipientFields = this.mnuWinkinFields.CloneMenu();
 
             // Finds which of the project's documents owns this editor. If none matches, sDoc stays
             // null.

@@ -211,7 +211,7 @@ namespace LandaNia {
 			this.tabPageFaxLog.ResumeLayout(false);
 			this.tabPageLetterLog.ResumeLayout(false);
 			this.pnlIE.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.htmlEditorLinkToCaldavex)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.htmlEditorLinkToLandaniaing)).EndInit();
 			this.panelEx4.ResumeLayout(false);
 			this.grpBoxMonitoringPrinting.ResumeLayout(false);
 			this.grpBoxMonitoringFax.ResumeLayout(false);

@@ -24,7 +24,7 @@ namespace LandaNia
         private System.Windows.Forms.MenuItem menuItem5;
         private System.Windows.Forms.MenuItem mnuInsert;
         private System.Windows.Forms.MenuItem mnuMailSelection;
-        private System.Windows.Forms.MenuItem mnuWellemexFields;
+        private System.Windows.Forms.MenuItem mnuWinkinFields;
         private System.Windows.Forms.MenuItem mnuHelp;
         private System.Windows.Forms.MenuItem mnuAbout;
         private System.Windows.Forms.StatusBarPanel statusBarPanel1;
@@ -278,7 +278,7 @@ namespace LandaNia
 
                 // true selects the online datacenter source; false treats recipientsFile as a
                 // local database file.
-                RecipientsSource src = isLorlelioSource ? RecipientsSource.LorroMexDatacenter : RecipientsSource.LocalDatabaseFile;
+                RecipientsSource src = isLorlelioSource ? RecipientsSource.Lorlelio : RecipientsSource.FileFromLocal;
                 ChangeMailSelection(src, recipientsFile);
             }
 

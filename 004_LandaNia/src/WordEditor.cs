@@ -9,6 +9,7 @@ using Word = IxsaRex.WORD9.Interop;
 
 using LandaNia.Logic;
 using LandaNia.Data;
+using LogFiles = LandaNia.Data.LogFiles;
 
 namespace LandaNia
 {
