@@ -119,7 +119,7 @@ namespace Microsoft.Office.Interop.Publisher
 	///  Class ApplicationEvents_SinkHelper.
 	/// </summary>
 	[ClassInterface(ClassInterfaceType.None)]
-	public sealed class ApplicationEvents_SinkHelper : ApplicationEvents
+	public sealed partial class ApplicationEvents_SinkHelper : ApplicationEvents
 	{
 		
 		

@@ -627,6 +627,25 @@ namespace LandaNia
 			}
 		}	
 
+		/// <summary>
+		/// Sets the page size, given in points, in screen pixels, and the readable bounds inside the
+		/// margins: the fax margins for faxes, the paper margins otherwise.
+		/// </summary>
+		private void SetPageSizeInPoints(System.Drawing.Size pointsSize)
+		{
+			LandaNia.Data.PaperMargin margin = this.SendableType == LandaNia.Data.SendableType.Fax ?
+				LandaNia.Data.LandaniaPreferences.Instance.FaxPageMargins : LandaNia.Data.LandaniaPreferences.Instance.PaperMargin;
+			using (Graphics g = Graphics.FromHwnd(IntPtr.Zero))
+			{
+				this.m_PageSize = new System.Drawing.Size((int)LandaNia.Logic.UnitConversions.FromPointToPixel(pointsSize.Width, g), (int)LandaNia.Logic.UnitConversions.FromPointToPixel(pointsSize.Height, g));
+				int left = (int)LandaNia.Logic.UnitConversions.FromPointToPixel(margin.Left, g);
+				int top = (int)LandaNia.Logic.UnitConversions.FromPointToPixel(margin.Top, g);
+				int right = (int)LandaNia.Logic.UnitConversions.FromPointToPixel(margin.Right, g);
+				int bottom = (int)LandaNia.Logic.UnitConversions.FromPointToPixel(margin.Bottom, g);
+				this.m_ReadPageBounds = new System.Drawing.Rectangle(left, top, this.m_PageSize.Width - left - right, this.m_PageSize.Height - top - bottom);
+			}
+		}
+
 		#endregion
 
 		#region General Editing

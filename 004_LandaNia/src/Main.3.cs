@@ -8,7 +8,7 @@ using LandaNia.Data;
 using LogFiles = LandaNia.Data.LogFiles;
 using LandaNia.UI.OptionForms;
 using LandaNia.Editors;
-using IxsaRex.OUTLOOK9.Interop;
+using MAPIFolder = IxsaRex.OUTLOOK9.Interop.MAPIFolder;
 
 namespace LandaNia
 {

@@ -17,6 +17,8 @@ namespace LandaNia
     private void InitializeComponent()
     {
       System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(WordEditor));
+      this.components = new System.ComponentModel.Container();
+      this.tmrCheckFocusWord = new System.Windows.Forms.Timer(this.components);
       this.contextMnuEditor = new System.Windows.Forms.ContextMenu();
       this.mnuCut = new System.Windows.Forms.MenuItem();
       this.mnuCopy = new System.Windows.Forms.MenuItem();
@@ -123,6 +125,11 @@ namespace LandaNia
       this.focusControl.Height = 5;
       this.focusControl.Location = new System.Drawing.Point(0, 0);
       this.focusControl.GotFocus += new System.EventHandler(this.focusControl_GotFocus);
+      // 
+      // tmrCheckFocusWord
+      // 
+      this.tmrCheckFocusWord.Interval = 1000;
+      this.tmrCheckFocusWord.Tick += new System.EventHandler(this.tmrCheckFocusWord_Tick);
       // 
       // WordEditor
       // 

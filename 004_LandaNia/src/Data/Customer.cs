@@ -120,10 +120,9 @@ namespace LandaNia.Data
 					return "";
 				}
 				
-				// The parsed address is cached. ParseEmail records the flags in
-				// m_AdditionalEmailParams with Hashtable.Add, which throws on a duplicate key, so
-				// parsing must happen only once per field. The cache is never cleared, so changing
-				// the field value later does not change what this getter returns.
+				// The parsed address is cached, so its flags are recorded once. The cache is never
+				// cleared, so changing the field value later does not change what this getter
+				// returns.
 				if (m_Email1 == null)
 				{
 					m_Email1 = ParseEmail(Fields["Mail"].Value.ToString());
@@ -420,13 +419,12 @@ namespace LandaNia.Data
 				{
 					allParams.Add(MakeParameter(params_[t + 1]));
 				}
-				// Hashtable.Add throws if the same address was already recorded. This happens, for
-				// instance, when Mail and Mail2 hold the same address.
-				m_AdditionalEmailParams.Add(email, allParams);
+				// An address that Mail and Mail2 share keeps the flags of the last one parsed.
+				m_AdditionalEmailParams[email] = allParams;
 			}
 			else
 			{
-				m_AdditionalEmailParams.Add(email, new StringCollection());
+				m_AdditionalEmailParams[email] = new StringCollection();
 			}
 
 			return email;
@@ -494,8 +492,8 @@ namespace LandaNia.Data
 				return "Mail";
 			}
 			
-			// 1 maps to "Mail1" and 2 to "Mail2".
-			return "Mail" + emailIndex.ToString();
+			// 1 maps to "Mail2" and 2 to "Mail3".
+			return "Mail" + (emailIndex + 1).ToString();
 		}
 		
 		/// <summary>
@@ -515,7 +513,7 @@ namespace LandaNia.Data
 					
 				if (LandaniaPreferences.Instance.HTMLEmailParameters.IndexOf(param.ToLower()) > -1)
 				{
-					aep = aep | AdditionEmailParams.SendMailAsPicture;
+					aep = aep | AdditionEmailParams.SendMailAsHTML;
 				}
 				
 				if (LandaniaPreferences.Instance.InvalidEmailParameters.IndexOf(param.ToLower()) > -1)

@@ -66,7 +66,10 @@ namespace LandaNia.Data
 
 		public void Remove(EmailAccount account)
 		{
-			InnerList.Remove(account);
+			// Through RemoveAt, so OnRemove clears the back-reference and reports the change.
+			int index = InnerList.IndexOf(account);
+			if (index > -1)
+				RemoveAt(index);
 		}
 
 		public EmailAccount GetAccountWithName(string name)

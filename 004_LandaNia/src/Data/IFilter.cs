@@ -443,9 +443,7 @@ namespace LandaNia.Data
 
             public override object DefaultValue
             {
-                // The default here is a date, not a bool, so a bool filter with no value compares
-                // against DateTime.MinValue.
-                get { return DateTime.MinValue; }
+                get { return false; }
             }
         }
     }
@@ -569,10 +567,9 @@ namespace LandaNia.Data
 			{
 				try
 				{
-					// The reference value is the first argument, so compared is 1 when the
-					// reference is larger. Greater therefore holds when the checked value is
-					// smaller than the reference.
-					int compared = System.Collections.CaseInsensitiveComparer.Default.Compare(refValue, valToCheck) ;
+					// The checked value is the first argument, so compared is 1 when it is larger
+					// than the reference. Greater holds when the checked value is greater.
+					int compared = System.Collections.CaseInsensitiveComparer.Default.Compare(valToCheck, refValue) ;
 					if(Equals(Greater))
 					{
 						valid = compared == 1 ;
@@ -626,8 +623,8 @@ namespace LandaNia.Data
 		private string ParseSearchString(string searchString)
         {
             string search = searchString;
-			// The dot is replaced first so the dots added for "?" and "*" are not doubled again.
-			search = search.Replace(".","..*");
+			// The dot is escaped first so the dots added for "?" and "*" are not escaped too.
+			search = search.Replace(".","\\.");
 			search = search.Replace("?",".");
 			search = search.Replace("*",".*");
 			return search;

@@ -25,6 +25,16 @@ namespace LandaNia.Data
 
 		public PrintPaperSize (string paperName, int width, int height) : this(paperName, new Size(width, height)) {}
 
+		/// <summary>
+		/// Takes over a printer's paper; its size in hundredths of an inch is kept in points, so A4
+		/// (827 x 1169) gives 595 x 842.
+		/// </summary>
+		public PrintPaperSize(PaperSize paperSize) : this(paperSize.PaperName,
+			(int)Math.Round(UnitConversions.FromPrintUnitToPoint(paperSize.Width)), (int)Math.Round(UnitConversions.FromPrintUnitToPoint(paperSize.Height)))
+		{
+			m_Kind = paperSize.Kind;
+		}
+
 		public string PaperName
 		{
 			get {return m_PaperName;}

@@ -19,6 +19,40 @@ namespace LandaNia.Data
 
 		#region public
 
+		/// <summary>
+		/// A new, unsaved project with an empty mail, fax and letter.
+		/// </summary>
+		public ProjectFile()
+		{
+			m_Email = new LandaNia.Data.Mail();
+			m_Fax = new Fax();
+			m_Letter = new LandaNia.Data.Letter();
+			m_LastSavePath = "";
+			m_LatestMailTime = new DateTime(0);
+		}
+
+		/// <summary>
+		/// Reads back what GetObjectData stored. The streaming context carries the path of the
+		/// file, against which the documents' relative resource links are made absolute again.
+		/// </summary>
+		public ProjectFile(SerializationInfo info, StreamingContext context) : this()
+		{
+			string directory = new FileInfo((string)context.Context).DirectoryName;
+			Mail.EditorType = (UsableEditors)int.Parse(info.GetString("MailEditor"));
+			Fax.EditorType = (UsableEditors)int.Parse(info.GetString("FaxEditor"));
+			Letter.EditorType = (UsableEditors)int.Parse(info.GetString("LetterEditor"));
+			Mail.HTML = Helpers.ConvertRelativePathsToAbsolutePaths(directory, info.GetString("Mail"));
+			Fax.HTML = Helpers.ConvertRelativePathsToAbsolutePaths(directory, info.GetString("Fax"));
+			Letter.HTML = Helpers.ConvertRelativePathsToAbsolutePaths(directory, info.GetString("Letter"));
+			Mail.TakeSnapshotHTML();
+			Fax.TakeSnapshotHTML();
+			Letter.TakeSnapshotHTML();
+			m_LatestMailTime = new DateTime(info.GetInt64("LatestMailTime"));
+			m_RecipientsLoader = (DataLoaderAndMapper)info.GetValue("DLAM", typeof(DataLoaderAndMapper));
+			Mail.Subject = info.GetString("EmailSubject");
+			m_Filters = (Filters)info.GetValue("Filter", typeof(Filters));
+		}
+
 		#region Changeevents
 
 		public event System.EventHandler LatestMailTimeChanged;

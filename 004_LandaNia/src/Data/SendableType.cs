@@ -1,12 +1,13 @@
 namespace LandaNia.Data
 {
 	/// <summary>
-	/// Has no explicit values, so Mail is zero.
+	/// Has no explicit values, so Mail is zero; Unknown marks no type yet.
 	/// </summary>
 	public enum SendableType
 	{
 		Mail,
 		Fax,
-		Letter
+		Letter,
+		Unknown
 	}
 }

@@ -19,6 +19,18 @@ namespace LandaNia.Editors
 		private Size m_MaxImgSize;
 		private int offsetBorders;
 
+		/// <summary>
+		/// The renderer is created but never shown; CreateControl gives it the handles its browser
+		/// needs to load pages.
+		/// </summary>
+		public htmlThumbNailViewer()
+		{
+			// This call is required by the Windows.Forms Form Designer.
+			InitializeComponent();
+			m_HTML2Image = new LandaNia.Imaging.Html2Image();
+			m_HTML2Image.CreateControl();
+		}
+
         /// <summary>
         /// An empty path clears the picture. Otherwise the page is captured to a bitmap, split into
         /// pages, and only the first page is shown.

@@ -45,7 +45,7 @@ namespace LandaNia.Logic
                 {
                     // Reads CreationTime, not a received time. If the call fails, the value falls
                     // back to DateTime.MinValue below.
-                    obj = m_Type.InvokeMember("CreationTime", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
+                    obj = m_Type.InvokeMember("CreationTime", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
                 }
                 catch (Exception ex)
                 {
@@ -71,7 +71,7 @@ namespace LandaNia.Logic
                 object obj = null;
                 try
                 {
-                    obj = m_Type.InvokeMember("MessageClass", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
+                    obj = m_Type.InvokeMember("MessageClass", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
                 }
                 catch (Exception ex)
                 {
@@ -95,7 +95,7 @@ namespace LandaNia.Logic
                 object obj = null;
                 try
                 {
-                    obj = m_Type.InvokeMember("UnRead", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
+                    obj = m_Type.InvokeMember("UnRead", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
                 }
                 catch (Exception ex)
                 {
@@ -118,7 +118,7 @@ namespace LandaNia.Logic
                 {
                     // Errors on write are only traced to the debug output, so a failed update is
                     // silent to the caller.
-                    m_Type.InvokeMember("UnRead", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.SetField | System.Reflection.BindingFlags.SetProperty, null, m_Item, new object[] { value });
+                    m_Type.InvokeMember("UnRead", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.SetField | System.Reflection.BindingFlags.SetProperty, null, m_Item, new object[] { value });
                 }
                 catch (Exception ex)
                 {
@@ -135,7 +135,7 @@ namespace LandaNia.Logic
                 object obj = null;
                 try
                 {
-                    obj = m_Type.InvokeMember("To", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
+                    obj = m_Type.InvokeMember("To", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
                 }
                 catch (Exception ex)
                 {
@@ -158,7 +158,53 @@ namespace LandaNia.Logic
                 object obj = null;
                 try
                 {
-                    obj = m_Type.InvokeMember("Subject", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
+                    obj = m_Type.InvokeMember("Subject", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
+                }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Debug.WriteLine(ex.Message);
+                    System.Diagnostics.Debug.WriteLine(ex.ToString());
+                }
+
+                string returnValue = string.Empty;
+                if (obj != null)
+                {
+                    returnValue = obj.ToString();
+                }
+                return returnValue;
+            }
+        }
+        public string SenderName
+        {
+            get
+            {
+                object obj = null;
+                try
+                {
+                    obj = m_Type.InvokeMember("SenderName", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
+                }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Debug.WriteLine(ex.Message);
+                    System.Diagnostics.Debug.WriteLine(ex.ToString());
+                }
+
+                string returnValue = string.Empty;
+                if (obj != null)
+                {
+                    returnValue = obj.ToString();
+                }
+                return returnValue;
+            }
+        }
+        public string Body
+        {
+            get
+            {
+                object obj = null;
+                try
+                {
+                    obj = m_Type.InvokeMember("Body", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
                 }
                 catch (Exception ex)
                 {
@@ -185,7 +231,7 @@ namespace LandaNia.Logic
             {
                 // Delete and Save swallow every exception; the caller cannot tell whether the item
                 // was really deleted or saved.
-                m_Type.InvokeMember("Delete", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, m_Item, new object[] { });	
+                m_Type.InvokeMember("Delete", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.InvokeMethod, null, m_Item, new object[] { });	
             }
             catch (Exception ex)
             {
@@ -199,7 +245,7 @@ namespace LandaNia.Logic
         {
             try
             {
-                m_Type.InvokeMember("Save", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod, null, m_Item, new object[] { });
+                m_Type.InvokeMember("Save", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.InvokeMethod, null, m_Item, new object[] { });
             }
             catch (Exception ex)
             {

@@ -137,7 +137,7 @@ namespace LandaNia.Logic
                                 // its COM reference released.
                                 safeContact.Item = null;
                                 item.Close(IxsaRex.OUTLOOK9.Interop.OlInspectorClose.olSave);
-                                Marshal.ReleaseComObject(item);
+                                if (Marshal.IsComObject(item)) Marshal.ReleaseComObject(item);
                                 customers.Add(contactCustomer);
                             }
                             else if (contactObject is IxsaRex.OUTLOOK9.Interop.DistListItem)
@@ -156,7 +156,7 @@ namespace LandaNia.Logic
                                 }
                                 safeDistList.Item = null;
                                 distListItem.Close(IxsaRex.OUTLOOK9.Interop.OlInspectorClose.olSave);
-                                Marshal.ReleaseComObject(distListItem);
+                                if (Marshal.IsComObject(distListItem)) Marshal.ReleaseComObject(distListItem);
                             }
                         }
                         catch (Exception)

@@ -70,6 +70,7 @@ namespace LandaNia.Data.SingleDocumentSenders
 
         public override void EndSending()
         {
+            RestoreUserMonitorOnSend();
             m_AdjustedHTML = "";
             DisconnectFaxServer();
             if (m_WinFax != null) { m_WinFax.Dispose(); }

@@ -1,0 +1,194 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using LandaNia.Data;
+using LandaNia.Logic;
+using LandaNia.UI;
+using LandaNia.UI.DataLoadeFRMS.DataStorageAdapterAdjusters;
+using LandaNia.UI.OptionForms;
+using Xunit;
+
+namespace LandaNia.Tests
+{
+    [CollectionDefinition("Forms", DisableParallelization = true)]
+    public class FormsCollection
+    {
+    }
+
+    [Collection("Forms")]
+    public class FormsTests
+    {
+        /// <summary>
+        /// Closes the first open form of type T with the given result once it shows (so a modal
+        /// dialog the tested code opens returns); a dialog that should not appear fails the test
+        /// instead of blocking it.
+        /// </summary>
+        private static Timer CloseWhenShown<T>(DialogResult result) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is T && form.Visible)
+                    {
+                        timer.Stop();
+                        form.DialogResult = result;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static OptionPage ShownPage(Form frm)
+        {
+            OptionPage shown = null;
+            foreach (Control page in frm.Controls.Find("pnlPage", false)[0].Controls)
+            {
+                if (page.Visible)
+                    shown = (OptionPage)page;
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void OptionsDialog_opens_on_the_asked_page_Cancel_restores_and_OK_saves_the_preferences()
+        {
+            LandaniaPreferences prefs = LandaniaPreferences.Instance;
+            bool existed = File.Exists(LandaniaPreferences.Path);
+            bool original = prefs.SendFaxWhenMailFails;
+            UsableEditors[] editors = { prefs.MailEditor, prefs.FaxEditor, prefs.LetterEditor };
+            // As the main window does at its start; the dialog's copy is read back from the saved file.
+            prefs.MailEditor = prefs.FaxEditor = prefs.LetterEditor = UsableEditors.MSHTML;
+            prefs.Save();
+            try
+            {
+                using (LandaniaOptionsFRM frm = new LandaniaOptionsFRM(LandaniaOptionsFRM.PossibleOptions.MailAnalyse, null))
+                {
+                    frm.Show();
+                    Assert.IsType<LandaniaOptionsMailAnalyse>(ShownPage(frm));
+                    prefs.SendFaxWhenMailFails = !original;
+                    frm.CancelButton.PerformClick();
+                    Assert.Equal(original, prefs.SendFaxWhenMailFails);
+                }
+                using (LandaniaOptionsFRM frm = new LandaniaOptionsFRM(null))
+                {
+                    frm.Show();
+                    Assert.IsType<LandaniaOptionsEMail>(ShownPage(frm));
+                    prefs.SendFaxWhenMailFails = !original;
+                    frm.CloseWithOK();
+                    Assert.Equal(!original, prefs.SendFaxWhenMailFails);
+                    Assert.Contains("<SendFaxWhenMailFails>" + (!original).ToString().ToLower(), File.ReadAllText(LandaniaPreferences.Path));
+                }
+            }
+            finally
+            {
+                prefs.SendFaxWhenMailFails = original;
+                prefs.MailEditor = editors[0];
+                prefs.FaxEditor = editors[1];
+                prefs.LetterEditor = editors[2];
+                if (existed)
+                    prefs.Save();
+                else
+                    File.Delete(LandaniaPreferences.Path);
+            }
+        }
+
+        [Fact]
+        public void AdjusterCreater_fits_each_source_and_asks_only_what_a_source_lacks()
+        {
+            foreach (Type type in new Type[] { typeof(MDBDataStorageAdapter), typeof(FOXPRODataStorageAdapter), typeof(XLSDataStorageAdapter),
+                typeof(CSVDataStorageAdapter), typeof(SQLDataStorageAdapter), typeof(MySqlDataStorageAdapter) })
+            {
+                using (DataStorageAdapterAdjuster adjuster = DataStorageAdapterAdjusterCreater.CreateAdjuster(type))
+                {
+                    Assert.IsType(type, adjuster.DataStorageAdapter);
+                    Assert.False(adjuster.InfoValid);
+                }
+            }
+
+            string file = Path.GetTempFileName();
+            try
+            {
+                Assert.False(DataStorageAdapterAdjusterCreater.AdjustDSAByUserIfNeeded(null));
+                // A Foxpro file is complete: no dialog (one would be cancelled and return false).
+                Timer timer = CloseWhenShown<DataStorageAdapterAdjusterFRM>(DialogResult.Cancel);
+                Assert.True(DataStorageAdapterAdjusterCreater.AdjustDSAByUserIfNeeded(new FOXPRODataStorageAdapter(file)));
+                // An Excel file lacks its sheet: the dialog asks, and Cancel refuses the load.
+                Assert.False(DataStorageAdapterAdjusterCreater.AdjustDSAByUserIfNeeded(new XLSDataStorageAdapter(file)));
+                timer.Dispose();
+
+                XLSDataStorageAdapter xls = new XLSDataStorageAdapter(file);
+                xls.TableName = "Sheet1";
+                using (DataStorageAdapterAdjuster adjuster = DataStorageAdapterAdjusterCreater.CreateAdjuster(xls))
+                    Assert.True(adjuster.InfoValid);
+
+                SQLDataStorageAdapter sql = new SQLDataStorageAdapter();
+                sql.ConnectionInfo = new SQLConnectionInfo("db.example", "crm", "sa", "pw");
+                sql.TableName = "People";
+                SQLDataStorageAdapter copy = new SQLDataStorageAdapter();
+                using (DataStorageAdapterAdjuster adjuster = DataStorageAdapterAdjusterCreater.CreateAdjuster(copy))
+                {
+                    adjuster.DataStorageAdapter = sql;
+                    Assert.True(adjuster.InfoValid);
+                    adjuster.DataStorageAdapter = copy;
+                    Assert.False(adjuster.InfoValid);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AppDLAMProfilesOverview_saves_a_profile_the_wizard_finished_and_drops_a_cancelled_one()
+        {
+            string profilePath = Application.StartupPath + @"\DLAMProfiles.xml";
+            bool existed = File.Exists(profilePath);
+            ApplicationDLAMProfile created = null;
+            try
+            {
+                using (AppDLAMProfilesOverview overview = new AppDLAMProfilesOverview(null))
+                {
+                    int count = ApplicationDLAMProfiles.Instance.Count;
+                    using (CloseWhenShown<LandaNia.UI.DataLoadeFRMS.ApplicationDLAMWizard>(DialogResult.Cancel))
+                        Assert.Null(overview.MakeNewAppDLAMProfile());
+                    Assert.Equal(count, ApplicationDLAMProfiles.Instance.Count);
+
+                    using (CloseWhenShown<LandaNia.UI.DataLoadeFRMS.ApplicationDLAMWizard>(DialogResult.OK))
+                        created = overview.MakeNewAppDLAMProfile();
+                    Assert.NotNull(created);
+                    Assert.Same(created, ApplicationDLAMProfiles.Instance.FindProfileWithName(created.Name));
+                    Assert.Contains(created.Name, File.ReadAllText(profilePath));
+                }
+            }
+            finally
+            {
+                if (created != null)
+                {
+                    ApplicationDLAMProfiles.Instance.Remove(created);
+                    ApplicationDLAMProfiles.Instance.Save();
+                }
+                if (!existed)
+                    File.Delete(profilePath);
+            }
+        }
+
+        [Fact]
+        public void ChooseWebLocationOfDBFile_takes_the_file_type_from_the_address()
+        {
+            using (ChooseWebLocationOfDBFile dlg = new ChooseWebLocationOfDBFile())
+            {
+                dlg.Controls.Find("txtURL", true)[0].Text = " http://host.example/lists/members.csv ";
+                Assert.Same(DataStorageFileType.CSV, dlg.FileType);
+                Assert.Equal("http://host.example/lists/members.csv", dlg.URLOfDBFile);
+                dlg.Controls.Find("txtURL", true)[0].Text = "ftp://host.example/base.mdb";
+                Assert.Same(DataStorageFileType.Access, dlg.FileType);
+            }
+        }
+    }
+}
