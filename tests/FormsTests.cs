@@ -18,31 +18,6 @@ namespace LandaNia.Tests
     [Collection("Forms")]
     public class FormsTests
     {
-        /// <summary>
-        /// Closes the first open form of type T with the given result once it shows (so a modal
-        /// dialog the tested code opens returns); a dialog that should not appear fails the test
-        /// instead of blocking it.
-        /// </summary>
-        private static Timer CloseWhenShown<T>(DialogResult result) where T : Form
-        {
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form is T && form.Visible)
-                    {
-                        timer.Stop();
-                        form.DialogResult = result;
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         private static OptionPage ShownPage(Form frm)
         {
             OptionPage shown = null;
@@ -55,45 +30,31 @@ namespace LandaNia.Tests
         }
 
         [Fact]
-        public void OptionsDialog_opens_on_the_asked_page_Cancel_restores_and_OK_saves_the_preferences()
+        public void OptionsDialog_opens_on_the_asked_page_OK_saves_and_Cancel_restores_the_preferences()
         {
-            LandaniaPreferences prefs = LandaniaPreferences.Instance;
-            bool existed = File.Exists(LandaniaPreferences.Path);
-            bool original = prefs.SendFaxWhenMailFails;
-            UsableEditors[] editors = { prefs.MailEditor, prefs.FaxEditor, prefs.LetterEditor };
-            // As the main window does at its start; the dialog's copy is read back from the saved file.
-            prefs.MailEditor = prefs.FaxEditor = prefs.LetterEditor = UsableEditors.MSHTML;
-            prefs.Save();
-            try
+            using (ProgramTestSupport p = new ProgramTestSupport(true))
             {
-                using (LandaniaOptionsFRM frm = new LandaniaOptionsFRM(LandaniaOptionsFRM.PossibleOptions.MailAnalyse, null))
+                p.Run(() =>
                 {
-                    frm.Show();
-                    Assert.IsType<LandaniaOptionsMailAnalyse>(ShownPage(frm));
-                    prefs.SendFaxWhenMailFails = !original;
-                    frm.CancelButton.PerformClick();
-                    Assert.Equal(original, prefs.SendFaxWhenMailFails);
-                }
-                using (LandaniaOptionsFRM frm = new LandaniaOptionsFRM(null))
-                {
-                    frm.Show();
-                    Assert.IsType<LandaniaOptionsEMail>(ShownPage(frm));
-                    prefs.SendFaxWhenMailFails = !original;
-                    frm.CloseWithOK();
-                    Assert.Equal(!original, prefs.SendFaxWhenMailFails);
+                    LandaniaPreferences prefs = LandaniaPreferences.Instance;
+                    bool original = prefs.SendFaxWhenMailFails;
+                    using (LandaniaOptionsFRM frm = new LandaniaOptionsFRM(null))
+                    {
+                        frm.Show();
+                        Assert.IsType<LandaniaOptionsEMail>(ShownPage(frm));
+                        prefs.SendFaxWhenMailFails = !original;
+                        frm.CloseWithOK();
+                    }
                     Assert.Contains("<SendFaxWhenMailFails>" + (!original).ToString().ToLower(), File.ReadAllText(LandaniaPreferences.Path));
-                }
-            }
-            finally
-            {
-                prefs.SendFaxWhenMailFails = original;
-                prefs.MailEditor = editors[0];
-                prefs.FaxEditor = editors[1];
-                prefs.LetterEditor = editors[2];
-                if (existed)
-                    prefs.Save();
-                else
-                    File.Delete(LandaniaPreferences.Path);
+                    using (LandaniaOptionsFRM frm = new LandaniaOptionsFRM(LandaniaOptionsFRM.PossibleOptions.MailAnalyse, null))
+                    {
+                        frm.Show();
+                        Assert.IsType<LandaniaOptionsMailAnalyse>(ShownPage(frm));
+                        prefs.SendFaxWhenMailFails = original;
+                        frm.CancelButton.PerformClick();
+                        Assert.Equal(!original, prefs.SendFaxWhenMailFails);
+                    }
+                });
             }
         }
 
@@ -114,12 +75,18 @@ namespace LandaNia.Tests
             try
             {
                 Assert.False(DataStorageAdapterAdjusterCreater.AdjustDSAByUserIfNeeded(null));
-                // A Foxpro file is complete: no dialog (one would be cancelled and return false).
-                Timer timer = CloseWhenShown<DataStorageAdapterAdjusterFRM>(DialogResult.Cancel);
-                Assert.True(DataStorageAdapterAdjusterCreater.AdjustDSAByUserIfNeeded(new FOXPRODataStorageAdapter(file)));
-                // An Excel file lacks its sheet: the dialog asks, and Cancel refuses the load.
-                Assert.False(DataStorageAdapterAdjusterCreater.AdjustDSAByUserIfNeeded(new XLSDataStorageAdapter(file)));
-                timer.Dispose();
+                using (ProgramTestSupport p = new ProgramTestSupport(false))
+                {
+                    p.Run(() =>
+                    {
+                        // A Foxpro file is complete: no dialog.
+                        Assert.True(DataStorageAdapterAdjusterCreater.AdjustDSAByUserIfNeeded(new FOXPRODataStorageAdapter(file)));
+                        Assert.Empty(p.Dialogs);
+                        // An Excel file lacks its sheet: the dialog asks, and Cancel refuses the load.
+                        Assert.False(DataStorageAdapterAdjusterCreater.AdjustDSAByUserIfNeeded(new XLSDataStorageAdapter(file)));
+                        Assert.Single(p.Dialogs);
+                    });
+                }
 
                 XLSDataStorageAdapter xls = new XLSDataStorageAdapter(file);
                 xls.TableName = "Sheet1";
@@ -152,18 +119,25 @@ namespace LandaNia.Tests
             ApplicationDLAMProfile created = null;
             try
             {
-                using (AppDLAMProfilesOverview overview = new AppDLAMProfilesOverview(null))
+                using (ProgramTestSupport p = new ProgramTestSupport(false))
                 {
-                    int count = ApplicationDLAMProfiles.Instance.Count;
-                    using (CloseWhenShown<LandaNia.UI.DataLoadeFRMS.ApplicationDLAMWizard>(DialogResult.Cancel))
+                    p.Run(() =>
+                    {
+                        AppDLAMProfilesOverview overview = new AppDLAMProfilesOverview(null);
+                        int count = ApplicationDLAMProfiles.Instance.Count;
+                        // The wizard is cancelled first (the default answer), then finished.
                         Assert.Null(overview.MakeNewAppDLAMProfile());
-                    Assert.Equal(count, ApplicationDLAMProfiles.Instance.Count);
-
-                    using (CloseWhenShown<LandaNia.UI.DataLoadeFRMS.ApplicationDLAMWizard>(DialogResult.OK))
+                        Assert.Equal(count, ApplicationDLAMProfiles.Instance.Count);
+                        p.OnDialog = delegate (Form f)
+                        {
+                            f.DialogResult = DialogResult.OK;
+                            return true;
+                        };
                         created = overview.MakeNewAppDLAMProfile();
-                    Assert.NotNull(created);
-                    Assert.Same(created, ApplicationDLAMProfiles.Instance.FindProfileWithName(created.Name));
-                    Assert.Contains(created.Name, File.ReadAllText(profilePath));
+                        Assert.NotNull(created);
+                        Assert.Same(created, ApplicationDLAMProfiles.Instance.FindProfileWithName(created.Name));
+                        Assert.Contains(created.Name, File.ReadAllText(profilePath));
+                    });
                 }
             }
             finally

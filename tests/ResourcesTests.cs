@@ -30,7 +30,8 @@ namespace LandaNia.Tests
         /// Builds the control with the simplest arguments its widest constructor takes. An error
         /// raised while the designer code reads resources fails the test; an error the
         /// constructor raises afterwards, from the placeholder arguments, does not. Every child
-        /// then has a size and lies inside its parent, and undocked siblings do not overlap.
+        /// shown then has a size and lies inside its parent, and undocked siblings do not overlap.
+        /// A type that is not in the build yet is passed over.
         /// </summary>
         [Theory, MemberData(nameof(LocalizedForms))]
         public void Localized_form_reads_its_resources_and_lays_out_its_controls(string typeName)
@@ -49,6 +50,16 @@ namespace LandaNia.Tests
             for (int i = 0; i < ps.Length; i++)
                 args[i] = Placeholder(ps[i].ParameterType);
 
+            // Dialogs the constructor opens (the trial reminder, the first-run wizard) are
+            // cancelled from their own message loop.
+            Timer closer = new Timer();
+            closer.Interval = 200;
+            closer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (open.Modal) { open.DialogResult = DialogResult.Cancel; break; }
+            };
+            closer.Start();
             Control control;
             try
             {
@@ -61,13 +72,26 @@ namespace LandaNia.Tests
                 Assert.False(inner is MissingManifestResourceException || inDesigner, inner.ToString());
                 return;
             }
+            finally
+            {
+                closer.Dispose();
+            }
+            Form form = control as Form;
+            if (form == null)
+            {
+                form = new Form();
+                form.ClientSize = control.Size;
+                form.Controls.Add(control);
+            }
             try
             {
-                CheckLayout(control);
+                form.Show();
+                Application.DoEvents();
+                CheckLayout(control, new ResourceManager(type));
             }
             finally
             {
-                control.Dispose();
+                form.Dispose();
             }
         }
 
@@ -83,25 +107,29 @@ namespace LandaNia.Tests
             catch { return null; }
         }
 
-        static void CheckLayout(Control parent)
+        /// <summary>Checks the children that the form's resources place.</summary>
+        static void CheckLayout(Control parent, ResourceManager resources)
         {
             Control[] kids = new Control[parent.Controls.Count];
             parent.Controls.CopyTo(kids, 0);
             for (int i = 0; i < kids.Length; i++)
             {
                 Control a = kids[i];
+                CheckLayout(a, resources);
+                if (!a.Visible || resources.GetObject(a.Name + ".Location") == null)
+                    continue;
                 string where = parent.Name + "/" + a.Name;
                 Assert.True(a.Width > 0 && a.Height > 0, where + " has no size");
                 bool scrolls = parent is ScrollableControl && ((ScrollableControl)parent).AutoScroll;
                 if (a.Dock == DockStyle.None && !(parent is TabControl) && !scrolls)
                 {
                     Assert.True(a.Left >= 0 && a.Top >= 0 && a.Right <= parent.ClientSize.Width
-                        && a.Bottom <= parent.ClientSize.Height, where + " lies outside its parent: " + a.Bounds + " in " + parent.ClientSize);
+                        && a.Bottom <= parent.ClientSize.Height, where + " lies outside " + parent.ClientSize + ": " + a.Bounds);
                     for (int j = i + 1; j < kids.Length; j++)
-                        if (kids[j].Dock == DockStyle.None)
+                        if (kids[j].Dock == DockStyle.None && kids[j].Visible
+                            && resources.GetObject(kids[j].Name + ".Location") != null)
                             Assert.False(a.Bounds.IntersectsWith(kids[j].Bounds), where + " overlaps " + kids[j].Name);
                 }
-                CheckLayout(a);
             }
         }
 

@@ -243,7 +243,7 @@ namespace LandaNia.Data
             get { return new PaperMargin(72, 72, 72, 72); }
         }
 
-        private UsableEditors m_FaxEditor;
+        private UsableEditors m_FaxEditor = UsableEditors.MSHTML;
         public UsableEditors FaxEditor
         {
             get
@@ -351,7 +351,7 @@ namespace LandaNia.Data
             set { m_CheckIfMailBoxExistsBeforeSending = value; }
         }
 
-        private EMailValidationType m_ValidationLevel;
+        private EMailValidationType m_ValidationLevel = EMailValidationType.RegulareExpression;
         /// <summary>
         /// Not written to XML directly. The level is saved and loaded through ValidationLevelValue
         /// as an int.
@@ -454,7 +454,7 @@ namespace LandaNia.Data
             set { m_MaxNumOfEmailsInBCC = value; }
         }
 
-        private StringCollection m_HTMLEmailParameters;
+        private StringCollection m_HTMLEmailParameters = new StringCollection();
         /// <summary>
         /// Not written to XML directly. The array property below carries these values in the file.
         /// </summary>
@@ -474,7 +474,7 @@ namespace LandaNia.Data
             }
         }
 
-        private StringCollection m_PictureEmailParameters;
+        private StringCollection m_PictureEmailParameters = new StringCollection();
         [XmlIgnore()]
         public StringCollection PictureEmailParameters
         {
@@ -489,7 +489,7 @@ namespace LandaNia.Data
             }
         }
 
-        private StringCollection m_InvalidEmailParameters;
+        private StringCollection m_InvalidEmailParameters = new StringCollection();
         [XmlIgnore()]
         public StringCollection InvalidEmailParameters
         {
@@ -572,7 +572,7 @@ namespace LandaNia.Data
 
         
 
-        private UsableEditors m_MailEditor;
+        private UsableEditors m_MailEditor = UsableEditors.MSHTML;
         public UsableEditors MailEditor
         {
             get
@@ -634,7 +634,7 @@ namespace LandaNia.Data
             set { m_UsePrintFooter = value; }
         }
 
-        private string m_STDPrinter;
+        private string m_STDPrinter = "";
         public string STDPrinter
         {
             get
@@ -688,7 +688,7 @@ namespace LandaNia.Data
             set { m_OnlyPrintWhenAddressAvailable = value; }
         }
 
-        private PrintPaperSize m_PrintPaperSize;
+        private PrintPaperSize m_PrintPaperSize = new PrintPaperSize("A4", 595, 842);
         public PrintPaperSize PrintPaperSize
         {
             get { return m_PrintPaperSize; }
@@ -704,7 +704,7 @@ namespace LandaNia.Data
             }
         }
 
-        private PaperMargin m_PaperMargin;
+        private PaperMargin m_PaperMargin = new PaperMargin(25, 25, 25, 25);
         public PaperMargin PaperMargin
         {
             get { return m_PaperMargin; }
@@ -716,7 +716,7 @@ namespace LandaNia.Data
             }
         }
 
-        private UsableEditors m_LetterEditor;
+        private UsableEditors m_LetterEditor = UsableEditors.MSHTML;
         public UsableEditors LetterEditor
         {
             get
@@ -783,7 +783,7 @@ namespace LandaNia.Data
         #endregion
         #region "TestMailing"
 
-        private EMailValidationType m_TestMailingValidationLevel;
+        private EMailValidationType m_TestMailingValidationLevel = EMailValidationType.RegulareExpression;
         /// <summary>
         /// Saved and loaded through TestEmailValidationLevelValue. Unlike ValidationLevel, this
         /// level has no feature gate.
@@ -874,7 +874,7 @@ namespace LandaNia.Data
         #endregion
         #region "Company Logo"
 
-        private CompanyLogo m_CompanyLogo;
+        private CompanyLogo m_CompanyLogo = new CompanyLogo();
         /// <summary>
         /// This class contains informations about the CompanyLogo
         /// </summary>
@@ -886,7 +886,7 @@ namespace LandaNia.Data
 
         #endregion
         #region "Custom Banner"
-        private CustomBanner m_CustomBanner;
+        private CustomBanner m_CustomBanner = new CustomBanner();
         /// <summary>
         /// This class contains informations about the CustomBanner
         /// </summary>
@@ -1021,7 +1021,7 @@ namespace LandaNia.Data
             }
         }
 
-        private OperationOnFoundEmails m_OperationOnBouncedEmails = new OperationOnFoundEmails();
+        private OperationOnFoundEmails m_OperationOnBouncedEmails = OperationOnFoundEmails.DoNothing;
         public OperationOnFoundEmails OperationOnBouncedEmails
         {
             get { return m_OperationOnBouncedEmails; }
@@ -1061,7 +1061,7 @@ namespace LandaNia.Data
 
         #region "MainWindow"
 
-        private strMainWindowSettings m_MainWindowSettings;
+        private strMainWindowSettings m_MainWindowSettings = new strMainWindowSettings(new System.Drawing.Rectangle(0, 0, 1024, 768), System.Windows.Forms.FormWindowState.Normal);
         public strMainWindowSettings MainWindowSettings
         {
             get { return m_MainWindowSettings; }

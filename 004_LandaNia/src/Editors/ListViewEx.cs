@@ -126,6 +126,7 @@ namespace LandaNia.Editors
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			base.OnMouseUp(e);
+			EndEdit(true);
 			if (e.Button != MouseButtons.Left || View != View.Details || m_ComboBoxes == null)
 				return;
 			ListViewItem item = GetItemAt(e.X, e.Y);
@@ -142,7 +143,6 @@ namespace LandaNia.Editors
 		/// </summary>
 		private void StartEdit(ListViewItem item, int column, Rectangle cell)
 		{
-			EndEdit(true);
 			ComboBox comboBox = m_ComboBoxes[column];
 			if (comboBox.Parent == null)
 				Controls.Add(comboBox);

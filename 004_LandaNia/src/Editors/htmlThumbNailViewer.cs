@@ -50,7 +50,8 @@ namespace LandaNia.Editors
                 picThumbNail.Width = this.Width - 2 * offsetBorders; 
                 Bitmap  bmp = m_HTML2Image.GetSnapShotOfHtml(htmlFile);
 
-                Bitmap[] bmps = LandaNia.Imaging.ImageFunctions.SplitImageIntoPages(5,5,5,5,bmp,105,105);
+                // No snapshot (the page could not be drawn) leaves the thumbnail blank.
+                Bitmap[] bmps = bmp == null ? new Bitmap[0] : LandaNia.Imaging.ImageFunctions.SplitImageIntoPages(5,5,5,5,bmp,105,105);
                 if (bmps.Length >0)
 			    picThumbNail.Image =  bmps[0];
             }

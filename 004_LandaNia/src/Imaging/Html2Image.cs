@@ -54,7 +54,7 @@ namespace LandaNia.Imaging
         {
             string[] output = Convert(url, -1, outputFile, format2Save);
 
-            if (output.Length > 0)
+            if (output != null && output.Length > 0)
             {
                 return output[0];
             }
@@ -277,6 +277,11 @@ namespace LandaNia.Imaging
                 screenShot.Dispose();
 
                 return bitMapNoBorder;
+            }
+            catch (DllNotFoundException)
+            {
+                // Without the Windows GDI (Mono) the page cannot be drawn: no snapshot.
+                return null;
             }
             catch (System.Exception e)
             {

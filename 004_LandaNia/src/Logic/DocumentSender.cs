@@ -239,6 +239,7 @@ namespace LandaNia.Logic
 				m_PrintRealLetterWhenTesting	= printRealLetterWhenFaxNotValid;
 
 				m_IsBusy = true;					
+				m_IsTesting = true;
 				sendThread = new Thread(new ThreadStart(MailTesting));
 				sendThread.Start();
 			}

@@ -451,6 +451,7 @@ namespace LandaNia.Wizards
 			m_DefaultEmailAccount.SMTPServer = txtSMTPServerName.Text;
 			m_DefaultEmailAccount.SMTPAcountPass = txtSMTPUserPassword.Text;
 			m_DefaultEmailAccount.SMTPAccountName = txtSMTPUserName.Text;
+			EmailAccountCollection.Instance.Add(m_DefaultEmailAccount);
 			EmailAccountCollection.Instance.SaveEmailAccounts();
 		}
 

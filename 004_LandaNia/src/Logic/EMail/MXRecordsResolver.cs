@@ -78,7 +78,7 @@ namespace LandaNia.Logic.EMail
 			public const uint DNS_QUERY_RESERVED = 0xff000000;
 
 			/// <summary>
-			/// The two unnamed uint parameters are passed as 0; the return status is not checked,
+			/// The two unnamed pointer parameters are passed as null; the return status is not checked,
 			/// so a failed query shows up only as an empty result pointer.
 			/// </summary>
 			[DllImport("dnsapi.dll", EntryPoint="DnsQuery_A", CharSet=CharSet.Ansi, SetLastError=true,ExactSpelling=true)]
@@ -86,9 +86,9 @@ namespace LandaNia.Logic.EMail
 				string lpstrName, 
 				ushort wType,
 				uint fOptions,
-				uint t1,
+				IntPtr t1,
 				out IntPtr ppQueryResultsSet,
-				uint t3
+				IntPtr t3
 		                );
 
 			/// <summary>
@@ -127,7 +127,7 @@ namespace LandaNia.Logic.EMail
 					}
 					
 					// query the dns entries
-					DnsQuery(host,qtype,querymode,0,out ppQueryResultsSet,0);
+					DnsQuery(host,qtype,querymode,IntPtr.Zero,out ppQueryResultsSet,IntPtr.Zero);
 					
 					// get the pointer list
 					IntPtr pointer = ppQueryResultsSet;
@@ -143,9 +143,7 @@ namespace LandaNia.Logic.EMail
 							// Each record is copied into managed memory; the native list must not
 							// be freed before this loop ends.
 							record = (DNS_RECORD)Marshal.PtrToStructure(pointer,typeof(DNS_RECORD)); 
-							// Next is read as a 32-bit uint, so this walk of the linked list
-							// relies on pointers being 32 bits wide.
-							pointer = new IntPtr(record.Next);
+							pointer = record.Next;
 							results.Add(record);
 						}
 						catch 
@@ -167,7 +165,9 @@ namespace LandaNia.Logic.EMail
 			public void CleanUp()
 			{
 				// The second argument selects the kind of list to free, here a whole record list.
-				DnsRecordListFree(ppQueryResultsSet,1);
+				// Nothing to free when the query gave no list (or could not run).
+				if (ppQueryResultsSet != IntPtr.Zero)
+					DnsRecordListFree(ppQueryResultsSet,1);
 			}
 
 			/// <summary>
@@ -188,7 +188,7 @@ namespace LandaNia.Logic.EMail
 			[ StructLayout( LayoutKind.Sequential )]
 			public class DNS_RECORD
 			{
-				public uint 	Next=0;
+				public IntPtr 	Next=IntPtr.Zero;
 				public string 	Name=null;
 				public short	Type=0 ;
 				public short	wDataLength=0;

@@ -65,6 +65,7 @@ namespace LandaNia.UI.DataLoadeFRMS
 
                 mySQLConnectionInfo.Server = txtServer.Text;
                 mySQLConnectionInfo.Database = txtDatabase.Text;
+                mySQLConnectionInfo.Port = int.Parse(txtPort.Text);
                 mySQLConnectionInfo.Username = txtUsername.Text;
                 mySQLConnectionInfo.Password = txtPassword.Text;
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LandaNia.Data;
+using LandaNia.Logic;
 
 namespace LandaNia.UI.OptionForms
 {
@@ -15,7 +16,8 @@ namespace LandaNia.UI.OptionForms
 	public class LandaniaOptionsFRM : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// The pages the dialog can open on. There is no fax page: Fax opens the first page.
+		/// The pages the dialog can open on. There is no fax page: Fax opens the first page, as
+		/// does a page whose feature the registration lacks.
 		/// </summary>
 		public enum PossibleOptions
 		{
@@ -45,6 +47,10 @@ namespace LandaNia.UI.OptionForms
 		/// One entry per list item; a page is built the first time it is shown.
 		/// </summary>
 		private OptionPage[] m_Pages;
+		/// <summary>
+		/// The option each list item shows.
+		/// </summary>
+		private ArrayList m_PageOptions = new ArrayList();
 		private OptionPage m_ActivePage = null;
 		private bool m_Closed = false;
 
@@ -63,12 +69,16 @@ namespace LandaNia.UI.OptionForms
 			m_Preferences = LandaniaPreferences.Instance;
 			m_OriginalPreferences = m_Preferences.DeepCopy();
 
-			lstPages.Items.Add("E-mail");
-			lstPages.Items.Add("Letter");
-			lstPages.Items.Add("Mail analysis");
-			lstPages.Items.Add("Bounced e-mails");
+			AddPage("E-mail", PossibleOptions.EMail);
+			AddPage("Letter", PossibleOptions.Letter);
+			// Pages of features the registration lacks are not offered.
+			if (AvailableFeatures.IsFeatureAvailable(Feature.EmailAnalysis))
+				AddPage("Mail analysis", PossibleOptions.MailAnalyse);
+			if (AvailableFeatures.IsFeatureAvailable(Feature.BouncedEmailDetection))
+				AddPage("Bounced e-mails", PossibleOptions.BouncedEmailsDetection);
 			m_Pages = new OptionPage[lstPages.Items.Count];
-			lstPages.SelectedIndex = GetPageIndex(option);
+			// Without its page (Fax has none) the dialog opens on the first page.
+			lstPages.SelectedIndex = Math.Max(0, m_PageOptions.IndexOf(option));
 		}
 
 		#endregion
@@ -135,34 +145,25 @@ namespace LandaNia.UI.OptionForms
 			pnlPage.Controls.Clear();
 		}
 
-		private static int GetPageIndex(PossibleOptions option)
+		private void AddPage(string title, PossibleOptions option)
+		{
+			lstPages.Items.Add(title);
+			m_PageOptions.Add(option);
+		}
+
+		private OptionPage CreatePage(PossibleOptions option)
 		{
 			switch (option)
 			{
 				case PossibleOptions.Letter:
-					return 1;
-				case PossibleOptions.MailAnalyse:
-					return 2;
-				case PossibleOptions.BouncedEmailsDetection:
-					return 3;
-				default:
-					return 0;
-			}
-		}
-
-		private OptionPage CreatePage(int index)
-		{
-			switch (index)
-			{
-				case 1:
 					LandaniaOptionsLetter letter = new LandaniaOptionsLetter(this);
 					letter.ControlInfoChanged += new ControlInfoChangedDelegate(Page_ControlInfoChanged);
 					return letter;
-				case 2:
+				case PossibleOptions.MailAnalyse:
 					LandaniaOptionsMailAnalyse mailAnalyse = new LandaniaOptionsMailAnalyse(this);
 					mailAnalyse.ControlInfoChanged += new ControlInfoChangedDelegate(Page_ControlInfoChanged);
 					return mailAnalyse;
-				case 3:
+				case PossibleOptions.BouncedEmailsDetection:
 					LandaniaOptionsBouncedEmails bouncedEmails = new LandaniaOptionsBouncedEmails(this);
 					bouncedEmails.ControlInfoChanged += new ControlInfoChangedDelegate(Page_ControlInfoChanged);
 					return bouncedEmails;
@@ -177,7 +178,7 @@ namespace LandaNia.UI.OptionForms
 		{
 			if (m_Pages[index] == null)
 			{
-				m_Pages[index] = CreatePage(index);
+				m_Pages[index] = CreatePage((PossibleOptions)m_PageOptions[index]);
 				m_Pages[index].Dock = DockStyle.Fill;
 				m_Pages[index].Visible = false;
 				pnlPage.Controls.Add(m_Pages[index]);

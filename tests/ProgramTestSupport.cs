@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LandaNia.Data;
+using Microsoft.Win32;
+
+namespace LandaNia.Tests
+{
+    /// <summary>
+    /// Runs the program's windows in a test without hanging. Sets the first-run flag (first run:
+    /// no preferences file and e-mail accounts, fresh LandaniaPreferences/EmailAccountCollection.Instance), points the stand-ins at a temp
+    /// folder and keeps the preferences file; Dispose puts all of it back.
+    /// Run executes code on a UI thread of its own, bounded in time, while a timer answers every
+    /// modal dialog the program opens (wizard, reminder, message boxes) through OnDialog.
+    /// </summary>
+    public sealed class ProgramTestSupport : IDisposable
+    {
+        static readonly string[] StubVariables = { "LANDANIA_OUTLOOK_STORE", "LANDANIA_PRINTOUT", "LANDANIA_FAX_OUTBOX" };
+        const string RegistryPath = @"Software\IxsaRex";
+
+        /// <summary>The temp folder; the stand-ins' folders are its subfolders.</summary>
+        public readonly string Folder;
+        /// <summary>Every modal dialog answered, as "Type: text" (a message box's text is its message).</summary>
+        public readonly List<string> Dialogs = new List<string>();
+        /// <summary>
+        /// Called on the UI thread for each modal dialog; returns true when it answered (closed) the
+        /// dialog itself. Otherwise message boxes are answered No (or Cancel, or OK), other dialogs Cancel.
+        /// </summary>
+        public Func<Form, bool> OnDialog;
+
+        readonly Dictionary<string, string> m_OldVariables = new Dictionary<string, string>();
+        readonly object m_OldFirstRun;
+        readonly byte[] m_OldPreferences;
+        readonly LandaniaPreferences m_OldInstance = LandaniaPreferences.Instance;
+        readonly HashSet<Form> m_Answered = new HashSet<Form>();
+        readonly EmailAccountCollection m_OldAccounts = EmailAccountCollection.Instance;
+        readonly string m_AccountsPath = (string)typeof(EmailAccountCollection).GetField("SavePath", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        readonly byte[] m_OldAccountsFile;
+        /// <summary>One user of the program's shared state (registry, preferences) at a time.</summary>
+        static readonly SemaphoreSlim Exclusive = new SemaphoreSlim(1);
+
+        public ProgramTestSupport(bool firstRun)
+        {
+            if (!Exclusive.Wait(TimeSpan.FromMinutes(5)))
+                throw new TimeoutException("another ProgramTestSupport is still in use");
+            Folder = Path.Combine(Path.GetTempPath(), "landania-test-" + Guid.NewGuid().ToString("N"));
+            foreach (string name in StubVariables)
+            {
+                m_OldVariables[name] = Environment.GetEnvironmentVariable(name);
+                string folder = Path.Combine(Folder, name);
+                Directory.CreateDirectory(folder);
+                Environment.SetEnvironmentVariable(name, folder);
+            }
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RegistryPath))
+                m_OldFirstRun = key.GetValue("Firstrun");
+            LandaniaRegistryInfo.IsFirstRun = firstRun;
+            if (File.Exists(LandaniaPreferences.Path))
+                m_OldPreferences = File.ReadAllBytes(LandaniaPreferences.Path);
+            if (File.Exists(m_AccountsPath))
+                m_OldAccountsFile = File.ReadAllBytes(m_AccountsPath);
+            if (firstRun)
+            {
+                // A first start has no preferences file and no e-mail accounts yet.
+                File.Delete(LandaniaPreferences.Path);
+                File.Delete(m_AccountsPath);
+                LandaniaPreferences.Instance = (LandaniaPreferences)typeof(LandaniaPreferences).GetMethod("LoadLandaniaPreferences",
+                    BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                EmailAccountCollection.Instance = (EmailAccountCollection)typeof(EmailAccountCollection).GetMethod("GetEmailAccounts",
+                    BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            }
+        }
+
+        /// <summary>The text of a message box, null for other forms.</summary>
+        public static string MessageText(Form form)
+        {
+            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return text == null ? null : (string)text.GetValue(form);
+        }
+
+        /// <summary>
+        /// Runs body on a new UI thread (STA) and waits at most timeoutSeconds; rethrows what body
+        /// threw. Meanwhile every modal dialog of that thread is answered. Forms body leaves open are
+        /// closed at the end.
+        /// </summary>
+        public void Run(Action body, int timeoutSeconds = 60)
+        {
+            Exception error = null;
+            Thread thread = new Thread(delegate ()
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                timer.Interval = 100;
+                timer.Tick += delegate { AnswerDialogs(); };
+                timer.Start();
+                try
+                {
+                    body();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                finally
+                {
+                    timer.Dispose();
+                    foreach (Form form in OpenForms())
+                        if (!form.IsDisposed)
+                            form.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            if (!thread.Join(timeoutSeconds * 1000))
+                throw new TimeoutException("UI thread still busy after " + timeoutSeconds + " s; dialogs answered: " + string.Join(" | ", Dialogs.ToArray()));
+            if (error != null)
+                throw new Exception("UI thread failed: " + error.Message, error);
+        }
+
+        /// <summary>
+        /// Runs the program as its entry point does (Startup.Main, with its message loop) on the
+        /// UI thread; whenShown gets the main window once it shows and should close it.
+        /// </summary>
+        public void RunProgram(string[] args, Action<Main> whenShown, int timeoutSeconds = 90)
+        {
+            Run(delegate
+            {
+                Exception error = null;
+                bool seen = false;
+                System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer();
+                watch.Interval = 200;
+                watch.Tick += delegate
+                {
+                    foreach (Form form in OpenForms())
+                    {
+                        Main main = form as Main;
+                        if (seen || main == null || !main.Visible)
+                            continue;
+                        seen = true;
+                        try { whenShown(main); }
+                        catch (Exception e) { error = e; main.Dispose(); }
+                    }
+                };
+                watch.Start();
+                typeof(Startup).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args });
+                watch.Dispose();
+                if (error != null)
+                    throw new Exception("main window check failed: " + error.Message, error);
+                if (!seen)
+                    throw new Exception("main window never showed; dialogs: " + string.Join(" | ", Dialogs.ToArray()));
+            }, timeoutSeconds);
+        }
+
+        /// <summary>Pumps messages until done() holds or timeoutMs pass; returns done().</summary>
+        public static bool Pump(Func<bool> done, int timeoutMs)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        void AnswerDialogs()
+        {
+            foreach (Form form in OpenForms())
+            {
+                if (!form.Modal || !form.Visible || m_Answered.Contains(form))
+                    continue;
+                m_Answered.Add(form);
+                string text = MessageText(form);
+                lock (Dialogs)
+                    Dialogs.Add(form.GetType().Name + ": " + (text ?? form.Text));
+                if (OnDialog != null && OnDialog(form))
+                    continue;
+                if (text == null)
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                    continue;
+                }
+                string buttons = form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form).ToString();
+                form.DialogResult = buttons.Contains("No") ? DialogResult.No : buttons.Contains("Cancel") ? DialogResult.Cancel : DialogResult.OK;
+            }
+        }
+
+        /// <summary>The open forms of the calling thread.</summary>
+        static Form[] OpenForms()
+        {
+            List<Form> forms = new List<Form>();
+            foreach (Form form in Application.OpenForms)
+                if (!form.InvokeRequired)
+                    forms.Add(form);
+            return forms.ToArray();
+        }
+
+        public void Dispose()
+        {
+            foreach (KeyValuePair<string, string> old in m_OldVariables)
+                Environment.SetEnvironmentVariable(old.Key, old.Value);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RegistryPath))
+            {
+                if (m_OldFirstRun == null)
+                    key.DeleteValue("Firstrun", false);
+                else
+                    key.SetValue("Firstrun", m_OldFirstRun);
+            }
+            LandaniaPreferences.Instance = m_OldInstance;
+            Restore(LandaniaPreferences.Path, m_OldPreferences);
+            EmailAccountCollection.Instance = m_OldAccounts;
+            Restore(m_AccountsPath, m_OldAccountsFile);
+            try { Directory.Delete(Folder, true); }
+            catch (IOException) { }
+            Exclusive.Release();
+        }
+
+        static void Restore(string path, byte[] content)
+        {
+            if (content != null)
+                File.WriteAllBytes(path, content);
+            else if (File.Exists(path))
+                File.Delete(path);
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using LandaNia.Data;
+using Xunit;
+
+namespace LandaNia.Tests
+{
+    public class StartTests
+    {
+        static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        static List<Control> Descendants(Control parent)
+        {
+            List<Control> all = new List<Control>();
+            foreach (Control child in parent.Controls)
+            {
+                all.Add(child);
+                all.AddRange(Descendants(child));
+            }
+            return all;
+        }
+
+        /// <summary>
+        /// Goes through the setup wizard as a user does, entering an e-mail account on its page,
+        /// and finishes it.
+        /// </summary>
+        static void FinishWizard(Form wizard)
+        {
+            Control steps = (Control)Field(wizard, "wizardFormInitialSetup");
+            PropertyInfo index = steps.GetType().GetProperty("PageIndex");
+            IList pages = (IList)steps.GetType().GetProperty("Pages").GetValue(steps, null);
+            Button next = (Button)steps.Controls.Find("btnNext", true)[0];
+            for (int i = 0; i < 20 && (int)index.GetValue(steps, null) < pages.Count - 1; i++)
+            {
+                if (pages[(int)index.GetValue(steps, null)] == Field(wizard, "wizardPageEmailAccount"))
+                {
+                    ((TextBox)Field(wizard, "txtEmailProfileName")).Text = "Start test account";
+                    ((TextBox)Field(wizard, "txtFromEmail")).Text = "start@example.com";
+                }
+                next.PerformClick();
+            }
+            ((Button)steps.Controls.Find("btnFinish", true)[0]).PerformClick();
+        }
+
+        static void CheckMainWindow(Main main)
+        {
+            TabControl tabs = (TabControl)Field(main, "tabCtrl");
+            Assert.Equal(4, tabs.TabCount);
+            Assert.NotNull(main.Menu);
+            Assert.True(main.Menu.MenuItems.Count > 3, "menus: " + main.Menu.MenuItems.Count);
+            Assert.True(((ComboBox)Field(main, "cmbCompanyNames")).Items.Count > 0, "no company in the company box");
+            int editors = Descendants(main).FindAll(c => c is onlyconnect.HtmlEditor).Count;
+            Assert.True(editors >= 3, "HTML editors in the main window: " + editors);
+        }
+
+        [Fact]
+        public void First_start_runs_the_setup_wizard_then_the_main_window_and_saves_account_and_preferences()
+        {
+            using (ProgramTestSupport program = new ProgramTestSupport(true))
+            {
+                bool wizard = false;
+                program.OnDialog = form =>
+                {
+                    if (form.GetType().Name != "InitialStartupWizard")
+                        return false;
+                    wizard = true;
+                    FinishWizard(form);
+                    return true;
+                };
+                program.RunProgram(new string[0], main =>
+                {
+                    CheckMainWindow(main);
+                    main.Close();
+                });
+
+                Assert.True(wizard, "dialogs: " + string.Join(" | ", program.Dialogs.ToArray()));
+                Assert.False(LandaniaRegistryInfo.IsFirstRun);
+                EmailAccount account = EmailAccountCollection.Instance.GetDefaultEmailAccount();
+                Assert.Equal("start@example.com", account.FromAddress);
+                // A fresh preferences object can be saved (on closing) and deep-copied.
+                Assert.True(File.Exists(LandaniaPreferences.Path));
+                Assert.NotNull(LandaniaPreferences.Instance.DeepCopy());
+            }
+        }
+
+        [Fact]
+        public void Later_start_opens_the_main_window_directly_and_closing_saves_the_window_settings()
+        {
+            using (ProgramTestSupport program = new ProgramTestSupport(false))
+            {
+                File.Delete(LandaniaPreferences.Path);
+                program.RunProgram(new string[0], main =>
+                {
+                    CheckMainWindow(main);
+                    main.Close();
+                });
+                Assert.DoesNotContain(program.Dialogs, d => d.StartsWith("InitialStartupWizard"));
+                Assert.Contains("<WindowBounds>", File.ReadAllText(LandaniaPreferences.Path));
+            }
+        }
+    }
+}
