@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -6,6 +7,7 @@ using System.Windows.Forms;
 using LandaNia.Data;
 using LandaNia.Data.LogFiles;
 using LandaNia.DataLoadeFRMS;
+using LandaNia.Editors.ComponentOverviewer;
 using LandaNia.Logic;
 using LandaNia.UI;
 using LandaNia.UI.DataLoadeFRMS;
@@ -67,7 +69,7 @@ namespace LandaNia.Tests
         /// Runs body on a shown main window; returns what the main log and the dialogs said, to
         /// tell why a job failed.
         /// </summary>
-        static string WithMain(ProgramTestSupport p, Action<Main> body)
+        static string WithMain(ProgramTestSupport p, Action<Main> body, string projectFile = null)
         {
             StringBuilder log = new StringBuilder();
             MessageAddedDelegate onMessage = (s, e) => log.Append(e.Message).Append(" | ");
@@ -76,7 +78,7 @@ namespace LandaNia.Tests
             {
                 p.Run(() =>
                 {
-                    Main main = new Main();
+                    Main main = projectFile == null ? new Main() : new Main(projectFile);
                     main.Show();
                     body(main);
                     main.Close();
@@ -362,20 +364,44 @@ namespace LandaNia.Tests
         }
 
         [Fact]
-        public void Files_and_SQL_Server_end_in_the_programs_error_message_under_Mono()
+        public void Files_web_files_and_SQL_Server_end_in_the_programs_error_message_under_Mono()
         {
             using (ProgramTestSupport p = new ProgramTestSupport(false))
+            using (System.Net.HttpListener web = new System.Net.HttpListener())
             {
                 string csv = Path.Combine(p.Folder, "members.csv");
                 File.WriteAllText(csv, "Name;LastName;Email;Fax\r\nAnn;Peeters;ann@example.org;\r\n");
-                CustomerCollection fromFile = null, fromServer = null;
+                int port = new Random().Next(20000, 60000);
+                web.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                web.Start();
+                int downloads = 0;
+                web.BeginGetContext(delegate (IAsyncResult ar)
+                {
+                    System.Net.HttpListenerContext context = web.EndGetContext(ar);
+                    downloads++;
+                    byte[] data = File.ReadAllBytes(csv);
+                    context.Response.OutputStream.Write(data, 0, data.Length);
+                    context.Response.Close();
+                }, null);
+                CustomerCollection fromFile = null, fromWeb = null, fromServer = null;
                 int failures = 0;
                 string failed = ResLocator.GetResStr(ResLocator.UIResManager, "RES_LOG_InvalidMailSelection");
                 MessageAddedDelegate count = (s, e) => { if (e.Message.Contains(failed)) failures++; };
+                bool fromTheWeb = true;
                 p.OnDialog = f =>
                 {
-                    if (ChooseSource(f, "rdBtnLoadFromSQL"))
+                    if (f is ChooseLocationWhereToLoadRecipientsFRM)
+                    {
+                        Get<CheckBox>(f, "chkFileFromWeb").Checked = fromTheWeb;
+                        return ChooseSource(f, fromTheWeb ? "rdBtnLoadFromFile" : "rdBtnLoadFromSQL");
+                    }
+                    if (f is ChooseWebLocationOfDBFile)
+                    {
+                        Get<TextBox>(f, "txtURL").Text = "http://127.0.0.1:" + port + "/lists/members.csv";
+                        Button ok = Get<Button>(f, "btnOK");
+                        f.DialogResult = ok.Enabled ? ok.DialogResult : DialogResult.Cancel;
                         return true;
+                    }
                     if (!(f is DataStorageAdapterAdjusterFRM))
                         return false;
                     // Nothing listens on this port: SqlClient fails to connect.
@@ -396,6 +422,9 @@ namespace LandaNia.Tests
                         main.Show();
                         fromFile = Recipients(main);
                         Click(main, "btnTo_Click");
+                        fromWeb = Recipients(main);
+                        fromTheWeb = false;
+                        Click(main, "btnTo_Click");
                         fromServer = Recipients(main);
                         main.Close();
                     });
@@ -407,8 +436,10 @@ namespace LandaNia.Tests
                     MainLogFile.Instance.MessageAdded -= count;
                 }
                 Assert.Null(fromFile);
+                Assert.Null(fromWeb);
                 Assert.Null(fromServer);
-                Assert.True(failures == 2, string.Join(" | ", p.Dialogs.ToArray()));
+                Assert.Equal(1, downloads);
+                Assert.True(failures == 3, failures + " " + string.Join(" | ", p.Dialogs.ToArray()));
             }
         }
 
@@ -463,6 +494,256 @@ namespace LandaNia.Tests
             }
             finally
             {
+                DropDatabase(db);
+            }
+        }
+
+        static void Execute(string db, string sql)
+        {
+            using (MySqlConnection cnn = new MySqlConnection("Data Source=" + Host + ";Port=" + Port + ";Database=" + db + ";User ID=" + User + ";Password=" + Password))
+            {
+                cnn.Open();
+                new MySqlCommand(sql, cnn).ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void To_field_menu_reloads_and_clears_the_source_and_open_ends_in_a_message()
+        {
+            string db = MakeDatabase(Table);
+            try
+            {
+                using (ProgramTestSupport p = new ProgramTestSupport(false))
+                {
+                    int reloaded = 0;
+                    bool openShown = true, reloadEnabled = false, clearedLoader = false;
+                    string toText = null;
+                    p.OnDialog = f => ChooseSource(f, "rdBtnLoadFromMySQL") || AnswerMySqlWizard(f, db, "recipients");
+                    string said = WithMain(p, main =>
+                    {
+                        Click(main, "btnTo_Click");
+                        Execute(db, "INSERT INTO recipients VALUES ('Cees','Jansen','cees@example.org','','Gent')");
+                        Click(main, "contextMnuOnRecipientFile_Popup");
+                        openShown = Get<MenuItem>(main, "mnuOpenRecipientFile").Visible;
+                        reloadEnabled = Get<MenuItem>(main, "mnuReloadRecipientFile").Enabled && Get<MenuItem>(main, "mnuClear").Enabled;
+                        Click(main, "mnuOpenRecipientFile_Click");
+                        Click(main, "mnuReloadRecipientFile_Click");
+                        reloaded = Recipients(main).Count;
+                        Click(main, "mnuClear_Click");
+                        clearedLoader = Recipients(main) == null;
+                        toText = Get<Control>(main, "txtTo").Text;
+                    });
+                    // A database is no file to open; opening it anyway ends in a message box, not a crash.
+                    Assert.False(openShown);
+                    Assert.True(reloadEnabled);
+                    Assert.True(p.Dialogs.Exists(d => d.StartsWith("MessageBoxForm")), said);
+                    Assert.Equal(3, reloaded);
+                    Assert.True(clearedLoader);
+                    Assert.Equal("", toText);
+                }
+            }
+            finally
+            {
+                DropDatabase(db);
+            }
+        }
+
+        [Fact]
+        public void Typed_addresses_in_the_To_field_keep_the_valid_ones()
+        {
+            using (ProgramTestSupport p = new ProgramTestSupport(false))
+            {
+                string kept = null, shown = null;
+                WithMain(p, main =>
+                {
+                    LandaNia.Editors.EmailAddressEditor editor = Get<LandaNia.Editors.EmailAddressEditor>(main, "emailAddressEditor");
+                    editor.Text = "ann@example.org; no address; bob@example.org";
+                    // The user leaves the box: the last entry counts now too.
+                    typeof(LandaNia.Editors.EmailAddressEditor).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { EventArgs.Empty });
+                    foreach (LandaNia.Editors.EmailAddress address in editor.EmailAddresses)
+                        kept += address.Email + "|";
+                    shown = editor.Text;
+                });
+                Assert.EndsWith("ann@example.org|bob@example.org|", kept);
+                Assert.EndsWith("ann@example.org; bob@example.org; ", shown);
+            }
+        }
+
+        static void Invoke(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        /// <summary>The last names of the listed recipients, in list order, "+" before the checked ones.</summary>
+        static string Listed(ListView list)
+        {
+            string names = "";
+            foreach (ListViewItem item in list.Items)
+                names += (item.Checked ? "+" : "") + item.SubItems[1].Text + " ";
+            return names.Trim();
+        }
+
+        /// <summary>Sets the filter row at index to field, operator and value, as the user picks them.</summary>
+        static void SetFilter(FilterOverview filters, int index, Field field, OperatorType op, object value)
+        {
+            IList leaves = Get<LandaNia.Editors.ComponentOverviewer.Components>(filters, "filterComponents").ComponentChildren;
+            if (index == leaves.Count)
+                Invoke(filters, "OnCreateFilterLeaf");
+            FilterLeaf leaf = (FilterLeaf)Get<LandaNia.Editors.ComponentOverviewer.Components>(filters, "filterComponents").ComponentChildren[index];
+            leaf.SelectedColumn = field;
+            FilterWhere where = Get<FilterWhere>(leaf, "m_CtrlFilterWhere");
+            where.OperatorType = op;
+            where.EditValue = value;
+        }
+
+        [Fact]
+        public void Overview_checks_sorts_and_filters_and_the_project_keeps_the_filters()
+        {
+            string db = MakeDatabase("CREATE TABLE recipients (Name VARCHAR(40), LastName VARCHAR(40), Email VARCHAR(80), Fax VARCHAR(20), Amount INT, Joined DATETIME, Member BOOLEAN);"
+                + "INSERT INTO recipients VALUES ('Ann','Peeters','ann@example.org','+3291000001',100,'2020-01-10',1),"
+                + "('Bob','Maes','bob@example.org','+3291000002',20,'2021-05-01',0),('Cees','Jansen','cees@example.org','+3291000003',300,'2019-03-03',1),"
+                + "('Dirk','Claes','dirk@example.org','+3291000004',50,'2022-07-07',1);");
+            try
+            {
+                using (ProgramTestSupport p = new ProgramTestSupport(false))
+                {
+                    string project = Path.Combine(p.Folder, "mailing" + ProjectFile.EXTENSION);
+                    string sorted = null, none = null, only = null, orFiltered = null, andFiltered = null, sendable = null, reloaded = null;
+                    p.OnDialog = f =>
+                    {
+                        if (!(f is OverviewRecipients))
+                            return ChooseSource(f, "rdBtnLoadFromMySQL") || AnswerMySqlWizard(f, db, "recipients");
+                        ListView list = Get<ListView>(f, "lstRecipients");
+                        Invoke(list, "OnColumnClick", new ColumnClickEventArgs(4));
+                        sorted = Listed(list);
+                        Click(f, "btnDeselectAll_Click");
+                        none = Listed(list);
+                        Click(f, "btnSelectAll_Click");
+                        list.Items[0].Checked = false;
+                        CheckBox onlySelected = Get<CheckBox>(f, "chkShowOnlySelectedRecipients");
+                        onlySelected.Checked = true;
+                        only = Listed(list);
+                        onlySelected.Checked = false;
+                        FilterOverview filters = Get<FilterOverview>(f, "FiltersOverview");
+                        FieldCollection fields = Get<DataLoaderAndMapper>(f, "m_DataLoader").FieldsAvailableInSource;
+                        SetFilter(filters, 0, fields["LastName"], OperatorType.RegEx, "^J");
+                        SetFilter(filters, 1, fields["Amount"], OperatorType.Greater, 60m);
+                        SetFilter(filters, 2, fields["Joined"], OperatorType.Smaller, new DateTime(2021, 1, 1));
+                        SetFilter(filters, 3, fields["Member"], OperatorType.Equal, true);
+                        filters.AndFilter = false;
+                        Click(f, "btnFilter_Click");
+                        orFiltered = Listed(list);
+                        filters.AndFilter = true;
+                        Click(f, "btnFilter_Click");
+                        andFiltered = Listed(list);
+                        Click(f, "btnClose_Click");
+                        return true;
+                    };
+                    string said = WithMain(p, main =>
+                    {
+                        Click(main, "btnTo_Click");
+                        Click(main, "btnOverviewRecipients_Click");
+                        foreach (Customer c in Recipients(main).GetSendableCustomers())
+                            sendable += c.LastName + " ";
+                        Get<ProjectFile>(main, "m_ProjectFile").Save(project);
+                    });
+                    // As the program starts with a project file: the recipients load again and the filters apply.
+                    string saidAgain = WithMain(p, main =>
+                    {
+                        if (Recipients(main) != null)
+                            foreach (Customer c in Recipients(main).GetSendableCustomers())
+                                reloaded += c.LastName + " ";
+                    }, project);
+                    Assert.True(sorted == "+Maes +Claes +Peeters +Jansen", sorted + " " + said);
+                    Assert.Equal("Maes Claes Peeters Jansen", none);
+                    Assert.Equal("+Claes +Peeters +Jansen", only);
+                    Assert.Equal("Maes +Claes +Peeters +Jansen", orFiltered);
+                    Assert.Equal("Maes Claes Peeters +Jansen", andFiltered);
+                    Assert.Equal("Jansen ", sendable);
+                    Assert.True(reloaded == "Jansen ", reloaded + " " + saidAgain);
+                }
+            }
+            finally
+            {
+                DropDatabase(db);
+            }
+        }
+
+        /// <summary>The text of the PDFs cups-pdf wrote after the given time (ghostscript comes with cups-pdf).</summary>
+        static string PrintedText(string folder, DateTime after)
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (string pdf in Directory.GetFiles(folder, "*.pdf"))
+            {
+                if (File.GetLastWriteTime(pdf) < after)
+                    continue;
+                System.Diagnostics.ProcessStartInfo gs = new System.Diagnostics.ProcessStartInfo("gs", "-q -sDEVICE=txtwrite -o - \"" + pdf + "\"");
+                gs.UseShellExecute = false;
+                gs.RedirectStandardOutput = true;
+                using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(gs))
+                {
+                    text.Append(process.StandardOutput.ReadToEnd());
+                    process.WaitForExit();
+                }
+            }
+            return text.ToString();
+        }
+
+        [Fact]
+        public void Overview_prints_the_list_on_the_CUPS_printer_and_saves_the_selected_to_Excel()
+        {
+            string db = MakeDatabase(Table);
+            string pdfs = Env("LANDANIA_CUPS_PDF_DIR", Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            // The file the program names (c:\contacts.xls); under Mono a folder "c:" beside the working directory.
+            string excel = Path.GetFullPath(@"c:\contacts.xls");
+            bool madeFolder = !Directory.Exists(Path.GetDirectoryName(excel));
+            Directory.CreateDirectory(Path.GetDirectoryName(excel));
+            try
+            {
+                using (ProgramTestSupport p = new ProgramTestSupport(false))
+                {
+                    p.OnDialog = f =>
+                    {
+                        if (f is OverviewRecipients)
+                        {
+                            // Bob is unchecked: only Ann is saved.
+                            Get<ListView>(f, "lstRecipients").Items[1].Checked = false;
+                            Later(f, "btnPrint_Click", "btnSaveSelRec_Click", "btnClose_Click");
+                            return true;
+                        }
+                        if (f is PrintRecipientsFRM)
+                        {
+                            Later(f, "btnPrint_Click");
+                            f.BeginInvoke((MethodInvoker)delegate { f.DialogResult = DialogResult.Cancel; });
+                            return true;
+                        }
+                        if (f.GetType().Namespace == "System.Windows.Forms" && ProgramTestSupport.MessageText(f) == null)
+                        {
+                            // The print dialog: print on the default printer.
+                            f.DialogResult = DialogResult.OK;
+                            return true;
+                        }
+                        return ChooseSource(f, "rdBtnLoadFromMySQL") || AnswerMySqlWizard(f, db, "recipients");
+                    };
+                    string said = WithMain(p, main =>
+                    {
+                        Click(main, "btnTo_Click");
+                        Click(main, "btnOverviewRecipients_Click");
+                    });
+                    Assert.True(File.Exists(excel), said);
+                    string[] rows = File.ReadAllLines(excel);
+                    Assert.Equal(2, rows.Length);
+                    Assert.Contains("\tPeeters\tann@example.org\t", "\t" + rows[1] + "\t");
+                    Assert.True(Directory.Exists(pdfs) && ProgramTestSupport.Pump(() => PrintedText(pdfs, started).Contains("Maes"), 30000),
+                        "no printout of the list in " + pdfs + " (CUPS with cups-pdf as default printer, see .ci/run); " + said);
+                }
+            }
+            finally
+            {
+                File.Delete(excel);
+                if (madeFolder)
+                    Directory.Delete(Path.GetDirectoryName(excel));
                 DropDatabase(db);
             }
         }

@@ -31,24 +31,12 @@ namespace LandaNia.Tests
         /// raised while the designer code reads resources fails the test; an error the
         /// constructor raises afterwards, from the placeholder arguments, does not. Every child
         /// shown then has a size and lies inside its parent, and undocked siblings do not overlap.
-        /// A type that is not in the build yet is passed over.
         /// </summary>
         [Theory, MemberData(nameof(LocalizedForms))]
         public void Localized_form_reads_its_resources_and_lays_out_its_controls(string typeName)
         {
-            Type type = Program.GetType(typeName);
-            if (type == null)
-                return; // not in the build yet
+            Type type = Program.GetType(typeName, true);
             Assert.NotNull(Program.GetManifestResourceInfo(type.FullName + ".resources"));
-
-            ConstructorInfo ctor = null;
-            foreach (ConstructorInfo c in type.GetConstructors())
-                if (ctor == null || c.GetParameters().Length > ctor.GetParameters().Length)
-                    ctor = c;
-            ParameterInfo[] ps = ctor.GetParameters();
-            object[] args = new object[ps.Length];
-            for (int i = 0; i < ps.Length; i++)
-                args[i] = Placeholder(ps[i].ParameterType);
 
             // Dialogs the constructor opens (the trial reminder, the first-run wizard) are
             // cancelled from their own message loop.
@@ -60,6 +48,15 @@ namespace LandaNia.Tests
                     if (open.Modal) { open.DialogResult = DialogResult.Cancel; break; }
             };
             closer.Start();
+            ConstructorInfo ctor = null;
+            foreach (ConstructorInfo c in type.GetConstructors())
+                if (ctor == null || c.GetParameters().Length > ctor.GetParameters().Length)
+                    ctor = c;
+            ParameterInfo[] ps = ctor.GetParameters();
+            object[] args = new object[ps.Length];
+            for (int i = 0; i < ps.Length; i++)
+                args[i] = Placeholder(ps[i].ParameterType);
+
             Control control;
             try
             {

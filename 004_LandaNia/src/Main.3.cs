@@ -504,7 +504,7 @@ namespace LandaNia
             BlockField blockField = (BlockField)((MenuItemWithTag)((object)mi)).Tag;
             // Block fields and the logo are HTML, so they are inserted only into a document editor
             // and are ignored when the menu came from a text box.
-            Control sourceControl = ((MenuItem)sender).GetContextMenu().SourceControl;
+            Control sourceControl = ((MenuItem)sender).GetContextMenu() == null ? null : ((MenuItem)sender).GetContextMenu().SourceControl;
             if (!(sourceControl is TextBoxBase))
             {
                 if (this.m_FocusedSendableDocument != null)
@@ -522,7 +522,7 @@ namespace LandaNia
         {
             MenuItem mi = mnuWinkinFields.MenuItems[((MenuItem)sender).Index];
             BlockField blockField = (BlockField)((MenuItemWithTag)((object)mi)).Tag;
-            Control sourceControl = ((MenuItem)sender).GetContextMenu().SourceControl;
+            Control sourceControl = ((MenuItem)sender).GetContextMenu() == null ? null : ((MenuItem)sender).GetContextMenu().SourceControl;
             if (!(sourceControl is TextBoxBase))
             {
                 if (this.m_FocusedSendableDocument != null)
@@ -536,7 +536,7 @@ namespace LandaNia
 
         private void CompanyLogoField_Click(object sender, System.EventArgs e)
         {
-            Control sourceControl = ((MenuItem)sender).GetContextMenu().SourceControl;
+            Control sourceControl = ((MenuItem)sender).GetContextMenu() == null ? null : ((MenuItem)sender).GetContextMenu().SourceControl;
             if (!(sourceControl is TextBoxBase))
             {
                 if (this.m_FocusedSendableDocument != null)

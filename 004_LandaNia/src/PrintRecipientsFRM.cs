@@ -109,7 +109,8 @@ namespace LandaNia
 			Rectangle bounds = e.MarginBounds;
 			Font font = new Font("Arial", 8);
 			Font titleFont = new Font("Arial", 8, FontStyle.Bold);
-			StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
+			// NoClip: Mono's GDI+ drops a string whose layout box it wrongly finds too low on a printer.
+			StringFormat format = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
 			format.Trimming = StringTrimming.EllipsisCharacter;
 			float columnWidth = (float)bounds.Width / m_PrintedFields.Length;
 			float lineHeight = font.GetHeight(g) + 2;

@@ -285,8 +285,8 @@ namespace LandaNia.Data
 			Stream steam = null;
 
 			string backupPath = PathEx.GetTempFolderName();
-			string fileSavePath = path.Substring(0, path.LastIndexOf(@"\")+1);
-			string fileName = path.Substring(path.LastIndexOf(@"\")+1);
+			string fileSavePath = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar)+1);
+			string fileName = path.Substring(path.LastIndexOf(Path.DirectorySeparatorChar)+1);
 			string fileResourcePath = fileSavePath + ProjectFile.RelativeResourcePath.Remove(0,2)+fileName;
 			string absoluteResourcePath = ProjectFile.RelativeResourcePath+fileName;
 

@@ -205,9 +205,9 @@ namespace LandaNia.DataLoadeFRMS
 					}
 				}
 			}
-			// An empty result matches no list entry, so no suggestion is made for this field.
+			// No match selects the "choose a column" entry, so no suggestion is made for this field.
 			if (s == null)
-				return "";
+				return m_NoValue;
 
 			return s;
 		}

@@ -68,7 +68,7 @@ namespace LandaNia.Logic
                             cellAddress = ((char)(letterA + (k / 0x1a) - 1)).ToString() + ((char)(letterA + (k % 0x1a))) + (j + 2).ToString();
                         }
                         IxsaRex.Excel9.Interop.Range cell = activeSheet.get_Range(cellAddress, cellAddress);
-                        cell.Value2 = customers[j].Fields[fieldName];
+                        cell.Value2 = customers[j].Fields[fieldName].Value;
                     }
                 }
                 workbook.SaveAs(fileName, XlFileFormat.xlWorkbookNormal, null, null, false, false, XlSaveAsAccessMode.xlShared, null, true, null, null);

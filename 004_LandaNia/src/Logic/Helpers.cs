@@ -27,10 +27,12 @@ namespace LandaNia.Logic
 
 		#region objects
 		/// <summary>
-		/// Copies the object and everything it references by binary serialization.
+		/// Copies the object and everything it references by binary serialization; null stays null.
 		/// </summary>
 		public static object DeepCopyObject(object obj)
 		{
+			if (obj == null)
+				return null;
 			MemoryStream stream = new MemoryStream();
 			try
 			{

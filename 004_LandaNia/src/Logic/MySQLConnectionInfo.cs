@@ -134,14 +134,14 @@ namespace LandaNia.Logic
 
         public override string ConnectionString()
         {
-            // "Allow Zero Datetime=true" lets MySQL zero dates such as 0000-00-00 load without an
-            // error.
+            // "Convert Zero Datetime=true" lets MySQL zero dates such as 0000-00-00 load without an
+            // error, as DateTime.MinValue, so date columns stay DateTime (to filter and show as dates).
             return "Data Source=" + this.Server
             + ";Database=" + this.Database
             + ";User ID=" + this.Username
             + ";Password=" + this.Password +
             ";Port=" + this.Port.ToString()
-                + ";Allow Zero Datetime=true";
+                + ";Convert Zero Datetime=true";
 
         }
 

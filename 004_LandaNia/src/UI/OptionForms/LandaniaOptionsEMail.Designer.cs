@@ -292,11 +292,6 @@ namespace LandaNia.UI.OptionForms
 																			0,
 																			0,
 																			0});
-			this.numMaxNumOfEmailsInBCC.Minimum = new decimal(new int[] {
-																			1,
-																			0,
-																			0,
-																			0});
 			this.numMaxNumOfEmailsInBCC.Name = "numMaxNumOfEmailsInBCC";
 			this.numMaxNumOfEmailsInBCC.Size = new System.Drawing.Size(96, 20);
 			this.numMaxNumOfEmailsInBCC.TabIndex = 1;
