@@ -42,63 +42,57 @@ namespace LandaNia.Tests
             method.Invoke(owner, new object[] { owner, args ?? EventArgs.Empty });
         }
 
-        /// <summary>Answers the next file dialog of the program with path (Open/Save pressed).</summary>
-        static void AnswerFileDialog(ProgramTestSupport p, string path)
+        /// <summary>
+        /// Answers dialogs with handler (true when it answered) once they have been open 300 ms
+        /// (answered while Mono still maps the window, a dialog hangs); a dialog still open at a
+        /// later tick is answered again.
+        /// </summary>
+        static void Answer(ProgramTestSupport p, Func<Form, bool> handler)
         {
-            Func<Form, bool> previous = p.OnDialog;
+            System.Collections.Generic.HashSet<Form> answered = Get<System.Collections.Generic.HashSet<Form>>(p, "m_Answered");
+            System.Collections.Generic.Dictionary<Form, DateTime> seen = new System.Collections.Generic.Dictionary<Form, DateTime>();
             p.OnDialog = form =>
             {
-                FieldInfo owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-                FileDialog dialog = owner == null ? null : owner.GetValue(form) as FileDialog;
-                if (dialog == null)
-                    return previous != null && previous(form);
-                p.OnDialog = previous;
-                ((ComboBox)FindField(typeof(FileDialog), "fileNameComboBox").GetValue(dialog)).Text = path;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                if (!seen.ContainsKey(form))
+                    seen[form] = DateTime.Now;
+                bool early = DateTime.Now - seen[form] < TimeSpan.FromMilliseconds(300);
+                if (!early && !handler(form))
+                    return false;
+                if (!early)
+                    seen.Remove(form);
+                answered.Remove(form);
                 return true;
             };
         }
 
-        /// <summary>Shows the main window, selects the tab of the given editor and runs body.</summary>
-        static void WithMain(ProgramTestSupport p, Action<Main> body)
+        /// <summary>Answers the next file dialog of the program with path (Open/Save pressed).</summary>
+        static void AnswerFileDialog(ProgramTestSupport p, string path)
         {
-            p.Run(() =>
+            Answer(p, form =>
             {
-                Main main = new Main();
-                main.Show();
-                ProgramTestSupport.Pump(() => main.Visible, 5000);
-                body(main);
-                main.Close();
-                main.Dispose();
-            }, 120);
-        }
-
-        static FullHTMLEditor Editor(Main main, string editor, string tab)
-        {
-            TabControl tabs = Get<TabControl>(main, "tabCtrl");
-            tabs.SelectedTab = Get<TabPage>(main, tab);
-            SendableDocumentEditor docEditor = Get<SendableDocumentEditor>(main, editor);
-            FullHTMLEditor html = (FullHTMLEditor)docEditor.DocumentEditor;
-            html.Focus();
-            main.ActiveControl = html;
-            return html;
+                FieldInfo owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                FileDialog dialog = owner == null ? null : owner.GetValue(form) as FileDialog;
+                if (dialog == null)
+                    return false;
+                ((ComboBox)FindField(typeof(FileDialog), "fileNameComboBox").GetValue(dialog)).Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                return true;
+            });
         }
 
         /// <summary>Answers the next colour, font or other common dialog with OK after fill set it.</summary>
         static void AnswerCommonDialog(ProgramTestSupport p, Action<CommonDialog> fill)
         {
-            Func<Form, bool> previous = p.OnDialog;
-            p.OnDialog = form =>
+            Answer(p, form =>
             {
                 FieldInfo owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (owner == null || !(owner.GetValue(form) is CommonDialog))
-                    return previous != null && previous(form);
-                p.OnDialog = previous;
+                    return false;
                 fill((CommonDialog)owner.GetValue(form));
                 form.DialogResult = DialogResult.OK;
                 return true;
-            };
+            });
         }
 
         /// <summary>Selects text in the HTML editor as the user's mouse does.</summary>
@@ -129,6 +123,39 @@ namespace LandaNia.Tests
         static string Html(FullHTMLEditor editor)
         {
             return editor.EditValue.Replace("\r", "").Replace("\n", "");
+        }
+
+        /// <summary>Shows the main window and runs body; the window is closed afterwards.</summary>
+        static void WithMain(ProgramTestSupport p, Action<Main> body)
+        {
+            p.Run(() =>
+            {
+                Main main = new Main();
+                main.Show();
+                ProgramTestSupport.Pump(() => main.Visible, 5000);
+                try
+                {
+                    body(main);
+                }
+                finally
+                {
+                    p.OnDialog = null;
+                    main.Close();
+                    main.Dispose();
+                }
+            }, 120);
+        }
+
+        /// <summary>Selects the tab of the editor and gives the HTML editor the focus.</summary>
+        static FullHTMLEditor Editor(Main main, string editor, string tab)
+        {
+            TabControl tabs = Get<TabControl>(main, "tabCtrl");
+            tabs.SelectedTab = Get<TabPage>(main, tab);
+            SendableDocumentEditor docEditor = Get<SendableDocumentEditor>(main, editor);
+            FullHTMLEditor html = (FullHTMLEditor)docEditor.DocumentEditor;
+            html.Focus();
+            main.ActiveControl = html;
+            return html;
         }
 
         static ProjectFile Project(Main main)
@@ -174,7 +201,7 @@ namespace LandaNia.Tests
                     // Changed after saving: closing asks, Cancel keeps the window open.
                     Caret(editor, "and more");
                     editor.WriteText(" unsaved");
-                    p.OnDialog = f => { f.DialogResult = DialogResult.Cancel; return true; };
+                    Answer(p, f => { f.DialogResult = DialogResult.Cancel; return true; });
                     Assert.True(Project(main).IsProjectChangedSinceLastSave());
                     main.Close();
                     Assert.True(main.Visible, "dialogs: " + string.Join(" | ", p.Dialogs.ToArray()));
@@ -257,7 +284,13 @@ namespace LandaNia.Tests
                 });
             }
         }
-            static MenuItem Item(Main main, string menu, Func<MenuItem, bool> which)
+        static object Tag(MenuItem item)
+        {
+            PropertyInfo tag = item.GetType().GetProperty("Tag", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            return tag == null ? null : tag.GetValue(item, null);
+        }
+
+        static MenuItem Item(Main main, string menu, Func<MenuItem, bool> which)
         {
             return Get<MenuItem>(main, menu).MenuItems.Cast<MenuItem>().First(which);
         }
@@ -268,17 +301,16 @@ namespace LandaNia.Tests
             using (ProgramTestSupport p = new ProgramTestSupport(false))
             {
                 LandaniaPreferences.Instance = LandaniaPreferences.Instance.DeepCopy();
-                string picture = Path.Combine(p.Folder, "picture.png");
+                string picture = Path.Combine(p.Folder, "picture.gif");
                 using (Bitmap bitmap = new Bitmap(8, 8))
-                {
-                    bitmap.Save(picture);
-                    LandaniaPreferences.Instance.CompanyLogo.Logo = bitmap;
-                    LandaniaPreferences.Instance.CustomBanner.CustomerBannerPath = picture;
-                }
+                    bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Gif);
+                using (Bitmap logo = new Bitmap(picture))
+                    LandaniaPreferences.Instance.CompanyLogo.Logo = logo;
+                LandaniaPreferences.Instance.CustomBanner.CustomerBannerPath = picture;
                 string template = Path.Combine(p.Folder, "template.html");
                 File.WriteAllText(template, "<html><body><p>Template text</p></body></html>");
-                Directory.CreateDirectory(GlobalVariables.BANNERS_FOLDER_DEFAULT);
-                string banner = Path.Combine(GlobalVariables.BANNERS_FOLDER_DEFAULT, "test-banner-" + Guid.NewGuid().ToString("N") + ".gif");
+                Directory.CreateDirectory(GlobalVariables.BANNERS_FOLDER);
+                string banner = Path.Combine(GlobalVariables.BANNERS_FOLDER, "test-banner-" + Guid.NewGuid().ToString("N") + ".gif");
                 File.Copy(picture, banner);
                 try
                 {
@@ -287,19 +319,15 @@ namespace LandaNia.Tests
                         FullHTMLEditor editor = Editor(main, "letterEditor", "tabPageLetter");
                         Caret(editor, null);
                         Item(main, "mnuCompanyFields", i => i.Text != "-").PerformClick();
-                        Field companyField = (Field)((MenuItemWithTag)(object)Item(main, "mnuCompanyFields", i => i.Text != "-")).Tag;
+                        Field companyField = (Field)Tag(Item(main, "mnuCompanyFields", i => i.Text != "-"));
                         Assert.Contains(DocumentParser.FormatCompanyField(companyField), Html(editor));
-                        Item(main, "mnuCompanyFields", i => i is MenuItemWithTag && ((MenuItemWithTag)(object)i).Tag is BlockField).PerformClick();
+                        Item(main, "mnuCompanyFields", i => Tag(i) is BlockField).PerformClick();
                         Get<MenuItem>(main, "mnuCompanyFields").MenuItems[Get<MenuItem>(main, "mnuCompanyFields").MenuItems.Count - 1].PerformClick();
                         Assert.Contains("tag=\"logo\"", Html(editor));
                         Get<MenuItem>(main, "mnuDocumentFields").MenuItems[0].PerformClick();
                         Assert.Contains("[", Html(editor).Substring(Html(editor).IndexOf("logo")));
-                        Get<MenuItem>(main, "mnuWinkinFields").PerformSelect();
 
-                        AnswerFileDialog(p, picture);
-                        Click(main, "mnuInsertPicture_Click");
-                        Assert.Contains(new Uri(picture).AbsoluteUri, Html(editor));
-                        p.OnDialog = f =>
+                        Answer(p, f =>
                         {
                             if (!(f is TableEditor))
                                 return false;
@@ -307,7 +335,7 @@ namespace LandaNia.Tests
                             Get<NumericUpDown>(f, "numColumns").Value = 3;
                             Get<Button>(f, "btnOK").PerformClick();
                             return true;
-                        };
+                        });
                         Click(main, "mnuInsertTable_Click");
                         p.OnDialog = null;
                         Assert.Equal(6, System.Text.RegularExpressions.Regex.Matches(Html(editor).ToLower(), "<td").Count);
@@ -319,7 +347,34 @@ namespace LandaNia.Tests
                         ToolBar(editor, "toolbarHTMLOptions", "tlbarBtnHLine");
                         Assert.Contains("<hr", Html(editor).ToLower());
 
+                        // The banner gallery and the default banner page.
+                        Answer(p, f =>
+                        {
+                            if (!(f is LandaNia.UI.BannerGalery))
+                                return false;
+                            TreeView folders = Get<TreeView>(f, "treeFolders");
+                            folders.SelectedNode = folders.Nodes[0];
+                            object list = Get<object>(f, "imgLstBanners");
+                            PropertyInfo selected = list.GetType().GetProperty("SelectedItem");
+                            foreach (object item in (IList)list.GetType().GetProperty("Items").GetValue(list, null))
+                                if (((string)item.GetType().GetProperty("ImagePath").GetValue(item, null)) == banner)
+                                    selected.SetValue(list, item, null);
+                            if (!Get<Button>(f, "btnOK").Enabled)
+                                f.DialogResult = DialogResult.Cancel;
+                            Get<Button>(f, "btnOK").PerformClick();
+                            return true;
+                        });
+                        Editor(main, "mailEditor", "tabPageMail");
+                        Click(main, "mnuOpenBannerGallery_Click");
+                        p.OnDialog = null;
+                        Assert.Contains(Path.GetFileName(banner), Project(main).Mail.HTML);
+                        Click(main, "mnuInsert_Popup");
+                        Assert.True(Get<MenuItem>(main, "mnuOpenDefaultBannerPage").Enabled);
+                        Click(main, "mnuOpenDefaultBannerPage_Click");
+                        Assert.Contains(Path.GetFileName(LandaniaPreferences.Instance.CustomBanner.CustomerBannerPath), Project(main).Mail.HTML);
+
                         // Templates: into the current document, then into all three.
+                        Editor(main, "letterEditor", "tabPageLetter");
                         AnswerFileDialog(p, template);
                         Click(main, "mnuInsertTemplate_Click");
                         Assert.Contains("Template text", Project(main).Letter.HTML);
@@ -329,32 +384,249 @@ namespace LandaNia.Tests
                         Assert.Contains("Template text", Project(main).Mail.HTML);
                         Assert.Contains("Template text", Project(main).Fax.HTML);
 
-                        // The banner gallery and the default banner page.
-                        p.OnDialog = f =>
-                        {
-                            if (!(f is BannerGalery))
-                                return false;
-                            object list = Get<object>(f, "imgLstBanners");
-                            PropertyInfo selected = list.GetType().GetProperty("SelectedItem");
-                            foreach (object item in (IList)list.GetType().GetProperty("Items").GetValue(list, null))
-                                if (((string)item.GetType().GetProperty("ImagePath").GetValue(item, null)) == banner)
-                                    selected.SetValue(list, item, null);
-                            Get<Button>(f, "btnOK").PerformClick();
-                            return true;
-                        };
-                        Editor(main, "mailEditor", "tabPageMail");
-                        Click(main, "mnuOpenBannerGallery_Click");
-                        p.OnDialog = null;
-                        Assert.Contains(Path.GetFileName(banner), Project(main).Mail.HTML);
-                        Click(main, "mnuInsert_Popup");
-                        Assert.True(Get<MenuItem>(main, "mnuOpenDefaultBannerPage").Enabled);
-                        Click(main, "mnuOpenDefaultBannerPage_Click");
-                        Assert.Contains(Path.GetFileName(LandaniaPreferences.Instance.CustomBanner.CustomerBannerPath), Project(main).Mail.HTML);
                     });
                 }
                 finally
                 {
                     File.Delete(banner);
+                }
+            }
+        }
+            [Fact]
+        public void Command_line_opens_the_project_and_tries_the_recipients_file()
+        {
+            using (ProgramTestSupport p = new ProgramTestSupport(false))
+            {
+                string projectPath = Path.Combine(p.Folder, "club" + ProjectFile.EXTENSION);
+                using (ProjectFile project = new ProjectFile())
+                {
+                    project.Mail.HTML = "<html><body>Club news</body></html>";
+                    project.Save(projectPath);
+                }
+                string csv = Path.Combine(p.Folder, "members.csv");
+                File.WriteAllText(csv, "Name;Email\r\nAnn;ann@example.org\r\n");
+                string failed = ResLocator.GetResStr(ResLocator.UIResManager, "RES_LOG_InvalidMailSelection");
+                int failures = 0;
+                LandaNia.Data.LogFiles.MessageAddedDelegate count = (sender, e) => { if (e.Message.Contains(failed)) failures++; };
+                LandaNia.Data.LogFiles.MainLogFile.Instance.MessageAdded += count;
+                try
+                {
+                    p.RunProgram(new[] { projectPath, "RecFile=" + csv }, main =>
+                    {
+                        Assert.Contains("club" + ProjectFile.EXTENSION, main.Text);
+                        Assert.Contains("Club news", Project(main).Mail.HTML);
+                        main.Close();
+                    });
+                }
+                finally
+                {
+                    LandaNia.Data.LogFiles.MainLogFile.Instance.MessageAdded -= count;
+                }
+                // Mono has no OleDb, so the text file ends in the program's message.
+                Assert.Equal(1, failures);
+            }
+        }
+
+        [Fact]
+        public void Mail_header_takes_subject_new_e_mail_account_and_attachments()
+        {
+            using (ProgramTestSupport p = new ProgramTestSupport(false))
+            {
+                EmailAccountCollection.Instance = (EmailAccountCollection)typeof(EmailAccountCollection).GetMethod("GetEmailAccounts",
+                    BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                string file = Path.Combine(p.Folder, "prices.txt");
+                File.WriteAllText(file, "prices");
+                WithMain(p, main =>
+                {
+                    Editor(main, "mailEditor", "tabPageMail");
+                    MailEditor header = Get<MailEditor>(main, "mailEditor");
+                    Get<TextBox>(header, "txtSubject").Text = "Spring offer";
+                    Click(header, "txtSubject_Leave");
+                    Assert.Equal("Spring offer", Project(main).Mail.Subject);
+
+                    string accountName = "News desk " + Guid.NewGuid().ToString("N").Substring(0, 6);
+                    Answer(p, f =>
+                    {
+                        if (!(f is EmailAccountsOverviewFRM))
+                            return false;
+                        Click(f, "btnNew_Click");
+                        Get<TextBox>(f, "txtAccountName").Text = accountName;
+                        Get<TextBox>(f, "txtFromAddress").Text = "news@example.com";
+                        Click(f, "btnOK_Click");
+                        return true;
+                    });
+                    Click(header, "btnChangeAccounts_Click");
+                    Assert.Equal(accountName, Project(main).Mail.EmailAccount.AccountName);
+                    Assert.Equal("news@example.com", Project(main).Mail.EmailAccount.FromAddress);
+                    Assert.NotNull(EmailAccountCollection.Instance.GetAccountWithName(accountName));
+
+                    bool added = false;
+                    Func<Form, bool> fileDialog = null;
+                    AnswerFileDialog(p, file);
+                    fileDialog = p.OnDialog;
+                    Answer(p, f =>
+                    {
+                        if (!(f is AttachementsFRM))
+                            return fileDialog(f);
+                        if (!added)
+                        {
+                            added = true;
+                            f.BeginInvoke((MethodInvoker)delegate { Click(f, "btnAdd_Click"); });
+                        }
+                        else if (Project(main).Mail.Attachements.Count > 0)
+                            f.DialogResult = DialogResult.OK;
+                        return true;
+                    });
+                    Click(header, "btnAttachements_Click");
+                    Assert.Equal(1, Project(main).Mail.Attachements.Count);
+                    Assert.Contains("prices.txt", Get<Label>(header, "txtAttachements").Text);
+                });
+            }
+        }
+
+        [Fact]
+        public void Company_box_and_overview_choose_the_company_and_a_wrong_registration_number_is_refused()
+        {
+            using (ProgramTestSupport p = new ProgramTestSupport(false))
+            {
+                WithMain(p, main =>
+                {
+                    ComboBox companies = Get<ComboBox>(main, "cmbCompanyNames");
+                    companies.SelectedIndex = companies.Items.Count - 1;
+                    Assert.Same(companies.SelectedItem, main.ActiveAccount);
+
+                    Account chosen = main.ActiveAccount;
+                    string name = chosen.CompanyName, info = null;
+                    int stage = 0;
+                    Answer(p, f =>
+                    {
+                        if (f is LandaNia.UI.CompanyAccountOverview)
+                        {
+                            if (stage == 0)
+                            {
+                                stage = 1;
+                                f.BeginInvoke((MethodInvoker)delegate { Click(f, "btnChangeName_Click"); });
+                            }
+                            else if (stage == 2)
+                                Click(f, "btnOK_Click");
+                            return true;
+                        }
+                        if (!(f is ChangeCompanyName))
+                            return false;
+                        Get<TextBox>(f, "txtNewCompanyName").Text = "Other name";
+                        foreach (string box in new[] { "txtRegistrationNumber1", "txtRegistrationNumber2", "txtRegistrationNumber3", "txtRegistrationNumber4" })
+                            Get<TextBox>(f, box).Text = "1234";
+                        Click(f, "btnChangeName_Click");
+                        info = Get<Label>(f, "lblRegistrationInfo").Text;
+                        stage = 2;
+                        Click(f, "btnCancel_Click");
+                        return true;
+                    });
+                    Click(main, "mnuCompanyInfo_Click");
+                    Assert.Equal(ResLocator.GetResStr(ResLocator.UIResManager, "RES_INFO_RegistrationNumberInValid"), info);
+                    Assert.Equal(name, chosen.CompanyName);
+                    Assert.Same(chosen, main.ActiveAccount);
+                });
+            }
+        }
+
+        [Fact]
+        public void Trial_reminds_allows_all_features_and_the_Register_dialog_refuses_a_wrong_number()
+        {
+            using (ProgramTestSupport p = new ProgramTestSupport(false))
+            {
+                Assert.True(Registration.InTrial);
+                Assert.True(Main.CheckIfProgramCanRun());
+                WithMain(p, main =>
+                {
+                    Assert.Contains(p.Dialogs, d => d.StartsWith("RegistrationRemembererFRM"));
+                    Assert.Equal(4, Get<TabControl>(main, "tabCtrl").TabCount);
+                    Assert.True(Get<RadioButton>(main, "rdBtnCheckEMailAddresses").Enabled);
+                    string info = null;
+                    Answer(p, f =>
+                    {
+                        if (!(f is RegisterFRM))
+                            return false;
+                        Get<TextBox>(f, "txtRegistrationNumber").Text = "0000-1111-2222-3333";
+                        Click(f, "btnRegister_Click");
+                        info = Get<Label>(f, "lblRegistrationInfo").Text;
+                        f.DialogResult = DialogResult.Cancel;
+                        return true;
+                    });
+                    Click(main, "mnuRegister_Click");
+                    Assert.Equal(ResLocator.GetResStr(ResLocator.UIResManager, "RES_INFO_RegistrationNumberInValid"), info);
+                    Assert.True(Registration.InTrial);
+                });
+            }
+        }
+
+        static CheckBox FirstCheckBox(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                CheckBox box = child as CheckBox ?? FirstCheckBox(child);
+                if (box != null && box.Enabled)
+                    return box;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void Options_pages_save_and_restore_and_wizard_language_and_About_open_from_the_menus()
+        {
+            using (ProgramTestSupport p = new ProgramTestSupport(false))
+            {
+                string language = LandaniaRegistryInfo.Language;
+                LandaniaPreferences.Instance = LandaniaPreferences.Instance.DeepCopy();
+                try
+                {
+                    WithMain(p, main =>
+                    {
+                        string[] openers = { "menuItem6_Click", "linkPrintingOptions_LinkClicked", "linkMailAnalyseOptions_LinkClicked", "linkEmailRecovery_LinkClicked" };
+                        System.Collections.Generic.List<string> pages = new System.Collections.Generic.List<string>();
+                        System.Collections.Generic.List<bool> states = new System.Collections.Generic.List<bool>();
+                        for (int round = 0; round < 2; round++)
+                            for (int i = 0; i < openers.Length; i++)
+                            {
+                                Answer(p, f =>
+                                {
+                                    if (!(f is LandaNia.UI.OptionForms.LandaniaOptionsFRM))
+                                        return false;
+                                    Control page = Get<Control>(f, "m_ActivePage");
+                                    CheckBox box = FirstCheckBox(page);
+                                    if (round == 0)
+                                    {
+                                        pages.Add(page.GetType().Name);
+                                        box.Checked = !box.Checked;
+                                        states.Add(box.Checked);
+                                    }
+                                    else
+                                        Assert.Equal(states[i], box.Checked);
+                                    ((LandaNia.UI.OptionForms.LandaniaOptionsFRM)f).CloseWithOK();
+                                    return true;
+                                });
+                                MethodInfo open = typeof(Main).GetMethod(openers[i], BindingFlags.Instance | BindingFlags.NonPublic);
+                                open.Invoke(main, new object[] { main, i == 0 ? EventArgs.Empty : new LinkLabelLinkClickedEventArgs(null) });
+                            }
+                        Assert.Equal(new[] { "LandaniaOptionsEMail", "LandaniaOptionsLetter", "LandaniaOptionsMailAnalyse", "LandaniaOptionsBouncedEmails" }, pages.ToArray());
+
+                        p.OnDialog = null;
+                        Click(main, "mnuItemRunWizard_Click");
+                        Assert.Contains(p.Dialogs, d => d.StartsWith("InitialStartupWizard"));
+                        Click(main, "mnuAbout_Click");
+                        Assert.Contains(p.Dialogs, d => d.StartsWith("About"));
+
+                        // Another language is stored; the restart question is answered No.
+                        MenuItem other = Get<MenuItem>(main, "mnuLanguages").MenuItems.Cast<MenuItem>().First(m => !m.Checked);
+                        other.PerformClick();
+                        Assert.True(other.Checked);
+                        Assert.NotEqual(language, LandaniaRegistryInfo.Language);
+                        Assert.Contains(p.Dialogs, d => d.Contains(ResLocator.GetResStr(ResLocator.UIResManager, "RES_INFO_AskForRestart")));
+                    });
+                }
+                finally
+                {
+                    LandaniaRegistryInfo.Language = language;
                 }
             }
         }

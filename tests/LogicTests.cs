@@ -9,10 +9,19 @@ using Outlook = IxsaRex.OUTLOOK9.Interop;
 namespace LandaNia.Tests
 {
     /// <summary>
+    /// The registry value and the store variable are the process's, so these tests run alone.
+    /// </summary>
+    [CollectionDefinition("Logic environment", DisableParallelization = true)]
+    public class LogicEnvironmentCollection
+    {
+    }
+
+    /// <summary>
     /// The licence rules (trial, numbers, features) and the bounced-mail search. Each test sets the
     /// trial start (HKCU\Software\IxsaRex, TrialStart) and the Outlook store it needs and puts
     /// them back afterwards.
     /// </summary>
+    [Collection("Logic environment")]
     public class LogicTests : IDisposable
     {
         private const string RegPath = @"Software\IxsaRex";

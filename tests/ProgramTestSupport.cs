@@ -36,6 +36,7 @@ namespace LandaNia.Tests
         readonly byte[] m_OldPreferences;
         readonly LandaniaPreferences m_OldInstance = LandaniaPreferences.Instance;
         readonly HashSet<Form> m_Answered = new HashSet<Form>();
+        Exception m_DialogError;
         readonly EmailAccountCollection m_OldAccounts = EmailAccountCollection.Instance;
         readonly string m_AccountsPath = (string)typeof(EmailAccountCollection).GetField("SavePath", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
         readonly byte[] m_OldAccountsFile;
@@ -88,6 +89,7 @@ namespace LandaNia.Tests
         public void Run(Action body, int timeoutSeconds = 60)
         {
             Exception error = null;
+            m_DialogError = null;
             Thread thread = new Thread(delegate ()
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -114,9 +116,17 @@ namespace LandaNia.Tests
             thread.IsBackground = true;
             thread.Start();
             if (!thread.Join(timeoutSeconds * 1000))
-                throw new TimeoutException("UI thread still busy after " + timeoutSeconds + " s; dialogs answered: " + string.Join(" | ", Dialogs.ToArray()));
+            {
+                // A hung UI thread would block the windows of later tests: end it. Its stack tells where it hung.
+                thread.Abort();
+                thread.Join(10000);
+                throw new TimeoutException("UI thread still busy after " + timeoutSeconds + " s; dialogs answered: " + string.Join(" | ", Dialogs.ToArray())
+                    + "; it was at: " + (error != null ? error.StackTrace : "?"));
+            }
             if (error != null)
                 throw new Exception("UI thread failed: " + error.Message, error);
+            if (m_DialogError != null)
+                throw new Exception("OnDialog failed: " + m_DialogError.Message, m_DialogError);
         }
 
         /// <summary>
@@ -139,8 +149,11 @@ namespace LandaNia.Tests
                         if (seen || main == null || !main.Visible)
                             continue;
                         seen = true;
-                        try { whenShown(main); }
-                        catch (Exception e) { error = e; main.Dispose(); }
+                        main.BeginInvoke((MethodInvoker)delegate
+                        {
+                            try { whenShown(main); }
+                            catch (Exception e) { error = e; main.Dispose(); }
+                        });
                     }
                 };
                 watch.Start();
@@ -165,6 +178,10 @@ namespace LandaNia.Tests
             return done();
         }
 
+        /// <summary>
+        /// Answers each new modal dialog after the timer's Tick has returned: the timer does not tick
+        /// again while its Tick runs, so dialogs that an answer opens would never be answered.
+        /// </summary>
         void AnswerDialogs()
         {
             foreach (Form form in OpenForms())
@@ -172,19 +189,32 @@ namespace LandaNia.Tests
                 if (!form.Modal || !form.Visible || m_Answered.Contains(form))
                     continue;
                 m_Answered.Add(form);
-                string text = MessageText(form);
-                lock (Dialogs)
-                    Dialogs.Add(form.GetType().Name + ": " + (text ?? form.Text));
-                if (OnDialog != null && OnDialog(form))
-                    continue;
-                if (text == null)
-                {
-                    form.DialogResult = DialogResult.Cancel;
-                    continue;
-                }
-                string buttons = form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form).ToString();
-                form.DialogResult = buttons.Contains("No") ? DialogResult.No : buttons.Contains("Cancel") ? DialogResult.Cancel : DialogResult.OK;
+                Form dialog = form;
+                dialog.BeginInvoke((MethodInvoker)delegate { Answer(dialog); });
             }
+        }
+
+        void Answer(Form form)
+        {
+            string text = MessageText(form);
+            lock (Dialogs)
+                Dialogs.Add(form.GetType().Name + ": " + (text ?? form.Text));
+            try
+            {
+                if (OnDialog != null && OnDialog(form))
+                    return;
+            }
+            catch (Exception e)
+            {
+                m_DialogError = m_DialogError ?? e;
+            }
+            if (text == null)
+            {
+                form.DialogResult = DialogResult.Cancel;
+                return;
+            }
+            string buttons = form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form).ToString();
+            form.DialogResult = buttons.Contains("No") ? DialogResult.No : buttons.Contains("Cancel") ? DialogResult.Cancel : DialogResult.OK;
         }
 
         /// <summary>The open forms of the calling thread.</summary>

@@ -181,7 +181,7 @@ namespace LandaNia.Tests
                     pause.Checked = false;
                     Assert.True(ProgramTestSupport.Pump(() => smtp.Messages.Count == 2, 20000), "no mail after resuming");
                     Click(main, "btnAbort_Click");
-                    Assert.True(ProgramTestSupport.Pump(() => !sender.IsBusy, 10000), "the run did not stop");
+                    Assert.True(Ended(sender, 10000), "the run did not stop");
                     mainLog = Log(main, "txtLog");
                 });
                 Thread.Sleep(2500);
@@ -427,9 +427,19 @@ namespace LandaNia.Tests
         static DocumentSender Send(Main main, string radioButton, params Customer[] customers)
         {
             DocumentSender sender = Start(main, radioButton, customers);
-            Assert.True(ProgramTestSupport.Pump(() => !sender.IsBusy, 40000), "sending did not end");
-            Application.DoEvents();
+            Assert.True(Ended(sender, 40000), "sending did not end");
             return sender;
+        }
+
+        /// <summary>
+        /// Pumps (bounded) until the run's thread is over, its finishing handlers included: they
+        /// write into the window's log boxes from that thread, which must not meet the UI thread's
+        /// own drawing (Mono's X11 driver).
+        /// </summary>
+        static bool Ended(DocumentSender sender, int timeoutMs)
+        {
+            Thread thread = (Thread)Member(sender, "sendThread");
+            return ProgramTestSupport.Pump(() => !thread.IsAlive, timeoutMs);
         }
 
         static void Click(Main main, string handler)

@@ -172,7 +172,8 @@ namespace onlyconnect
 		public void LoadDocument(string html)
 		{
 			m_DocumentPath = "";
-			Load(html);
+			// No HTML at all (an unset signature, say) is an empty document.
+			Load(html ?? "");
 		}
 
 		/// <summary>Loads a file path, file: URL or web address.</summary>
