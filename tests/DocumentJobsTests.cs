@@ -327,17 +327,20 @@ namespace LandaNia.Tests
                         Get<MenuItem>(main, "mnuDocumentFields").MenuItems[0].PerformClick();
                         Assert.Contains("[", Html(editor).Substring(Html(editor).IndexOf("logo")));
 
+                        string tableError = null;
                         Answer(p, f =>
                         {
                             if (!(f is TableEditor))
                                 return false;
                             Get<NumericUpDown>(f, "numRows").Value = 2;
                             Get<NumericUpDown>(f, "numColumns").Value = 3;
-                            Get<Button>(f, "btnOK").PerformClick();
+                            try { Click(f, "btnOK_Click"); }
+                            catch (Exception e) { tableError = e.InnerException.ToString(); f.DialogResult = DialogResult.Cancel; }
                             return true;
                         });
                         Click(main, "mnuInsertTable_Click");
                         p.OnDialog = null;
+                        Assert.Null(tableError);
                         Assert.Equal(6, System.Text.RegularExpressions.Regex.Matches(Html(editor).ToLower(), "<td").Count);
                         Caret(editor, "logo\"/>");
                         editor.WriteText(" www.example.com ");
@@ -359,9 +362,7 @@ namespace LandaNia.Tests
                             foreach (object item in (IList)list.GetType().GetProperty("Items").GetValue(list, null))
                                 if (((string)item.GetType().GetProperty("ImagePath").GetValue(item, null)) == banner)
                                     selected.SetValue(list, item, null);
-                            if (!Get<Button>(f, "btnOK").Enabled)
-                                f.DialogResult = DialogResult.Cancel;
-                            Get<Button>(f, "btnOK").PerformClick();
+                            f.DialogResult = Get<Button>(f, "btnOK").Enabled ? DialogResult.OK : DialogResult.Cancel;
                             return true;
                         });
                         Editor(main, "mailEditor", "tabPageMail");
@@ -577,6 +578,15 @@ namespace LandaNia.Tests
             using (ProgramTestSupport p = new ProgramTestSupport(false))
             {
                 string language = LandaniaRegistryInfo.Language;
+                LandaniaRegistryInfo.Language = "en";
+                // A second language: its satellite assembly beside the program.
+                string dutch = Path.Combine(Path.GetDirectoryName(typeof(Main).Assembly.Location), "nl");
+                bool dutchExisted = Directory.Exists(dutch);
+                Directory.CreateDirectory(dutch);
+                string satellite = Path.Combine(dutch, "LandaNia.resources.dll");
+                bool satelliteExisted = File.Exists(satellite);
+                if (!satelliteExisted)
+                    File.WriteAllBytes(satellite, new byte[0]);
                 LandaniaPreferences.Instance = LandaniaPreferences.Instance.DeepCopy();
                 try
                 {
@@ -620,13 +630,17 @@ namespace LandaNia.Tests
                         MenuItem other = Get<MenuItem>(main, "mnuLanguages").MenuItems.Cast<MenuItem>().First(m => !m.Checked);
                         other.PerformClick();
                         Assert.True(other.Checked);
-                        Assert.NotEqual(language, LandaniaRegistryInfo.Language);
+                        Assert.Equal("nl", LandaniaRegistryInfo.Language);
                         Assert.Contains(p.Dialogs, d => d.Contains(ResLocator.GetResStr(ResLocator.UIResManager, "RES_INFO_AskForRestart")));
                     });
                 }
                 finally
                 {
                     LandaniaRegistryInfo.Language = language;
+                    if (!satelliteExisted)
+                        File.Delete(satellite);
+                    if (!dutchExisted)
+                        Directory.Delete(dutch);
                 }
             }
         }

@@ -36,6 +36,7 @@ namespace LandaNia.Tests
         readonly byte[] m_OldPreferences;
         readonly LandaniaPreferences m_OldInstance = LandaniaPreferences.Instance;
         readonly HashSet<Form> m_Answered = new HashSet<Form>();
+        readonly Dictionary<Form, DateTime> m_Seen = new Dictionary<Form, DateTime>();
         Exception m_DialogError;
         readonly EmailAccountCollection m_OldAccounts = EmailAccountCollection.Instance;
         readonly string m_AccountsPath = (string)typeof(EmailAccountCollection).GetField("SavePath", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
@@ -92,10 +93,7 @@ namespace LandaNia.Tests
             m_DialogError = null;
             Thread thread = new Thread(delegate ()
             {
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-                timer.Interval = 100;
-                timer.Tick += delegate { AnswerDialogs(); };
-                timer.Start();
+                System.Windows.Forms.Timer timer = StartTimer(100, AnswerDialogs);
                 try
                 {
                     body();
@@ -149,11 +147,8 @@ namespace LandaNia.Tests
                         if (seen || main == null || !main.Visible)
                             continue;
                         seen = true;
-                        main.BeginInvoke((MethodInvoker)delegate
-                        {
-                            try { whenShown(main); }
-                            catch (Exception e) { error = e; main.Dispose(); }
-                        });
+                        try { whenShown(main); }
+                        catch (Exception e) { error = e; main.Dispose(); }
                     }
                 };
                 watch.Start();
@@ -178,20 +173,31 @@ namespace LandaNia.Tests
             return done();
         }
 
-        /// <summary>
-        /// Answers each new modal dialog after the timer's Tick has returned: the timer does not tick
-        /// again while its Tick runs, so dialogs that an answer opens would never be answered.
-        /// </summary>
         void AnswerDialogs()
         {
             foreach (Form form in OpenForms())
             {
                 if (!form.Modal || !form.Visible || m_Answered.Contains(form))
                     continue;
+                // Answered while Mono still maps its window, a dialog hangs: wait until it has been open 300 ms.
+                if (!m_Seen.ContainsKey(form))
+                    m_Seen[form] = DateTime.Now;
+                if (DateTime.Now - m_Seen[form] < TimeSpan.FromMilliseconds(300))
+                    continue;
                 m_Answered.Add(form);
-                Form dialog = form;
-                dialog.BeginInvoke((MethodInvoker)delegate { Answer(dialog); });
+                // A timer does not tick again while its Tick runs: a second one answers the dialogs this answer opens.
+                using (StartTimer(100, AnswerDialogs))
+                    Answer(form);
             }
+        }
+
+        static System.Windows.Forms.Timer StartTimer(int interval, Action tick)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = interval;
+            timer.Tick += delegate { tick(); };
+            timer.Start();
+            return timer;
         }
 
         void Answer(Form form)
