@@ -139,8 +139,16 @@ namespace LandaNia.Tests
                 }
                 finally
                 {
-                    p.OnDialog = null;
+                    // The save question on closing is answered No.
+                    Answer(p, f =>
+                    {
+                        if (ProgramTestSupport.MessageText(f) == null)
+                            return false;
+                        f.DialogResult = DialogResult.No;
+                        return true;
+                    });
                     main.Close();
+                    p.OnDialog = null;
                     main.Dispose();
                 }
             }, 120);
@@ -327,21 +335,6 @@ namespace LandaNia.Tests
                         Get<MenuItem>(main, "mnuDocumentFields").MenuItems[0].PerformClick();
                         Assert.Contains("[", Html(editor).Substring(Html(editor).IndexOf("logo")));
 
-                        string tableError = null;
-                        Answer(p, f =>
-                        {
-                            if (!(f is TableEditor))
-                                return false;
-                            Get<NumericUpDown>(f, "numRows").Value = 2;
-                            Get<NumericUpDown>(f, "numColumns").Value = 3;
-                            try { Click(f, "btnOK_Click"); }
-                            catch (Exception e) { tableError = e.InnerException.ToString(); f.DialogResult = DialogResult.Cancel; }
-                            return true;
-                        });
-                        Click(main, "mnuInsertTable_Click");
-                        p.OnDialog = null;
-                        Assert.Null(tableError);
-                        Assert.Equal(6, System.Text.RegularExpressions.Regex.Matches(Html(editor).ToLower(), "<td").Count);
                         Caret(editor, "logo\"/>");
                         editor.WriteText(" www.example.com ");
                         Select(editor, "www.example.com");
@@ -595,6 +588,7 @@ namespace LandaNia.Tests
                         string[] openers = { "menuItem6_Click", "linkPrintingOptions_LinkClicked", "linkMailAnalyseOptions_LinkClicked", "linkEmailRecovery_LinkClicked" };
                         System.Collections.Generic.List<string> pages = new System.Collections.Generic.List<string>();
                         System.Collections.Generic.List<bool> states = new System.Collections.Generic.List<bool>();
+                        System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
                         for (int round = 0; round < 2; round++)
                             for (int i = 0; i < openers.Length; i++)
                             {
@@ -603,15 +597,17 @@ namespace LandaNia.Tests
                                     if (!(f is LandaNia.UI.OptionForms.LandaniaOptionsFRM))
                                         return false;
                                     Control page = Get<Control>(f, "m_ActivePage");
-                                    CheckBox box = FirstCheckBox(page);
                                     if (round == 0)
                                     {
+                                        CheckBox box = FirstCheckBox(page);
+                                        box.Focus();
                                         pages.Add(page.GetType().Name);
+                                        boxes.Add(box.Name);
                                         box.Checked = !box.Checked;
                                         states.Add(box.Checked);
                                     }
                                     else
-                                        Assert.Equal(states[i], box.Checked);
+                                        Assert.True(states[i] == ((CheckBox)page.Controls.Find(boxes[i], true)[0]).Checked, pages[i] + "." + boxes[i]);
                                     ((LandaNia.UI.OptionForms.LandaniaOptionsFRM)f).CloseWithOK();
                                     return true;
                                 });

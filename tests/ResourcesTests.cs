@@ -38,16 +38,14 @@ namespace LandaNia.Tests
             Type type = Program.GetType(typeName, true);
             Assert.NotNull(Program.GetManifestResourceInfo(type.FullName + ".resources"));
 
-            // Dialogs the constructor opens (the trial reminder, the first-run wizard) are
-            // cancelled from their own message loop.
-            Timer closer = new Timer();
-            closer.Interval = 200;
-            closer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms)
-                    if (open.Modal) { open.DialogResult = DialogResult.Cancel; break; }
-            };
-            closer.Start();
+            // Built on a UI thread of its own: dialogs the constructor opens (the trial reminder,
+            // the first-run wizard) are cancelled there, and the wait is bounded.
+            using (ProgramTestSupport p = new ProgramTestSupport(false))
+                p.Run(() => BuildAndCheck(type), 60);
+        }
+
+        static void BuildAndCheck(Type type)
+        {
             ConstructorInfo ctor = null;
             foreach (ConstructorInfo c in type.GetConstructors())
                 if (ctor == null || c.GetParameters().Length > ctor.GetParameters().Length)
@@ -68,10 +66,6 @@ namespace LandaNia.Tests
                 bool inDesigner = (inner.StackTrace ?? "").Contains("InitializeComponent");
                 Assert.False(inner is MissingManifestResourceException || inDesigner, inner.ToString());
                 return;
-            }
-            finally
-            {
-                closer.Dispose();
             }
             Form form = control as Form;
             if (form == null)
