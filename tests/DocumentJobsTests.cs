@@ -137,6 +137,11 @@ namespace LandaNia.Tests
                 {
                     body(main);
                 }
+                catch (Exception e)
+                {
+                    File.AppendAllText("/tmp/jd_dbg.txt", "body: " + e + "\n");
+                    throw;
+                }
                 finally
                 {
                     // The save question on closing is answered No.
@@ -147,9 +152,12 @@ namespace LandaNia.Tests
                         f.DialogResult = DialogResult.No;
                         return true;
                     });
+                    File.AppendAllText("/tmp/jd_dbg.txt", "close\n");
                     main.Close();
+                    File.AppendAllText("/tmp/jd_dbg.txt", "closed " + main.Visible + "\n");
                     p.OnDialog = null;
                     main.Dispose();
+                    File.AppendAllText("/tmp/jd_dbg.txt", "disposed\n");
                 }
             }, 120);
         }

@@ -278,7 +278,8 @@ namespace LandaNia.Data
             set { m_AddUnsubscribeMsg2Email = value; }
         }
 
-        private long m_MaxEMailsSendInTime;
+        // First-start defaults: one mail per MinTimeForOneMail, which the setters' check accepts.
+        private long m_MaxEMailsSendInTime = 1;
         public long MaxEMailsSendInTime
         {
             get { return m_MaxEMailsSendInTime; }
@@ -298,7 +299,7 @@ namespace LandaNia.Data
 
         }
 
-        private long m_EMailsSendTime;
+        private long m_EMailsSendTime = 200;
         public long EMailsSendTime
         {
             get { return m_EMailsSendTime; }
@@ -447,7 +448,8 @@ namespace LandaNia.Data
         }
 
 
-        private int m_MaxNumOfEmailsInBCC;
+        // A BCC batch needs at least one address, or SendOneBCCMail never gets through the list.
+        private int m_MaxNumOfEmailsInBCC = 50;
         public int MaxNumOfEmailsInBCC
         {
             get { return m_MaxNumOfEmailsInBCC; }
