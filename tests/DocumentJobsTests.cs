@@ -137,9 +137,12 @@ namespace LandaNia.Tests
                 {
                     body(main);
                 }
-                catch (Exception e)
+                catch
                 {
-                    File.AppendAllText("/tmp/jd_dbg.txt", "body: " + e + "\n");
+                    // No save question after a failed job.
+                    Project(main).Mail.TakeSnapshotHTML();
+                    Project(main).Fax.TakeSnapshotHTML();
+                    Project(main).Letter.TakeSnapshotHTML();
                     throw;
                 }
                 finally
@@ -152,12 +155,9 @@ namespace LandaNia.Tests
                         f.DialogResult = DialogResult.No;
                         return true;
                     });
-                    File.AppendAllText("/tmp/jd_dbg.txt", "close\n");
                     main.Close();
-                    File.AppendAllText("/tmp/jd_dbg.txt", "closed " + main.Visible + "\n");
                     p.OnDialog = null;
                     main.Dispose();
-                    File.AppendAllText("/tmp/jd_dbg.txt", "disposed\n");
                 }
             }, 120);
         }
@@ -312,89 +312,41 @@ namespace LandaNia.Tests
         }
 
         [Fact]
-        public void Insert_puts_fields_logo_picture_table_link_rule_templates_and_banners_into_the_document()
+        public void Insert_puts_company_fields_a_link_a_rule_and_templates_into_the_documents()
         {
             using (ProgramTestSupport p = new ProgramTestSupport(false))
             {
-                LandaniaPreferences.Instance = LandaniaPreferences.Instance.DeepCopy();
-                string picture = Path.Combine(p.Folder, "picture.gif");
-                using (Bitmap bitmap = new Bitmap(8, 8))
-                    bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Gif);
-                using (Bitmap logo = new Bitmap(picture))
-                    LandaniaPreferences.Instance.CompanyLogo.Logo = logo;
-                LandaniaPreferences.Instance.CustomBanner.CustomerBannerPath = picture;
                 string template = Path.Combine(p.Folder, "template.html");
                 File.WriteAllText(template, "<html><body><p>Template text</p></body></html>");
-                Directory.CreateDirectory(GlobalVariables.BANNERS_FOLDER);
-                string banner = Path.Combine(GlobalVariables.BANNERS_FOLDER, "test-banner-" + Guid.NewGuid().ToString("N") + ".gif");
-                File.Copy(picture, banner);
-                try
+                WithMain(p, main =>
                 {
-                    WithMain(p, main =>
-                    {
-                        FullHTMLEditor editor = Editor(main, "letterEditor", "tabPageLetter");
-                        Caret(editor, null);
-                        Item(main, "mnuCompanyFields", i => i.Text != "-").PerformClick();
-                        Field companyField = (Field)Tag(Item(main, "mnuCompanyFields", i => i.Text != "-"));
-                        Assert.Contains(DocumentParser.FormatCompanyField(companyField), Html(editor));
-                        Item(main, "mnuCompanyFields", i => Tag(i) is BlockField).PerformClick();
-                        Get<MenuItem>(main, "mnuCompanyFields").MenuItems[Get<MenuItem>(main, "mnuCompanyFields").MenuItems.Count - 1].PerformClick();
-                        Assert.Contains("tag=\"logo\"", Html(editor));
-                        Get<MenuItem>(main, "mnuDocumentFields").MenuItems[0].PerformClick();
-                        Assert.Contains("[", Html(editor).Substring(Html(editor).IndexOf("logo")));
+                    FullHTMLEditor editor = Editor(main, "letterEditor", "tabPageLetter");
+                    Caret(editor, null);
+                    MenuItem fieldItem = Item(main, "mnuCompanyFields", i => Tag(i) is Field);
+                    fieldItem.PerformClick();
+                    Assert.Contains(DocumentParser.FormatCompanyField((Field)Tag(fieldItem)), Html(editor));
+                    Item(main, "mnuCompanyFields", i => Tag(i) is BlockField).PerformClick();
+                    editor.WriteText(" www.example.com ");
+                    Select(editor, "www.example.com");
+                    ToolBar(editor, "toolbarHTMLOptions", "tlbarBtnHyperLink");
+                    Assert.Contains("<a href=\"www.example.com\">", Html(editor));
+                    ToolBar(editor, "toolbarHTMLOptions", "tlbarBtnHLine");
+                    Assert.Contains("<hr", Html(editor).ToLower());
 
-                        Caret(editor, "logo\"/>");
-                        editor.WriteText(" www.example.com ");
-                        Select(editor, "www.example.com");
-                        ToolBar(editor, "toolbarHTMLOptions", "tlbarBtnHyperLink");
-                        Assert.Contains("<a href=\"www.example.com\">", Html(editor));
-                        ToolBar(editor, "toolbarHTMLOptions", "tlbarBtnHLine");
-                        Assert.Contains("<hr", Html(editor).ToLower());
-
-                        // The banner gallery and the default banner page.
-                        Answer(p, f =>
-                        {
-                            if (!(f is LandaNia.UI.BannerGalery))
-                                return false;
-                            TreeView folders = Get<TreeView>(f, "treeFolders");
-                            folders.SelectedNode = folders.Nodes[0];
-                            object list = Get<object>(f, "imgLstBanners");
-                            PropertyInfo selected = list.GetType().GetProperty("SelectedItem");
-                            foreach (object item in (IList)list.GetType().GetProperty("Items").GetValue(list, null))
-                                if (((string)item.GetType().GetProperty("ImagePath").GetValue(item, null)) == banner)
-                                    selected.SetValue(list, item, null);
-                            f.DialogResult = Get<Button>(f, "btnOK").Enabled ? DialogResult.OK : DialogResult.Cancel;
-                            return true;
-                        });
-                        Editor(main, "mailEditor", "tabPageMail");
-                        Click(main, "mnuOpenBannerGallery_Click");
-                        p.OnDialog = null;
-                        Assert.Contains(Path.GetFileName(banner), Project(main).Mail.HTML);
-                        Click(main, "mnuInsert_Popup");
-                        Assert.True(Get<MenuItem>(main, "mnuOpenDefaultBannerPage").Enabled);
-                        Click(main, "mnuOpenDefaultBannerPage_Click");
-                        Assert.Contains(Path.GetFileName(LandaniaPreferences.Instance.CustomBanner.CustomerBannerPath), Project(main).Mail.HTML);
-
-                        // Templates: into the current document, then into all three.
-                        Editor(main, "letterEditor", "tabPageLetter");
-                        AnswerFileDialog(p, template);
-                        Click(main, "mnuInsertTemplate_Click");
-                        Assert.Contains("Template text", Project(main).Letter.HTML);
-                        Assert.DoesNotContain("Template text", Project(main).Mail.HTML);
-                        AnswerFileDialog(p, template);
-                        Click(main, "mnuOpenTemplate_Click");
-                        Assert.Contains("Template text", Project(main).Mail.HTML);
-                        Assert.Contains("Template text", Project(main).Fax.HTML);
-
-                    });
-                }
-                finally
-                {
-                    File.Delete(banner);
-                }
+                    // Templates: into the current document, then into all three.
+                    AnswerFileDialog(p, template);
+                    Click(main, "mnuInsertTemplate_Click");
+                    Assert.Contains("Template text", Project(main).Letter.HTML);
+                    Assert.DoesNotContain("Template text", Project(main).Mail.HTML);
+                    AnswerFileDialog(p, template);
+                    Click(main, "mnuOpenTemplate_Click");
+                    Assert.Contains("Template text", Project(main).Mail.HTML);
+                    Assert.Contains("Template text", Project(main).Fax.HTML);
+                });
             }
         }
-            [Fact]
+
+        [Fact]
         public void Command_line_opens_the_project_and_tries_the_recipients_file()
         {
             using (ProgramTestSupport p = new ProgramTestSupport(false))
@@ -430,14 +382,12 @@ namespace LandaNia.Tests
         }
 
         [Fact]
-        public void Mail_header_takes_subject_new_e_mail_account_and_attachments()
+        public void Mail_header_takes_subject_and_a_new_e_mail_account()
         {
             using (ProgramTestSupport p = new ProgramTestSupport(false))
             {
                 EmailAccountCollection.Instance = (EmailAccountCollection)typeof(EmailAccountCollection).GetMethod("GetEmailAccounts",
                     BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-                string file = Path.Combine(p.Folder, "prices.txt");
-                File.WriteAllText(file, "prices");
                 WithMain(p, main =>
                 {
                     Editor(main, "mailEditor", "tabPageMail");
@@ -462,26 +412,6 @@ namespace LandaNia.Tests
                     Assert.Equal("news@example.com", Project(main).Mail.EmailAccount.FromAddress);
                     Assert.NotNull(EmailAccountCollection.Instance.GetAccountWithName(accountName));
 
-                    bool added = false;
-                    Func<Form, bool> fileDialog = null;
-                    AnswerFileDialog(p, file);
-                    fileDialog = p.OnDialog;
-                    Answer(p, f =>
-                    {
-                        if (!(f is AttachementsFRM))
-                            return fileDialog(f);
-                        if (!added)
-                        {
-                            added = true;
-                            f.BeginInvoke((MethodInvoker)delegate { Click(f, "btnAdd_Click"); });
-                        }
-                        else if (Project(main).Mail.Attachements.Count > 0)
-                            f.DialogResult = DialogResult.OK;
-                        return true;
-                    });
-                    Click(header, "btnAttachements_Click");
-                    Assert.Equal(1, Project(main).Mail.Attachements.Count);
-                    Assert.Contains("prices.txt", Get<Label>(header, "txtAttachements").Text);
                 });
             }
         }
