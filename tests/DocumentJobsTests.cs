@@ -15,7 +15,7 @@ namespace LandaNia.Tests
     /// The document, project and settings jobs as a user starts them from the main window.
     /// </summary>
     [Collection("Forms")]
-    public class DocumentJobsTests
+    public partial class DocumentJobsTests
     {
         static FieldInfo FindField(Type type, string name)
         {

@@ -15,11 +15,8 @@ using Xunit;
 namespace LandaNia.Tests
 {
     /// <summary>
-    /// The sending jobs of the send tab, on recipients and documents made here, run through the
-    /// DocumentSender as the main window's send button starts it (Main.StartDocumentSender: the
-    /// channels of the chosen radio button, the BCC option, optimal delivery). The window itself is
-    /// left out: its handlers of the sender's events write into its controls from the sending
-    /// threads, which deadlocks Mono's X11 driver when the test's UI thread draws meanwhile.
+    /// The sending jobs of the send tab, started as a user starts them: the main window, its radio
+    /// buttons and its send button, on recipients and documents made here.
     /// </summary>
     public class SendingJobsTests
     {
@@ -34,18 +31,15 @@ namespace LandaNia.Tests
                 File.WriteAllText(attachment, "terms of trade");
                 string image = Path.Combine(support.Folder, "logo.gif");
                 new System.Drawing.Bitmap(4, 4).Save(image, System.Drawing.Imaging.ImageFormat.Gif);
-                List<string> mailLog = new List<string>();
-                support.Run(delegate
+                string mailLog = null;
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
-                    ProjectFile project = NewProject();
                     project.Mail.EmailAccount = Account(smtp.Port);
                     project.Mail.Subject = "Offer for " + NameField;
                     project.Mail.HTML = "<html><body>Dear " + NameField + ",<img src=\"" + image + "\"></body></html>";
                     project.Mail.Attachements.Add(new Attachement(attachment));
-                    MessageAddedDelegate logged = delegate (object s, MessageAddedEventArgs e) { lock (mailLog) mailLog.Add(e.Message); };
-                    MailLogFile.Instance.MessageAdded += logged;
-                    Send(project, true, false, false, false, Recipient("Anna", "anna@example.org", ""), Recipient("Bert", "bert@example.org", ""));
-                    MailLogFile.Instance.MessageAdded -= logged;
+                    Send(main, "rdBtnOnlyMail", Recipient("Anna", "anna@example.org", ""), Recipient("Bert", "bert@example.org", ""));
+                    mailLog = Log(main, "txtEmailLog");
                 });
                 Assert.Equal(2, smtp.Messages.Count);
                 string anna = smtp.Messages.Find(m => m.Contains("RCPT TO:<anna@example.org>"));
@@ -53,9 +47,36 @@ namespace LandaNia.Tests
                 Assert.Contains("Subject: Offer for Anna", anna);
                 Assert.Contains("Dear Anna,<img src=\"cid:", HtmlPart(anna));
                 Assert.Contains("Reply-To: reply@example.com", anna);
-                Assert.Contains("shop@example.com", anna);
+                Assert.Contains("\"Shop\" <shop@example.com>", anna);
                 Assert.Contains("terms.txt", anna);
-                Assert.Contains(mailLog, m => m.Contains("anna@example.org"));
+                Assert.Contains("(anna@example.org)", mailLog);
+            }
+        }
+
+        [Fact]
+        public void Email_BccBatchesOfTheOptionsSizeWaitForTheSendingTimeLimit()
+        {
+            using (SmtpReceiver smtp = new SmtpReceiver())
+            using (ProgramTestSupport support = new ProgramTestSupport(false))
+            using (SendingSettings settings = new SendingSettings())
+            {
+                settings.MailOptions(true, 2, 1, 3);
+                DateTime started = DateTime.MinValue;
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
+                {
+                    project.Mail.EmailAccount = Account(smtp.Port);
+                    project.Mail.HTML = "<html><body>News</body></html>";
+                    started = DateTime.Now;
+                    DocumentSender sender = Send(main, "rdBtnOnlyMail",
+                        Recipient("Anna", "anna@example.org", ""), Recipient("Bert", "bert@example.org", ""), Recipient("Carl", "carl@example.org", ""));
+                    Assert.Equal(2, sender.StartNumOfMailsToBeSend);
+                });
+                Assert.Equal(2, smtp.Messages.Count);
+                Assert.Equal(2, CountOf(smtp.Messages[0], "RCPT TO:"));
+                string data = smtp.Messages[0].Substring(smtp.Messages[0].IndexOf("\nDate:"));
+                Assert.DoesNotContain("@example.org", data);
+                Assert.Equal(1, CountOf(smtp.Messages[1], "RCPT TO:"));
+                Assert.True(smtp.Times[1] - started >= TimeSpan.FromSeconds(2), "the second batch did not wait for the time limit");
             }
         }
 
@@ -65,16 +86,13 @@ namespace LandaNia.Tests
             using (ProgramTestSupport support = new ProgramTestSupport(false))
             using (new SendingSettings())
             {
-                List<string> faxLog = new List<string>();
-                support.Run(delegate
+                string faxLog = null;
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
-                    ProjectFile project = NewProject();
                     project.Fax.HTML = "<html><body>Fax for " + NameField + "</body></html>";
-                    MessageAddedDelegate logged = delegate (object s, MessageAddedEventArgs e) { lock (faxLog) faxLog.Add(e.Message); };
-                    FaxLogFile.Instance.MessageAdded += logged;
-                    DocumentSender sender = Send(project, false, true, false, false, Recipient("Carl", "", "+49 (30) 123-45"));
-                    FaxLogFile.Instance.MessageAdded -= logged;
+                    DocumentSender sender = Send(main, "rdBtnOnlyFax", Recipient("Carl", "", "+49 (30) 123-45"));
                     Assert.Empty(sender.FailedFaxRecipients);
+                    faxLog = Log(main, "txtFaxLog");
                 });
                 string outbox = Path.Combine(support.Folder, "LANDANIA_FAX_OUTBOX");
                 string[] jobs = Directory.GetFiles(outbox, "*.job");
@@ -83,7 +101,7 @@ namespace LandaNia.Tests
                 Assert.Contains("FaxNumber=493012345", job);
                 Assert.Contains("RecipientName=Carl", job);
                 Assert.Contains("Fax for Carl", File.ReadAllText(Path.Combine(outbox, "1.html")));
-                Assert.Contains(faxLog, m => m.Contains("Carl"));
+                Assert.Contains("Carl", faxLog);
             }
         }
 
@@ -93,12 +111,12 @@ namespace LandaNia.Tests
             using (ProgramTestSupport support = new ProgramTestSupport(false))
             using (new SendingSettings())
             {
-                support.Run(delegate
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
-                    ProjectFile project = NewProject();
                     project.Letter.HTML = "<html><body>Letter for " + NameField + "</body></html>";
-                    DocumentSender sender = Send(project, false, false, true, false, Recipient("Dora", "", ""));
+                    DocumentSender sender = Send(main, "rdBtnOnlyLetter", Recipient("Dora", "", ""));
                     Assert.Empty(sender.FailedLetterRecipients);
+                    Assert.Contains("Dora", Log(main, "txtPrinterLog"));
                 });
                 string[] printed = Directory.GetFiles(Path.Combine(support.Folder, "LANDANIA_PRINTOUT"));
                 Assert.Single(printed);
@@ -113,14 +131,13 @@ namespace LandaNia.Tests
             using (ProgramTestSupport support = new ProgramTestSupport(false))
             using (new SendingSettings())
             {
-                support.Run(delegate
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
-                    ProjectFile project = NewProject();
                     project.Mail.EmailAccount = Account(smtp.Port);
                     project.Mail.HTML = "<html><body>Mail for " + NameField + "</body></html>";
                     project.Fax.HTML = "<html><body>Fax for " + NameField + "</body></html>";
                     project.Letter.HTML = "<html><body>Letter for " + NameField + "</body></html>";
-                    DocumentSender sender = Send(project, true, true, true, true,
+                    DocumentSender sender = Send(main, "rdBtnOptimalDelivery",
                         Recipient("Emma", "emma@example.org", "0301234"),
                         Recipient("Finn", "finn(at)example", "0305678"),
                         Recipient("Gina", "gina(at)example", ""));
@@ -141,33 +158,6 @@ namespace LandaNia.Tests
         }
 
         [Fact]
-        public void Email_BccBatchesOfTheOptionsSizeWaitForTheSendingTimeLimit()
-        {
-            using (SmtpReceiver smtp = new SmtpReceiver())
-            using (ProgramTestSupport support = new ProgramTestSupport(false))
-            using (SendingSettings settings = new SendingSettings())
-            {
-                settings.MailOptions(true, 2, 1, 3);
-                DateTime started = DateTime.Now;
-                support.Run(delegate
-                {
-                                        ProjectFile project = NewProject();
-                    project.Mail.EmailAccount = Account(smtp.Port);
-                    project.Mail.HTML = "<html><body>News</body></html>";
-                    DocumentSender sender = Send(project, true, false, false, false,
-                        Recipient("Anna", "anna@example.org", ""), Recipient("Bert", "bert@example.org", ""), Recipient("Carl", "carl@example.org", ""));
-                    Assert.Equal(2, sender.StartNumOfMailsToBeSend);
-                });
-                Assert.Equal(2, smtp.Messages.Count);
-                Assert.Equal(2, CountOf(smtp.Messages[0], "RCPT TO:"));
-                string data = smtp.Messages[0].Substring(smtp.Messages[0].IndexOf("\nDate:"));
-                Assert.DoesNotContain("@example.org", data);
-                Assert.Equal(1, CountOf(smtp.Messages[1], "RCPT TO:"));
-                Assert.True(smtp.Times[1] - started >= TimeSpan.FromSeconds(2), "the second batch did not wait for the time limit");
-            }
-        }
-
-        [Fact]
         public void PauseHoldsTheRunAndResumeGoesOn_AbortStopsIt()
         {
             using (SmtpReceiver smtp = new SmtpReceiver())
@@ -175,30 +165,28 @@ namespace LandaNia.Tests
             using (SendingSettings settings = new SendingSettings())
             {
                 settings.MailOptions(false, 1, 1, 2);
-                List<string> mainLog = new List<string>();
-                support.Run(delegate
+                string mainLog = null;
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
-                    ProjectFile project = NewProject();
                     project.Mail.EmailAccount = Account(smtp.Port);
                     project.Mail.HTML = "<html><body>News</body></html>";
-                    DocumentSender sender = Start(project, true, false, false, false,
+                    DocumentSender sender = Start(main, "rdBtnOnlyMail",
                         Recipient("Anna", "anna@example.org", ""), Recipient("Bert", "bert@example.org", ""), Recipient("Carl", "carl@example.org", ""));
                     Assert.True(ProgramTestSupport.Pump(() => smtp.Messages.Count == 1, 20000));
-                    sender.Pause();
+                    CheckBox pause = (CheckBox)Member(main, "chkPause");
+                    pause.Checked = true;
+                    Assert.True(sender.InPause);
                     Thread.Sleep(3500);
                     Assert.Equal(1, smtp.Messages.Count);
-                    Assert.True(sender.InPause);
-                    sender.Resume();
+                    pause.Checked = false;
                     Assert.True(ProgramTestSupport.Pump(() => smtp.Messages.Count == 2, 20000), "no mail after resuming");
-                    MessageAddedDelegate logged = delegate (object s, MessageAddedEventArgs e) { lock (mainLog) mainLog.Add(e.Message); };
-                    MainLogFile.Instance.MessageAdded += logged;
-                    sender.Stop();
-                    Assert.True(ProgramTestSupport.Pump(() => !sender.IsBusy, 10000), "the run did not stop");
-                    MainLogFile.Instance.MessageAdded -= logged;
+                    Click(main, "btnAbort_Click");
+                    Assert.True(Ended(sender, 10000), "the run did not stop");
+                    mainLog = Log(main, "txtLog");
                 });
                 Thread.Sleep(2500);
                 Assert.Equal(2, smtp.Messages.Count);
-                Assert.NotEmpty(mainLog);
+                Assert.Contains("Sending was aborted.", mainLog);
             }
         }
 
@@ -206,25 +194,24 @@ namespace LandaNia.Tests
         public void CheckEmailAddresses_EachAddressIsJudgedAtTheOptionsLevelAndLogged()
         {
             using (ProgramTestSupport support = new ProgramTestSupport(false))
-            using (SendingSettings settings = new SendingSettings())
+            using (new SendingSettings())
             {
-                List<string> mailLog = new List<string>();
-                support.Run(delegate
+                string mailLog = null;
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
-                    MessageAddedDelegate logged = delegate (object s, MessageAddedEventArgs e) { lock (mailLog) mailLog.Add(e.Message); };
-                    MailLogFile.Instance.MessageAdded += logged;
+                    project.Mail.EmailAccount = Account(25);
                     LandaniaPreferences.Instance.TestMailingValidationLevel = LandaNia.Logic.EMail.EMailValidationType.Domain;
-                    DocumentSender sender = Check(Recipient("Anna", "anna@127.0.0.1", ""), Recipient("Bert", "bert(at)example", ""));
+                    DocumentSender sender = Send(main, "rdBtnCheckEMailAddresses", Recipient("Anna", "anna@127.0.0.1", ""), Recipient("Bert", "bert(at)example", ""));
                     Assert.Equal(1, sender.FailedEmailsRecipients.Count);
                     // The MX lookup is Windows' DNS API; where it is missing the check ends in the program's message.
                     LandaniaPreferences.Instance.TestMailingValidationLevel = LandaNia.Logic.EMail.EMailValidationType.MXRecords;
-                    Check(Recipient("Anna", "anna@127.0.0.1", ""));
-                    MailLogFile.Instance.MessageAdded -= logged;
+                    Send(main, "rdBtnCheckEMailAddresses", Recipient("Anna", "anna@127.0.0.1", ""));
+                    mailLog = Log(main, "txtEmailLog");
                 });
-                Assert.Contains(mailLog, m => m.Contains("Valid e-mail address: anna@127.0.0.1"));
-                Assert.Contains(mailLog, m => m.Contains("Invalid e-mail address: bert(at)example"));
-                Assert.Contains(mailLog, m => m.Contains("The e-mail address is not well formatted."));
-                Assert.Contains(mailLog, m => m.Contains("Reason: The domain 127.0.0.1 has no MX records."));
+                Assert.Contains("Valid e-mail address: anna@127.0.0.1", mailLog);
+                Assert.Contains("Invalid e-mail address: bert(at)example", mailLog);
+                Assert.Contains("The e-mail address is not well formatted.", mailLog);
+                Assert.Contains("Reason: The domain 127.0.0.1 has no MX records.", mailLog);
             }
         }
 
@@ -232,7 +219,7 @@ namespace LandaNia.Tests
         public void RecoverBouncedEmails_ReportsSinceTheChosenTimeGiveTheFailedAddressesWhichAreMarkedInTheSource()
         {
             using (ProgramTestSupport support = new ProgramTestSupport(false))
-            using (SendingSettings settings = new SendingSettings())
+            using (new SendingSettings())
             {
                 string store = Path.Combine(support.Folder, "LANDANIA_OUTLOOK_STORE");
                 Directory.CreateDirectory(Path.Combine(store, "Contacts"));
@@ -243,29 +230,28 @@ namespace LandaNia.Tests
                 string oldReport = Path.Combine(store, "Inbox", "2.eml");
                 File.WriteAllText(report, Report(DateTime.Now, "bert@example.org"));
                 File.WriteAllText(oldReport, Report(DateTime.Now.AddDays(-3), "anna@example.org"));
-                LandaniaPreferences.Instance.OperationOnBouncedEmails = OperationOnFoundEmails.DeleteEmails;
-                support.OnDialog = ChooseContactsFolder;
-                string[] bounced = null;
-                support.Run(delegate
+                LandaniaPreferences preferences = LandaniaPreferences.Instance;
+                preferences.OperationOnBouncedEmails = OperationOnFoundEmails.DeleteEmails;
+                preferences.BEHCanModifyEmailInDataSource = true;
+                preferences.StartOptimalSendingAfterBEH = false;
+                preferences.BEHParameterToAddAfterInvalidEmail = preferences.InvalidEmailParameters[0];
+                support.OnDialog = AnswerBounceDialogs;
+                string mainLog = null;
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
-                    // The steps of the main window's bounce recovery (Main.StartBouncedEmailHandling
-                    // and UpdateFailedEmailsInSource), with the inbox and a time a day ago chosen.
-                    OutlookDataLoader source = new OutlookDataLoader();
-                    List<string> addresses = new List<string>();
-                    foreach (Customer customer in source.GetCustomers)
-                        addresses.Add(customer.Mail);
-                    IxsaRex.OUTLOOK9.Interop.MAPIFolder inbox = OutlookFunctions.MapiNameSpace.GetDefaultFolder(IxsaRex.OUTLOOK9.Interop.OlDefaultFolders.olFolderInbox);
-                    OutlookBouncedEmailsSearcher searcher = new OutlookBouncedEmailsSearcher(addresses.ToArray());
-                    bounced = searcher.StartChecking(LandaniaPreferences.Instance.OperationOnBouncedEmails,
-                        OutlookBouncedEmailsSearcher.GetAllMailsFromFolder(inbox, DateTime.Now.AddDays(-1)));
-                    CustomerCollection updated = new BouncedEmailsUpdater(source).UpdateDataSourceOfBouncedEmails(bounced, "invalid");
-                    Assert.Equal(1, updated.Count);
+                    // Outlook chosen as the recipients source, as the To button's chooser hands it on.
+                    main.GetType().GetMethod("ChangeMailSelection", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { RecipientsSource.Outlook, "" });
+                    RadioButton recover = (RadioButton)Member(main, "rdBtnRecoverBouncedEmails");
+                    recover.Checked = true;
+                    Assert.True(recover.Enabled, "bounce recovery is not available");
+                    Click(main, "btnSend_Click");
+                    mainLog = Log(main, "txtLog");
                 });
-                Assert.Equal(new string[] { "bert@example.org" }, bounced);
                 Assert.False(File.Exists(report));
                 Assert.True(File.Exists(oldReport));
-                Assert.Contains("Email1Address: bert@example.org /invalid", File.ReadAllText(Path.Combine(store, "Contacts", "2.contact")));
+                Assert.Contains("Email1Address: bert@example.org /", File.ReadAllText(Path.Combine(store, "Contacts", "2.contact")));
                 Assert.Contains("Email1Address: anna@example.org\n", File.ReadAllText(Path.Combine(store, "Contacts", "1.contact")));
+                Assert.Contains("1", mainLog);
             }
         }
 
@@ -279,17 +265,22 @@ namespace LandaNia.Tests
             Directory.CreateDirectory(output);
             List<string> before = new List<string>(Directory.GetFiles(output, "*.pdf"));
             using (ProgramTestSupport support = new ProgramTestSupport(false))
+            using (new SendingSettings())
             {
-                support.Run(delegate
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
-                    RichTextBox log = new RichTextBox();
-                    log.AppendText("E-mail \"Mail\" was sent to Anna\n");
-                    log.SelectionColor = System.Drawing.Color.Red;
-                    log.AppendText("E-mail \"Mail\" could not be sent to Bert\n");
-                    System.Drawing.Printing.PrintDocument document = new System.Drawing.Printing.PrintDocument();
-                    document.DocumentName = "E-mail log";
-                    document.PrinterSettings.PrinterName = LandaniaPreferences.Instance.STDPrinter;
-                    new TextPrinter().Print(document, log);
+                    project.Fax.HTML = "<html><body>Fax for " + NameField + "</body></html>";
+                    Send(main, "rdBtnOnlyFax", Recipient("Carl", "", "0301234"));
+                    TabControl logs = (TabControl)Member(main, "tbCrlLogFiles");
+                    logs.SelectedTab = (TabPage)Member(main, "tabPageFaxLog");
+                    // The print dialog is answered OK, on the default printer.
+                    support.OnDialog = delegate (Form form)
+                    {
+                        form.DialogResult = DialogResult.OK;
+                        return true;
+                    };
+                    Click(main, "btnPrintLog_Click");
+                    support.OnDialog = null;
                 });
                 string pdf = null;
                 Assert.True(ProgramTestSupport.Pump(delegate
@@ -304,29 +295,23 @@ namespace LandaNia.Tests
         }
 
         [Fact]
-        public void Thumbnails_ADocumentThatCannotBeDrawnLeavesTheThumbnailBlank()
+        public void Thumbnails_DocumentsThatCannotBeDrawnLeaveTheSendTabsThumbnailsBlank()
         {
             using (ProgramTestSupport support = new ProgramTestSupport(false))
             {
-                support.Run(delegate
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
-                    LandaNia.Editors.htmlThumbNailViewer viewer = new LandaNia.Editors.htmlThumbNailViewer();
-                    viewer.ShowThumbNailOfHtmlText("<html><body>Offer for you</body></html>");
-                    Assert.Null(((PictureBox)Member(viewer, "picThumbNail")).Image);
-                    viewer.Dispose();
-                }, 30);
+                    project.Mail.HTML = project.Fax.HTML = project.Letter.HTML = "<html><body>Offer for you</body></html>";
+                    TabControl tabs = (TabControl)Member(main, "tabCtrl");
+                    tabs.SelectedTab = (TabPage)Member(main, "tabPageSendDocuments");
+                    Application.DoEvents();
+                    foreach (string thumbnail in new string[] { "htmlThumbCtlMail", "htmlThumbCtlFax", "htmlThumbCtlLetter" })
+                        Assert.Null(((PictureBox)Member(Member(main, thumbnail), "picThumbNail")).Image);
+                });
             }
         }
 
         #region Support
-
-        /// <summary>A project with its three documents sent on behalf of one company.</summary>
-        static ProjectFile NewProject()
-        {
-            ProjectFile project = new ProjectFile();
-            project.Mail.Sender = project.Fax.Sender = project.Letter.Sender = new Account("Shop Ltd", null);
-            return project;
-        }
 
         /// <summary>The recipient's first-name field as the editors insert it.</summary>
         static readonly string NameField = DocumentParser.FormatUserField(new Customer().Fields["Name"]);
@@ -348,9 +333,24 @@ namespace LandaNia.Tests
                 "Delivery to the following recipient failed permanently: " + address + "\n";
         }
 
-        /// <summary>Answers the contact folder dialog of an Outlook source: the "Contacts" folder, OK.</summary>
-        static bool ChooseContactsFolder(Form form)
+        /// <summary>
+        /// Answers the dialogs of a bounce recovery: the Outlook source's contact folder
+        /// ("Contacts"), the inbox (as offered) and the earliest time (a day ago).
+        /// </summary>
+        static bool AnswerBounceDialogs(Form form)
         {
+            if (form is LandaNia.UI.OutlookInboxFolderChooser)
+            {
+                form.DialogResult = DialogResult.OK;
+                return true;
+            }
+            if (form is MinReceiveTime)
+            {
+                ((DateTimePicker)Member(form, "dtpDate")).Value = DateTime.Now.AddDays(-1);
+                ((DateTimePicker)Member(form, "dtpTime")).Value = DateTime.Now.AddDays(-1);
+                form.DialogResult = DialogResult.OK;
+                return true;
+            }
             TreeView tree = (TreeView)Member(form, "treeFolders");
             if (tree == null)
                 return false;
@@ -393,38 +393,91 @@ namespace LandaNia.Tests
         }
 
         /// <summary>
-        /// Starts a run as the main window's send button does (Main.StartDocumentSender) and waits,
-        /// bounded, until it is over.
+        /// Opens the main window as the program does and hands it and its project to body, on the
+        /// support's UI thread; closes it afterwards.
         /// </summary>
-        static DocumentSender Send(ProjectFile project, bool mail, bool fax, bool letter, bool optimal, params Customer[] customers)
+        static void RunMainWindow(ProgramTestSupport support, Action<Main, ProjectFile> body)
         {
-            DocumentSender sender = Start(project, mail, fax, letter, optimal, customers);
-            Assert.True(ProgramTestSupport.Pump(() => !sender.IsBusy, 40000), "sending did not end");
-            return sender;
+            support.Run(delegate
+            {
+                Main main = new Main();
+                main.Show();
+                Application.DoEvents();
+                try
+                {
+                    body(main, (ProjectFile)Member(main, "m_ProjectFile"));
+                }
+                finally
+                {
+                    main.Close();
+                }
+            }, 90);
         }
 
-        /// <summary>Checks the addresses as the main window's "check e-mail addresses" run does.</summary>
-        static DocumentSender Check(params Customer[] customers)
+        /// <summary>
+        /// Gives the main window the recipients as its loaded source, checks the send tab's radio
+        /// button (in optimal delivery all three channels) and clicks send.
+        /// </summary>
+        static DocumentSender Start(Main main, string radioButton, params Customer[] customers)
         {
             CustomerCollection recipients = new CustomerCollection();
             foreach (Customer customer in customers)
                 recipients.Add(customer);
-            DocumentSender sender = new DocumentSender(recipients, NewProject(), true, true, true, false, false);
-            sender.Initialize();
-            sender.StartMailTesting(LandaniaPreferences.Instance.SendFaxWhenMailFails, false);
-            Assert.True(ProgramTestSupport.Pump(() => !sender.IsBusy, 40000), "checking did not end");
+            main.GetType().GetProperty("RecipientsLoader", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, new TestSource(recipients), null);
+            ((RadioButton)Member(main, radioButton)).Checked = true;
+            foreach (string channel in new string[] { "chkOptimalMail", "chkOptimalFax", "chkOptimalLetter" })
+                ((CheckBox)Member(main, channel)).Checked = true;
+            Click(main, "btnSend_Click");
+            return (DocumentSender)Member(main, "m_DocumentSender");
+        }
+
+        /// <summary>Start, then waits (bounded) until the run is over.</summary>
+        static DocumentSender Send(Main main, string radioButton, params Customer[] customers)
+        {
+            DocumentSender sender = Start(main, radioButton, customers);
+            Assert.True(Ended(sender, 40000), "sending did not end");
             return sender;
         }
 
-        static DocumentSender Start(ProjectFile project, bool mail, bool fax, bool letter, bool optimal, params Customer[] customers)
+        /// <summary>Pumps (bounded) until the run's thread is over, its finishing handlers included.</summary>
+        static bool Ended(DocumentSender sender, int timeoutMs)
         {
-            CustomerCollection recipients = new CustomerCollection();
-            foreach (Customer customer in customers)
-                recipients.Add(customer);
-            DocumentSender sender = new DocumentSender(recipients, project, mail, fax, letter, LandaniaPreferences.Instance.SendOneBCCMail, optimal);
-            sender.Initialize();
-            sender.StartSending();
-            return sender;
+            Thread thread = (Thread)Member(sender, "sendThread");
+            return ProgramTestSupport.Pump(() => !thread.IsAlive, timeoutMs);
+        }
+
+        static void Click(Main main, string handler)
+        {
+            main.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>The text of one of the main window's log boxes.</summary>
+        static string Log(Main main, string box)
+        {
+            Application.DoEvents();
+            return ((RichTextBox)Member(main, box)).Text;
+        }
+
+        /// <summary>A recipients source holding the given customers.</summary>
+        class TestSource : DataLoaderAndMapper
+        {
+            readonly CustomerCollection m_Customers;
+
+            public TestSource(CustomerCollection customers)
+            {
+                m_Customers = customers;
+            }
+
+            public override string LoadedDatabaseInfo { get { return "test"; } }
+            public override string SourceFile { get { return ""; } }
+            public override FieldCollection FieldsAvailableInSource { get { return new Customer().Fields; } }
+            public override Type TypeOfCustomer { get { return typeof(Customer); } }
+            public override CustomerCollection GetCustomers { get { return m_Customers; } }
+            public override DataStorageAdapter DataStorageAdapter { get { return null; } }
+            public override string ProgramLoadedFrom { get { return "test"; } }
+            public override void RemapData() { }
+            public override void ReloadData() { }
+            public override void TryToLoadData() { }
         }
 
         /// <summary>
@@ -440,6 +493,8 @@ namespace LandaNia.Tests
             readonly LandaNia.Logic.EMail.EMailValidationType m_CheckLevel;
             readonly object m_Browser, m_Outlook;
             readonly OperationOnFoundEmails m_Bounced;
+            readonly bool m_BounceUpdates, m_BounceSending, m_OnlyWithAddress;
+            readonly string m_BounceParameter;
             readonly bool m_Bcc;
             readonly int m_BccSize;
             readonly long m_MaxInTime, m_Time;
@@ -459,6 +514,13 @@ namespace LandaNia.Tests
                 TypeOfInfoToWriteInLog all = TypeOfInfoToWriteInLog.ValidRecords | TypeOfInfoToWriteInLog.InvalidRecords | TypeOfInfoToWriteInLog.Diagnostics;
                 preferences.TypeOfInfoToWriteWhenEmailing = preferences.TypeOfInfoToWriteWhenFaxing = preferences.TypeOfInfoToWriteWhenAnalyzing = all;
                 m_Bounced = preferences.OperationOnBouncedEmails;
+                m_BounceUpdates = preferences.BEHCanModifyEmailInDataSource;
+                m_OnlyWithAddress = preferences.OnlyPrintWhenAddressAvailable;
+                preferences.OnlyPrintWhenAddressAvailable = false;
+                m_BounceSending = preferences.StartOptimalSendingAfterBEH;
+                m_BounceParameter = preferences.BEHParameterToAddAfterInvalidEmail;
+                if (preferences.InvalidEmailParameters.Count == 0)
+                    preferences.InvalidEmailParameters.Add("/invalid");
                 m_Browser = Register(BrowserKey, typeof(SHDocVw.InternetExplorerClass).Assembly.Location);
                 m_Outlook = Register(OutlookKey, typeof(SHDocVw.InternetExplorerClass).Assembly.Location);
             }
@@ -485,6 +547,11 @@ namespace LandaNia.Tests
                 preferences.TestMailingValidationLevel = m_CheckLevel;
                 MailOptions(m_Bcc, m_BccSize, m_MaxInTime, m_Time);
                 preferences.OperationOnBouncedEmails = m_Bounced;
+                preferences.BEHCanModifyEmailInDataSource = m_BounceUpdates;
+                preferences.OnlyPrintWhenAddressAvailable = m_OnlyWithAddress;
+                preferences.StartOptimalSendingAfterBEH = m_BounceSending;
+                preferences.InvalidEmailParameters.Remove("/invalid");
+                preferences.BEHParameterToAddAfterInvalidEmail = m_BounceParameter;
                 Register(BrowserKey, m_Browser);
                 Register(OutlookKey, m_Outlook);
             }

@@ -160,21 +160,21 @@ namespace LandaNia
                                                   sendMail, sendFax, sendLetter, 
                                                   LandaniaPreferences.Instance.SendOneBCCMail,
 												  this.rdBtnOptimalDelivery.Checked); 
-            m_DocumentSender.SendingFinished     += new SendingFinishedDelegate(documentSender_SendingFinished);
-            m_DocumentSender.FaxRecipientProcessed     += new RecipientProcessedDelegate(this.documentSender_FaxRecipientProcessed);
-            m_DocumentSender.LetterRecipientProcessed  += new RecipientProcessedDelegate(this.documentSender_LetterRecipientProcessed);
-            m_DocumentSender.MailRecipientProcessed    += new RecipientProcessedDelegate(this.documentSender_MailRecipientProcessed);
-			m_DocumentSender.FaxBeginRecipientProcessing     += new BeginRecipientProcessingDelegate(m_DocumentSender_FaxBeginRecipientProcessing);
-            m_DocumentSender.LetterBeginRecipientProcessing  += new BeginRecipientProcessingDelegate(m_DocumentSender_LetterBeginRecipientProcessing);
-            m_DocumentSender.MailBeginRecipientProcessing    += new BeginRecipientProcessingDelegate(m_DocumentSender_MailBeginRecipientProcessing);
+            m_DocumentSender.SendingFinished     += OnWindowThread(new SendingFinishedDelegate(documentSender_SendingFinished));
+            m_DocumentSender.FaxRecipientProcessed     += OnWindowThread(new RecipientProcessedDelegate(this.documentSender_FaxRecipientProcessed));
+            m_DocumentSender.LetterRecipientProcessed  += OnWindowThread(new RecipientProcessedDelegate(this.documentSender_LetterRecipientProcessed));
+            m_DocumentSender.MailRecipientProcessed    += OnWindowThread(new RecipientProcessedDelegate(this.documentSender_MailRecipientProcessed));
+			m_DocumentSender.FaxBeginRecipientProcessing     += OnWindowThread(new BeginRecipientProcessingDelegate(m_DocumentSender_FaxBeginRecipientProcessing));
+            m_DocumentSender.LetterBeginRecipientProcessing  += OnWindowThread(new BeginRecipientProcessingDelegate(m_DocumentSender_LetterBeginRecipientProcessing));
+            m_DocumentSender.MailBeginRecipientProcessing    += OnWindowThread(new BeginRecipientProcessingDelegate(m_DocumentSender_MailBeginRecipientProcessing));
 
-			m_DocumentSender.MailProcessSuspended				+= new EventHandler(this.m_DocumentSender_MailProcessSuspended);
-			m_DocumentSender.EmailProcessStarted				+= new EventHandler(this.m_DocumentSender_EmailProcessStarted);
-			m_DocumentSender.EmailProcessStopped				+= new EventHandler(this.m_DocumentSender_EmailProcessStopped);
-			m_DocumentSender.FaxProcessStarted					+= new EventHandler(this.m_DocumentSender_FaxProcessStarted);
-			m_DocumentSender.FaxProcessStopped					+= new EventHandler(this.m_DocumentSender_FaxProcessStopped);
-			m_DocumentSender.LetterProcessStarted				+= new EventHandler(this.m_DocumentSender_LetterProcessStarted);
-			m_DocumentSender.LetterProcessStopped				+= new EventHandler(this.m_DocumentSender_LetterProcessStopped);
+			m_DocumentSender.MailProcessSuspended				+= OnWindowThread(new EventHandler(this.m_DocumentSender_MailProcessSuspended));
+			m_DocumentSender.EmailProcessStarted				+= OnWindowThread(new EventHandler(this.m_DocumentSender_EmailProcessStarted));
+			m_DocumentSender.EmailProcessStopped				+= OnWindowThread(new EventHandler(this.m_DocumentSender_EmailProcessStopped));
+			m_DocumentSender.FaxProcessStarted					+= OnWindowThread(new EventHandler(this.m_DocumentSender_FaxProcessStarted));
+			m_DocumentSender.FaxProcessStopped					+= OnWindowThread(new EventHandler(this.m_DocumentSender_FaxProcessStopped));
+			m_DocumentSender.LetterProcessStarted				+= OnWindowThread(new EventHandler(this.m_DocumentSender_LetterProcessStarted));
+			m_DocumentSender.LetterProcessStopped				+= OnWindowThread(new EventHandler(this.m_DocumentSender_LetterProcessStopped));
 
             m_DocumentSender.Initialize();
 
@@ -193,6 +193,31 @@ namespace LandaNia
                 m_DocumentSender.StartSending();
 			}
 		}
+
+        #region Sender events on the window's thread
+        // The sender raises its events on its sending threads, and the handlers write into the
+        // window's controls: they run on the window's thread, the sending thread waiting for them.
+
+        private EventHandler OnWindowThread(EventHandler handler)
+        {
+            return delegate(object sender, EventArgs e) { Invoke(handler, sender, e); };
+        }
+
+        private BeginRecipientProcessingDelegate OnWindowThread(BeginRecipientProcessingDelegate handler)
+        {
+            return delegate(object sender, BeginRecipientProcessingEventArgs e) { Invoke(handler, sender, e); };
+        }
+
+        private RecipientProcessedDelegate OnWindowThread(RecipientProcessedDelegate handler)
+        {
+            return delegate(object sender, RecipientProcessedEventArgs e) { Invoke(handler, sender, e); };
+        }
+
+        private SendingFinishedDelegate OnWindowThread(SendingFinishedDelegate handler)
+        {
+            return delegate(object sender, SendingFinishedEventArgs e) { Invoke(handler, sender, e); };
+        }
+        #endregion
 
         /// <summary>
         /// Mail is used for optimal delivery with the mail box ticked, mail-only, or address

@@ -165,6 +165,13 @@ namespace LandaNia
         {
             try
             {
+                // Messages also come from the sending threads; the box is written on the window's thread.
+                if (txtBox.InvokeRequired)
+                {
+                    txtBox.BeginInvoke((MethodInvoker)delegate { WriteMessageToRTCtrl(txtBox, e); });
+                    return;
+                }
+
                 // Locks on the box so that two messages written to the same box at once do not mix
                 // their colour and text.
                 lock (txtBox)

@@ -410,10 +410,11 @@ namespace LandaNia.Logic
 				if (m_SendLetter)
 					letterThread.Start();
 
-				// Polls with DoEvents until every started worker has ended. A worker that was
-				// never started reports IsAlive as false.
+				// Polls until every started worker has ended. A worker that was never started
+				// reports IsAlive as false. This thread has no window: it sleeps rather than pumping
+				// messages, which under Mono would take the window thread's X events.
 				while ((mailThread.IsAlive || faxThread.IsAlive || letterThread.IsAlive))
-					System.Windows.Forms.Application.DoEvents();
+					Thread.Sleep(20);
 			}
 
 			MainLogFile.Instance.WriteMessage(ResLocator.GetResStr(ResLocator.LogicResManager, "RES_SENDING_EndSending"));
@@ -440,7 +441,7 @@ namespace LandaNia.Logic
 					testLetterThread.Start();
 
 				while ((testMailThread.IsAlive || testFaxThread.IsAlive || testLetterThread.IsAlive))
-					System.Windows.Forms.Application.DoEvents();
+					Thread.Sleep(20);
 			}
 
 			MainLogFile.Instance.WriteMessage(ResLocator.GetResStr(ResLocator.LogicResManager, "RES_SENDING_EndMailTesting"));
@@ -604,7 +605,7 @@ namespace LandaNia.Logic
 
 						m_AllFaxRecipients.RemoveAt(i);
 					}
-					System.Windows.Forms.Application.DoEvents();
+					Thread.Sleep(20);
 				}
 				while (m_AllMailRecipients.Count > 0 || m_AllFaxRecipients.Count > 0);
 			}
@@ -685,7 +686,7 @@ namespace LandaNia.Logic
 						m_AllLetterRecipients.RemoveAt(i);
 					}
 
-					System.Windows.Forms.Application.DoEvents();
+					Thread.Sleep(20);
 				}
 				while (m_AllFaxRecipients.Count > 0 || m_AllMailRecipients.Count > 0 || m_AllLetterRecipients.Count > 0);
 			}
@@ -802,7 +803,7 @@ namespace LandaNia.Logic
                                     long StartTimeInSec = startTime / 10000000;
 									while (DateTime.Now.Ticks / 10000000 - StartTimeInSec < LandaniaPreferences.Instance.EMailsSendTime)
 									{                                        
-                                        System.Windows.Forms.Application.DoEvents();
+                                        Thread.Sleep(20);
 									}										
 									
 									n = 0;
@@ -864,7 +865,7 @@ namespace LandaNia.Logic
 					// Busy-waits with DoEvents until the cache thread has flagged this wrapper. A
 					// customer is not sent before CanSendToRecipiant has prepared its parameters.
 					while (!((RecipientWrapper)m_AllMailRecipients[i]).Value) // wait until all Emali sending parameters are cached
-						System.Windows.Forms.Application.DoEvents();
+						Thread.Sleep(20);
                     sendIndex = ((RecipientWrapper)m_AllMailRecipients[i]).SendsourceIndex;
                     curRecipient = ((RecipientWrapper) m_AllMailRecipients[i]).Recipient;                           
 
@@ -934,7 +935,7 @@ namespace LandaNia.Logic
                         long StartTimeInSec = startTime / 10000000;
 						while (DateTime.Now.Ticks / 10000000 - StartTimeInSec < LandaniaPreferences.Instance.EMailsSendTime)
 						{
-                            System.Windows.Forms.Application.DoEvents();
+                            Thread.Sleep(20);
 						}
 						n = 0;
 						startTime = DateTime.Now.Ticks;
@@ -1036,7 +1037,7 @@ namespace LandaNia.Logic
 
 						m_AllFaxRecipients.RemoveAt(i);
 					}
-					System.Windows.Forms.Application.DoEvents();
+					Thread.Sleep(20);
 				}
 				while (m_AllMailRecipients.Count > 0 || m_AllFaxRecipients.Count > 0);
 			}
@@ -1111,7 +1112,7 @@ namespace LandaNia.Logic
 						m_AllLetterRecipients.RemoveAt(i);
 					}
 
-					System.Windows.Forms.Application.DoEvents();
+					Thread.Sleep(20);
 				}
 				while (m_AllFaxRecipients.Count > 0 || m_AllMailRecipients.Count > 0 || m_AllLetterRecipients.Count > 0);
 			}
