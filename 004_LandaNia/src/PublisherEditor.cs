@@ -34,6 +34,11 @@ namespace LandaNia
   private bool m_ContextMenuMustBeUpdated = true;
   private bool m_PubSizeSet = false;
   private int m_HandleApp = 0;
+  /// <summary>
+  /// True where user32 lacks the window calls (Mono): Publisher's window then stays out of this
+  /// control and is not bordered, moved or watched for the focus.
+  /// </summary>
+  private bool m_WindowApart = false;
   private int m_PrevUndoActions = -1;
 
   private string m_FileNameToLoad = "";
@@ -190,7 +195,15 @@ namespace LandaNia
    if (m_HandleApp == 0)
    {
     m_HandleApp = m_PubApp.ActiveWindow.Hwnd;
-    Win32.SetParent(m_HandleApp, this.Handle.ToInt32());
+    try
+    {
+     Win32.SetParent(m_HandleApp, this.Handle.ToInt32());
+    }
+    catch (TypeLoadException)
+    {
+     // user32 or its SetParent is missing (Mono).
+     m_WindowApart = true;
+    }
    }
 
    if (m_HandleApp != 0)
@@ -244,7 +257,7 @@ namespace LandaNia
 
     try
     {
-     User32.ShowWindowBorder(m_HandleApp, false);
+     if (!m_WindowApart) User32.ShowWindowBorder(m_HandleApp, false);
      UpdatePubWindowsSize();
      m_PubDoc.ActiveWindow.Visible = true;
      m_PubDoc.ActiveWindow.Activate();
@@ -347,7 +360,7 @@ namespace LandaNia
   /// </summary>
   private void tmrCheckFocusWord_Tick(object sender, System.EventArgs e)
   {
-   if (this.focusControl.Focused == false)
+   if (this.focusControl.Focused == false && m_HandleApp != 0 && !m_WindowApart)
    {
     int hWndWord = User32.GetForegroundWindow().ToInt32();
     if (hWndWord == m_HandleApp) this.focusControl.Focus();
@@ -544,7 +557,7 @@ namespace LandaNia
 
   private void UpdatePubWindowsSize()
   {
-   if (m_HandleApp == 0) return;
+   if (m_HandleApp == 0 || m_WindowApart) return;
    Win32.MoveWindow(m_HandleApp, 0, 0, this.Bounds.Width, this.Bounds.Height, true);
   } 
 
@@ -751,7 +764,7 @@ namespace LandaNia
      // rewritten to the absolute temp folder path, for example C:\Temp\name_files\x.gif, so the
      // HTML resolves outside the temp folder.
      tempPath = tempFile.ToString().Substring(0, tempFile.ToString().LastIndexOf("."));
-     sPubFileName = tempPath.Substring(tempPath.LastIndexOf("\\") + 1);
+     sPubFileName = tempPath.Substring(tempPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
      m_EditValue = m_EditValue.Replace(sPubFileName + "_files" +  @"/", tempPath + "_files" + @"\");
 
      // When a real file was loaded, any remaining relative paths are resolved against that file's
@@ -759,7 +772,7 @@ namespace LandaNia
      if (GetPathFromWichDocumentLoaded().Length > 0)
      {
 
-      strPath = GetPathFromWichDocumentLoaded().Substring(0, GetPathFromWichDocumentLoaded().LastIndexOf("\\"));
+      strPath = GetPathFromWichDocumentLoaded().Substring(0, GetPathFromWichDocumentLoaded().LastIndexOf(Path.DirectorySeparatorChar));
       m_EditValue = Helpers.ConvertRelativePathsToAbsolutePaths(strPath, m_EditValue);
      }
 
@@ -917,7 +930,7 @@ namespace LandaNia
 
    // Resources referenced by the text are moved into the folder paired with the chosen work file.
    // The relative prefix is ".\" followed by that folder's name.
-   Conversion.MoveHTMLResources(ref text, m_TempPathName[fileToUse], ".\\" + m_TempPathName[fileToUse].Substring(m_TempPathName[fileToUse].LastIndexOf("\\")));
+   Conversion.MoveHTMLResources(ref text, m_TempPathName[fileToUse], ".\\" + m_TempPathName[fileToUse].Substring(m_TempPathName[fileToUse].LastIndexOf(Path.DirectorySeparatorChar)));
 
    StreamWriter sw = new StreamWriter(m_TempWorkFile[fileToUse], false);
    sw.Write(text);
@@ -1139,7 +1152,7 @@ namespace LandaNia
       try
       {
        val = m_Type.InvokeMember("Name",
-        BindingFlags.Public | BindingFlags.GetField | BindingFlags.GetProperty,
+        BindingFlags.Instance | BindingFlags.Public | BindingFlags.GetField | BindingFlags.GetProperty,
         null, m_CmdBar, null);
       }
       catch{}
@@ -1160,7 +1173,7 @@ namespace LandaNia
       try
       {
        val = m_Type.InvokeMember("Caption",
-        BindingFlags.Public | BindingFlags.GetField | BindingFlags.GetProperty,
+        BindingFlags.Instance | BindingFlags.Public | BindingFlags.GetField | BindingFlags.GetProperty,
         null, m_CmdBar, null);
       }
       catch{}
@@ -1172,7 +1185,7 @@ namespace LandaNia
       try
       {
        m_Type.InvokeMember("Caption",
-        BindingFlags.Public | BindingFlags.SetField |
+        BindingFlags.Instance | BindingFlags.Public | BindingFlags.SetField |
         BindingFlags.SetProperty, null, m_CmdBar, new object[] { value });
       }
       catch{}
@@ -1251,7 +1264,7 @@ namespace LandaNia
       try
       {
        val = m_Type.InvokeMember("Tag",
-        BindingFlags.Public | BindingFlags.GetField | BindingFlags.GetProperty,
+        BindingFlags.Instance | BindingFlags.Public | BindingFlags.GetField | BindingFlags.GetProperty,
         null, m_CmdBar, null);
       }
       catch{}
@@ -1262,7 +1275,7 @@ namespace LandaNia
       try
       {
        m_Type.InvokeMember("Tag",
-        BindingFlags.Public | BindingFlags.SetField |
+        BindingFlags.Instance | BindingFlags.Public | BindingFlags.SetField |
         BindingFlags.SetProperty, null, m_CmdBar, new object[] { value });
       }
       catch{}
@@ -1403,7 +1416,7 @@ namespace LandaNia
      // Reads the CommandBars collection by late binding. It throws if the object has no such
      // member.
      object allBars = obj.GetType().InvokeMember("CommandBars",
-      BindingFlags.Public | BindingFlags.GetField | BindingFlags.GetProperty,
+      BindingFlags.Instance | BindingFlags.Public | BindingFlags.GetField | BindingFlags.GetProperty,
       null, obj, null);
      return ((System.Collections.IEnumerable)allBars);
     }

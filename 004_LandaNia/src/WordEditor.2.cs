@@ -12,7 +12,8 @@ namespace LandaNia
     /// Opens the file in the hosted Word, starting Word and hooking its events first when there is
     /// none yet. Events are deactivated meanwhile, so the previous document closes and the new one
     /// stays open. The first time, Word's window is put into this control and its menu bar is
-    /// disabled; CloseControl enables it again.
+    /// disabled; CloseControl enables it again. A load queued while the control was hidden is
+    /// finished here.
     /// </summary>
     private void InnerLoadDocument(string filename)
     {
@@ -65,6 +66,7 @@ namespace LandaNia
         UpdateWordWindowsSize();
         m_FileLoaded = filename;
         m_ContextMenuMustBeUpdated = true;
+        m_State = "finished";
       }
       finally
       {

@@ -40,7 +40,7 @@ namespace LandaNia
     public int wordWnd = 0;
     private bool deactivateevents = false;
     private string m_FileLoaded;
-    private string m_FileNameToLoad;
+    private string m_FileNameToLoad = "";
     private bool m_WordAlreadyInitiated = false;
     private System.Collections.Hashtable m_HTableFields;
     private Office._CommandBarButtonEvents_ClickEventHandler m_ContextMenuClick;
@@ -50,7 +50,7 @@ namespace LandaNia
     private Thread callMenuThread = null;
     private string m_EditValue;
     private bool m_WordSizeSet = false;
-    private string m_TempSaveName;
+    private string m_TempSaveName = "";
     private System.Collections.Specialized.StringCollection m_TempWorkFile;
     private System.Collections.Specialized.StringCollection m_TempPathName;
     private LandaNia.Data.SendableType m_SendableType = LandaNia.Data.SendableType.Unknown;

@@ -533,7 +533,7 @@ namespace LandaNia
 
       int num = 0;
       // Skips locked work files, checking at most one full round of the list.
-      while (Helpers.IsFileLocked((string) m_TempWorkFile[fileToUse]) && (num < m_TempWorkFile.Count))
+      while ((num < m_TempWorkFile.Count) && Helpers.IsFileLocked((string) m_TempWorkFile[fileToUse]))
       {
         this.fileToUse = (fileToUse = fileToUse+1) % m_TempPathName.Count;
         num = num + 1;
@@ -553,7 +553,7 @@ namespace LandaNia
 
       // The resources are moved into the work file's folder and linked by a relative path from
       // there.
-      Conversion.MoveHTMLResources(ref text, (string)this.m_TempPathName[this.fileToUse], (".\\" + ((string)this.m_TempPathName[this.fileToUse]).Substring(((string)this.m_TempPathName[this.fileToUse]).LastIndexOf("\\"))));
+      Conversion.MoveHTMLResources(ref text, (string)this.m_TempPathName[this.fileToUse], (".\\" + ((string)this.m_TempPathName[this.fileToUse]).Substring(((string)this.m_TempPathName[this.fileToUse]).LastIndexOf(System.IO.Path.DirectorySeparatorChar))));
 
       System.IO.StreamWriter wr = new System.IO.StreamWriter(m_TempWorkFile[fileToUse],false);
       wr.Write(text);

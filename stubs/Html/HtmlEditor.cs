@@ -209,7 +209,7 @@ namespace onlyconnect
 		/// <summary>The element that holds the selection (the table itself when a table is selected).</summary>
 		public IHTMLElement SelectedElement
 		{
-			get { return ParsedDocument().ElementAt(m_Text.SelectionStart, m_Text.SelectionStart + m_Text.SelectionLength); }
+			get { return ParsedDocument().ElementAt(m_Text.SelectionStart, m_Text.SelectionStart + m_Text.SelectedText.Length); }
 		}
 
 		/// <summary>True when the selection is a table, not a place in one of its cells.</summary>
@@ -582,7 +582,8 @@ namespace onlyconnect
 			else
 			{
 				start = m_Text.SelectionStart;
-				end = start + m_Text.SelectionLength;
+				// Mono's SelectionLength counts each wrapped line end as a character; the selected text does not.
+				end = start + m_Text.SelectedText.Length;
 			}
 		}
 
@@ -595,7 +596,10 @@ namespace onlyconnect
 			m_UndoStack.Clear();
 			m_RedoStack.Clear();
 			m_LastText = m_Text.Text;
-			m_Text.Select(0, 0);
+			// The caret starts at the beginning of the body's content.
+			int bodyStart, bodyEnd;
+			InnerRange((HTMLElementClass)ParsedDocument().body, out bodyStart, out bodyEnd);
+			m_Text.Select(bodyStart, 0);
 			SetReadyState("complete");
 		}
 
@@ -694,7 +698,7 @@ namespace onlyconnect
 			string endTag = innerEnd < element.SourceEnd ? "</" + element.Name + ">" : "";
 			int shift = startTag.Length - (innerStart - element.SourceStart);
 			string html = startTag + m_Text.Text.Substring(innerStart, innerEnd - innerStart) + endTag;
-			Replace(element.SourceStart, element.SourceEnd, html, Math.Max(m_Text.SelectionStart + shift, element.SourceStart), m_Text.SelectionLength);
+			Replace(element.SourceStart, element.SourceEnd, html, Math.Max(m_Text.SelectionStart + shift, element.SourceStart), m_Text.SelectedText.Length);
 		}
 
 		/// <summary>Replaces the element by its content, which stays selected.</summary>
@@ -809,12 +813,13 @@ namespace onlyconnect
 			OnDoubleClick(e);
 		}
 
+		/// <summary>A document-level property changed the head or the body's start tag: the caret keeps its place in the body.</summary>
 		private void Document_Changed(object sender, EventArgs e)
 		{
-			int caret = m_Text.SelectionStart;
+			int fromEnd = m_Text.TextLength - m_Text.SelectionStart;
 			string html = m_Document.Html;
 			m_Text.Text = html;
-			m_Text.Select(Math.Min(caret, html.Length), 0);
+			m_Text.Select(Math.Max(0, html.Length - fromEnd), 0);
 		}
 
 		private void Document_ScrollRequested(int position)

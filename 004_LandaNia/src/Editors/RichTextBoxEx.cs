@@ -37,6 +37,20 @@ namespace LandaNia.Editors
 			LandaNia.Logic.User32.SendMessage(this.Handle, (uint)WM_VSCROLL, (uint)SB_PAGEDOWN, 0);
 			
 		}
+		/// <summary>
+		/// Selects the match, as RichTextBox.Find does on Windows (Mono's only returns its index).
+		/// </summary>
+		public new int Find(string str, int start, RichTextBoxFinds options)
+		{
+			int found = base.Find(str, start, options);
+			if (found >= 0)
+				this.Select(found, str.Length);
+			return found;
+		}
+		public new int Find(string str, RichTextBoxFinds options)
+		{
+			return this.Find(str, 0, options);
+		}
         public void FindAndReplace(string findText, string replaceText, bool matchCase, bool wholeWord)
         {
             // The flags are added as numbers and turned back into the enum by parsing the number.

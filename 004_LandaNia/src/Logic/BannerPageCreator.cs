@@ -10,8 +10,8 @@ namespace LandaNia.Logic
         {
             string html = ResLocator.GetBannerPage();
             string urlOfLogo=LandaniaPreferences.Instance.CompanyLogo.PathToLoadCompanyLogo;
-            // The temp file is created on every call and neither closed nor deleted here; when
-            // drawing fails it stays unused and the original banner path is used.
+            // The temp file is created on every call and not deleted here; when drawing fails it
+            // stays unused and the original banner path is used.
             FileStream fs = new FileStream(Path.GetTempFileName(), FileMode.OpenOrCreate);
             if (LogoOnBannerDrawer.DrawLogoOnBanner(urlOfLogo, urlOfBanner, alignment, fs))
             {
@@ -23,6 +23,7 @@ namespace LandaNia.Logic
             {
                 html=CustomBanner.PlaceBannerInHTML(html, urlOfBanner);
             }
+            fs.Close();
             return html;
         }
         /// <summary>
@@ -41,6 +42,7 @@ namespace LandaNia.Logic
             {
                 html = CustomBanner.PlaceBannerInHTML(html, urlOfBanner);
             }
+            fs.Close();
             return html;
         }
 

@@ -193,7 +193,7 @@ namespace LandaNia.Logic
 
 		private string PathOfDefaultCompanyLogo
 		{
-			get{ return GlobalVariables.RESOURCE_FOLDER + "\\IxsaRex.gif"; }
+			get{ return Path.Combine(GlobalVariables.RESOURCE_FOLDER, "IxsaRex.gif"); }
 		}
 
 		private string RGBValue2String(Color clr)

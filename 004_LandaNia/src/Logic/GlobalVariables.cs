@@ -20,15 +20,15 @@ namespace LandaNia.Logic
 		public static string LORLELIO_WEBSITE = "www.vendor.example";
 		public static string LANDANIA_USERDOCUMENTS_FILES = System.Environment.GetFolderPath(
 			System.Environment.SpecialFolder.Personal) + @"\My IxsaRex Files";
-		public static string LANDANIA_USER_FOLDER = System.Environment.GetFolderPath(
-			System.Environment.SpecialFolder.ApplicationData) + @"\IxsaRex\";
+		public static string LANDANIA_USER_FOLDER = Path.Combine(System.Environment.GetFolderPath(
+			System.Environment.SpecialFolder.ApplicationData), "IxsaRex") + Path.DirectorySeparatorChar;
 		/// <summary>
 		/// Resolved from the executable folder, so it depends on where the program runs from.
 		/// </summary>
-		public static string RESOURCE_FOLDER = Application.StartupPath + @"\Resources";
+		public static string RESOURCE_FOLDER = Path.Combine(Application.StartupPath, "Resources");
 		public static string BANNER_TEMPLATES_FOLDER = RESOURCE_FOLDER + @"\Banner Templates";
-		public static string BANNERS_FOLDER = RESOURCE_FOLDER + @"\Banners";		
-		public static string BANNERS_FOLDER_DEFAULT = RESOURCE_FOLDER + @"\Banners\Mail Banners";		
+		public static string BANNERS_FOLDER = Path.Combine(RESOURCE_FOLDER, "Banners");		
+		public static string BANNERS_FOLDER_DEFAULT = Path.Combine(BANNERS_FOLDER, "Mail Banners");		
 		public static string PRINT_COVERPAGE_UNSORTEDLETTERS = RESOURCE_FOLDER + @"\PrintCoverPageUnsortedFiles.html";
 		public static string ADDS_Folder = RESOURCE_FOLDER + @"\Adds";
 		#endregion

@@ -70,7 +70,7 @@ namespace LandaNia.Data.SingleDocumentSenders
 					// Copies the page's resources into the temp page's own folder and rewrites
 					// their links relative to it, so the page can be opened from the temp
 					// location.
-					Logic.Conversion.MoveHTMLResources(ref parsedDocument, m_TempPathName[0], "." + "\\" + m_TempPathName[0].Substring(m_TempPathName[0].LastIndexOf("\\")));
+					Logic.Conversion.MoveHTMLResources(ref parsedDocument, m_TempPathName[0], "." + "\\" + m_TempPathName[0].Substring(m_TempPathName[0].LastIndexOf(Path.DirectorySeparatorChar)));
 
 					StreamWriter writer = new StreamWriter(m_TempWorkFile[0], false);
 					writer.Write(parsedDocument);
