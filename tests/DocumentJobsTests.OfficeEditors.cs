@@ -60,11 +60,11 @@ namespace LandaNia.Tests
 
         /// <summary>
         /// Opens a project whose letter is edited in editorType, shows the letter tab (the editor
-        /// loads the letter through its host), and with typeAndPrint inserts a company field from
-        /// the Insert menu and prints the letter for a recipient as a sending run does; saves, and
+        /// loads the letter through its host), with insert inserts a company field from the Insert
+        /// menu, and prints the letter for a recipient as a sending run does; saves, and
         /// the saved project keeps the editor and the text.
         /// </summary>
-        static void EditLetterIn(UsableEditors editorType, Type editorClass, bool typeAndPrint)
+        static void EditLetterIn(UsableEditors editorType, Type editorClass, bool insert)
         {
             using (ProgramTestSupport p = new ProgramTestSupport(false))
             using (new OfficeInstalled())
@@ -87,26 +87,26 @@ namespace LandaNia.Tests
                     Assert.Contains("Dear customer", Project(main).Letter.HTML);
                     Assert.DoesNotContain(p.Dialogs, d => d.StartsWith("MessageBoxForm"));
 
-                    if (typeAndPrint)
+                    if (insert)
                     {
                         MenuItem fieldItem = Item(main, "mnuCompanyFields", i => Tag(i) is Field);
                         field = DocumentParser.FormatCompanyField((Field)Tag(fieldItem));
                         fieldItem.PerformClick();
                         Assert.Contains(field, Project(main).Letter.HTML);
-
-                        Customer dora = new Customer();
-                        dora.Fields["Name"].Value = "Dora";
-                        dora.Fields["Address"].Value = "Main street 1";
-                        dora.Fields["ZipCode"].Value = "1000";
-                        dora.Fields["City"].Value = "Town";
-                        string error = "";
-                        LandaniaPreferences.Instance.STDPrinter = "PDF";
-                        Project(main).Letter.StartSending();
-                        Assert.True(Project(main).Letter.Send(dora, ref error), error);
-                        Project(main).Letter.EndSending();
-                        string[] printed = Directory.GetFiles(Path.Combine(p.Folder, "LANDANIA_PRINTOUT"));
-                        Assert.Contains("Dear customer", File.ReadAllText(Assert.Single(printed)));
                     }
+
+                    Customer dora = new Customer();
+                    dora.Fields["Name"].Value = "Dora";
+                    dora.Fields["Address"].Value = "Main street 1";
+                    dora.Fields["ZipCode"].Value = "1000";
+                    dora.Fields["City"].Value = "Town";
+                    string error = "";
+                    LandaniaPreferences.Instance.STDPrinter = "PDF";
+                    Project(main).Letter.StartSending();
+                    Assert.True(Project(main).Letter.Send(dora, ref error), error);
+                    Project(main).Letter.EndSending();
+                    string[] printed = Directory.GetFiles(Path.Combine(p.Folder, "LANDANIA_PRINTOUT"));
+                    Assert.Contains("Dear customer", File.ReadAllText(Assert.Single(printed)));
                     Click(main, "mnuSaveDocuments_Click");
                 });
                 Letter saved = ProjectFile.Load(projectPath).Letter;
@@ -123,7 +123,7 @@ namespace LandaNia.Tests
         }
 
         [Fact]
-        public void Publisher_edits_the_letter_through_its_stand_in_and_the_project_keeps_it()
+        public void Publisher_edits_and_prints_the_letter_through_its_stand_in_and_the_project_keeps_it()
         {
             // Text goes into Publisher by key presses to its window (user32): not under Mono.
             EditLetterIn(UsableEditors.MSPublisher, typeof(PublisherEditor), false);
