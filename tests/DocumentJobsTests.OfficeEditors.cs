@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using LandaNia.Data;
 using LandaNia.Logic;
-using Microsoft.Win32;
 using Xunit;
 
 namespace LandaNia.Tests
@@ -24,7 +23,7 @@ namespace LandaNia.Tests
             public OfficeInstalled()
             {
                 for (int i = 0; i < Keys.Length; i++)
-                    m_Old[i] = Set(Keys[i], typeof(IxsaRex.WORD9.Interop.ApplicationClass).Assembly.Location);
+                    m_Old[i] = ProgramTestSupport.Register(Keys[i], typeof(IxsaRex.WORD9.Interop.ApplicationClass).Assembly.Location);
                 Check();
                 // Opening a project stores its editors in the preferences: a copy takes them.
                 LandaniaPreferences.Instance = LandaniaPreferences.Instance.DeepCopy();
@@ -34,7 +33,7 @@ namespace LandaNia.Tests
             {
                 LandaniaPreferences.Instance = m_Preferences;
                 for (int i = 0; i < Keys.Length; i++)
-                    Set(Keys[i], m_Old[i]);
+                    ProgramTestSupport.Register(Keys[i], m_Old[i]);
                 Check();
             }
 
@@ -42,19 +41,6 @@ namespace LandaNia.Tests
             {
                 typeof(WordFunctions).TypeInitializer.Invoke(null, null);
                 typeof(PublisherFunctions).TypeInitializer.Invoke(null, null);
-            }
-
-            static object Set(string path, object value)
-            {
-                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(path))
-                {
-                    object old = key.GetValue("");
-                    if (value == null)
-                        key.DeleteValue("", false);
-                    else
-                        key.SetValue("", value);
-                    return old;
-                }
             }
         }
 

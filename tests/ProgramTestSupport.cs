@@ -161,6 +161,20 @@ namespace LandaNia.Tests
             }, timeoutSeconds);
         }
 
+        /// <summary>Sets (or, for null, removes) the default value of a machine key; returns the old one.</summary>
+        public static object Register(string path, object value)
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(path))
+            {
+                object old = key.GetValue("");
+                if (value == null)
+                    key.DeleteValue("", false);
+                else
+                    key.SetValue("", value);
+                return old;
+            }
+        }
+
         /// <summary>Pumps messages until done() holds or timeoutMs pass; returns done().</summary>
         public static bool Pump(Func<bool> done, int timeoutMs)
         {

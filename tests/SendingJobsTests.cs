@@ -521,8 +521,8 @@ namespace LandaNia.Tests
                 m_BounceParameter = preferences.BEHParameterToAddAfterInvalidEmail;
                 if (preferences.InvalidEmailParameters.Count == 0)
                     preferences.InvalidEmailParameters.Add("/invalid");
-                m_Browser = Register(BrowserKey, typeof(SHDocVw.InternetExplorerClass).Assembly.Location);
-                m_Outlook = Register(OutlookKey, typeof(SHDocVw.InternetExplorerClass).Assembly.Location);
+                m_Browser = ProgramTestSupport.Register(BrowserKey, typeof(SHDocVw.InternetExplorerClass).Assembly.Location);
+                m_Outlook = ProgramTestSupport.Register(OutlookKey, typeof(SHDocVw.InternetExplorerClass).Assembly.Location);
             }
 
             /// <summary>
@@ -552,22 +552,8 @@ namespace LandaNia.Tests
                 preferences.StartOptimalSendingAfterBEH = m_BounceSending;
                 preferences.InvalidEmailParameters.Remove("/invalid");
                 preferences.BEHParameterToAddAfterInvalidEmail = m_BounceParameter;
-                Register(BrowserKey, m_Browser);
-                Register(OutlookKey, m_Outlook);
-            }
-
-            /// <summary>Sets (or, for null, removes) the default value of a key; returns the old one.</summary>
-            static object Register(string path, object value)
-            {
-                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(path))
-                {
-                    object old = key.GetValue("");
-                    if (value == null)
-                        key.DeleteValue("", false);
-                    else
-                        key.SetValue("", value);
-                    return old;
-                }
+                ProgramTestSupport.Register(BrowserKey, m_Browser);
+                ProgramTestSupport.Register(OutlookKey, m_Outlook);
             }
         }
 

@@ -130,95 +130,44 @@ namespace LandaNia.Logic
 
         public string To
         {
-            get
-            {
-                object obj = null;
-                try
-                {
-                    obj = m_Type.InvokeMember("To", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
-                }
-                catch (Exception ex)
-                {
-                    System.Diagnostics.Debug.WriteLine(ex.Message);
-                    System.Diagnostics.Debug.WriteLine(ex.ToString());
-                }
-
-                string returnValue = string.Empty;
-                if (obj != null)
-                {
-                    returnValue = obj.ToString();
-                }
-                return returnValue;
-            }
+            get { return GetStringProperty("To"); }
         }
         public string Subject
         {
-            get
-            {
-                object obj = null;
-                try
-                {
-                    obj = m_Type.InvokeMember("Subject", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
-                }
-                catch (Exception ex)
-                {
-                    System.Diagnostics.Debug.WriteLine(ex.Message);
-                    System.Diagnostics.Debug.WriteLine(ex.ToString());
-                }
-
-                string returnValue = string.Empty;
-                if (obj != null)
-                {
-                    returnValue = obj.ToString();
-                }
-                return returnValue;
-            }
+            get { return GetStringProperty("Subject"); }
         }
         public string SenderName
         {
-            get
-            {
-                object obj = null;
-                try
-                {
-                    obj = m_Type.InvokeMember("SenderName", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
-                }
-                catch (Exception ex)
-                {
-                    System.Diagnostics.Debug.WriteLine(ex.Message);
-                    System.Diagnostics.Debug.WriteLine(ex.ToString());
-                }
-
-                string returnValue = string.Empty;
-                if (obj != null)
-                {
-                    returnValue = obj.ToString();
-                }
-                return returnValue;
-            }
+            get { return GetStringProperty("SenderName"); }
         }
         public string Body
         {
-            get
-            {
-                object obj = null;
-                try
-                {
-                    obj = m_Type.InvokeMember("Body", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
-                }
-                catch (Exception ex)
-                {
-                    System.Diagnostics.Debug.WriteLine(ex.Message);
-                    System.Diagnostics.Debug.WriteLine(ex.ToString());
-                }
+            get { return GetStringProperty("Body"); }
+        }
 
-                string returnValue = string.Empty;
-                if (obj != null)
-                {
-                    returnValue = obj.ToString();
-                }
-                return returnValue;
+        /// <summary>
+        /// The item's property of that name as text, or an empty string when it is null or cannot
+        /// be read.
+        /// </summary>
+        private string GetStringProperty(string name)
+        {
+            object obj = null;
+            try
+            {
+                obj = m_Type.InvokeMember(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
             }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex.Message);
+                System.Diagnostics.Debug.WriteLine(ex.ToString());
+            }
+
+            string returnValue = string.Empty;
+            if (obj != null)
+            {
+                returnValue = obj.ToString();
+            }
+            return returnValue;
         }
 
         #endregion
