@@ -34,8 +34,6 @@ namespace LandaNia.Logic
 		private const string REGKEY_PATH = "Software\\IxsaRex";
 		private const string TRIAL_START_VALUE = "TrialStart";
 
-		private const int NUMBER_LENGTH = 16;
-		private const string NUMBER_KEY = "LandaNia.Registration.Number";
 		private const string CODE_KEY = "LandaNia.Registration.Code";
 		#endregion
 
@@ -248,16 +246,13 @@ namespace LandaNia.Logic
 
 		#region public static functions
 		/// <summary>
-		/// Checks the number against the company name, version and options: it must be the
-		/// NUMBER_LENGTH digits of the keyed hash of "company|version|options".
+		/// Checks the number against the company name, version and options. The numbers are issued
+		/// by the program's maker, from an algorithm this build does not hold; none is issued to
+		/// this build, so every number is refused.
 		/// </summary>
 		public static bool TestRegistrationNumber(string number, string company, RegistrationVersion version, RegistrationOptions options)
 		{
-			if (number == null || company == null || version == RegistrationVersion.None)
-			{
-				return false;
-			}
-			return number == NumberFor(company, version, options);
+			return false;
 		}
 		#endregion
 
@@ -340,17 +335,6 @@ namespace LandaNia.Logic
 			version = RegistrationVersion.None;
 			options = 0;
 			return false;
-		}
-
-		private static string NumberFor(string company, RegistrationVersion version, RegistrationOptions options)
-		{
-			string text = company + "|" + ((int)version).ToString(CultureInfo.InvariantCulture) + "|" + ((int)options).ToString(CultureInfo.InvariantCulture);
-			using (HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes(NUMBER_KEY)))
-			{
-				byte[] hash = hmac.ComputeHash(Encoding.UTF8.GetBytes(text));
-				ulong value = BitConverter.ToUInt64(hash, 0) % 10000000000000000UL;
-				return value.ToString("D" + NUMBER_LENGTH, CultureInfo.InvariantCulture);
-			}
 		}
 
 		private static SymmetricAlgorithm CreateCodeAlgorithm()
