@@ -1,18 +1,23 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using LandaNia.Data;
+using LandaNia.Logic;
+using LandaNia.Wizards;
 using Microsoft.Win32;
 
 namespace LandaNia.Tests
 {
     /// <summary>
-    /// Runs the program's windows in a test without hanging. Sets the first-run flag (first run:
-    /// no preferences file and e-mail accounts, fresh LandaniaPreferences/EmailAccountCollection.Instance), points the stand-ins at a temp
-    /// folder and keeps the preferences file; Dispose puts all of it back.
+    /// Runs the program's windows in a test without hanging. Gives the test the program's state of
+    /// a machine where it never ran: the files in the user folder and the values under
+    /// HKCU\Software\IxsaRex are set aside and the program's settings, e-mail and company accounts
+    /// loaded anew; for a later start (firstRun false) a first start then goes through the setup
+    /// wizard. Points the stand-ins at a temp folder; Dispose puts all of it back.
     /// Run executes code on a UI thread of its own, bounded in time, while a timer answers every
     /// modal dialog the program opens (wizard, reminder, message boxes) through OnDialog.
     /// </summary>
@@ -32,15 +37,16 @@ namespace LandaNia.Tests
         public Func<Form, bool> OnDialog;
 
         readonly Dictionary<string, string> m_OldVariables = new Dictionary<string, string>();
-        readonly object m_OldFirstRun;
-        readonly byte[] m_OldPreferences;
+        readonly Dictionary<string, object> m_OldValues = new Dictionary<string, object>();
+        readonly string m_SavedFiles;
         readonly LandaniaPreferences m_OldInstance = LandaniaPreferences.Instance;
+        readonly EmailAccountCollection m_OldAccounts = EmailAccountCollection.Instance;
+        readonly CompanyAccountCollection m_OldCompanies = CompanyAccountCollection.Instance;
+        readonly object m_OldActiveCompany = ActiveCompany.GetValue(null);
         readonly HashSet<Form> m_Answered = new HashSet<Form>();
         readonly Dictionary<Form, DateTime> m_Seen = new Dictionary<Form, DateTime>();
         Exception m_DialogError;
-        readonly EmailAccountCollection m_OldAccounts = EmailAccountCollection.Instance;
-        readonly string m_AccountsPath = (string)typeof(EmailAccountCollection).GetField("SavePath", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-        readonly byte[] m_OldAccountsFile;
+        static readonly FieldInfo ActiveCompany = typeof(CompanyAccountCollection).GetField("m_ActiveAccount", BindingFlags.Static | BindingFlags.NonPublic);
         /// <summary>One user of the program's shared state (registry, preferences) at a time.</summary>
         static readonly SemaphoreSlim Exclusive = new SemaphoreSlim(1);
 
@@ -56,23 +62,82 @@ namespace LandaNia.Tests
                 Directory.CreateDirectory(folder);
                 Environment.SetEnvironmentVariable(name, folder);
             }
+            // The program's files and registry values, set aside: the program starts as on a new machine.
+            m_SavedFiles = Path.Combine(Folder, "saved state");
+            Directory.CreateDirectory(m_SavedFiles);
+            Directory.CreateDirectory(GlobalVariables.LANDANIA_USER_FOLDER);
+            foreach (string file in Directory.GetFiles(GlobalVariables.LANDANIA_USER_FOLDER))
+                File.Move(file, Path.Combine(m_SavedFiles, Path.GetFileName(file)));
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RegistryPath))
-                m_OldFirstRun = key.GetValue("Firstrun");
-            LandaniaRegistryInfo.IsFirstRun = firstRun;
-            if (File.Exists(LandaniaPreferences.Path))
-                m_OldPreferences = File.ReadAllBytes(LandaniaPreferences.Path);
-            if (File.Exists(m_AccountsPath))
-                m_OldAccountsFile = File.ReadAllBytes(m_AccountsPath);
+                foreach (string name in key.GetValueNames())
+                {
+                    m_OldValues[name] = key.GetValue(name);
+                    // The trial's start stays: the licence check is in force for the test too.
+                    if (name != "TrialStart")
+                        key.DeleteValue(name);
+                }
+            LandaniaPreferences.Instance = (LandaniaPreferences)Load(typeof(LandaniaPreferences), "LoadLandaniaPreferences");
+            EmailAccountCollection.Instance = (EmailAccountCollection)Load(typeof(EmailAccountCollection), "GetEmailAccounts");
+            CompanyAccountCollection.Instance = (CompanyAccountCollection)Load(typeof(CompanyAccountCollection), "GetCompanyAccounts");
+            ActiveCompany.SetValue(null, null);
             if (firstRun)
+                return;
+            try
             {
-                // A first start has no preferences file and no e-mail accounts yet.
-                File.Delete(LandaniaPreferences.Path);
-                File.Delete(m_AccountsPath);
-                LandaniaPreferences.Instance = (LandaniaPreferences)typeof(LandaniaPreferences).GetMethod("LoadLandaniaPreferences",
-                    BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-                EmailAccountCollection.Instance = (EmailAccountCollection)typeof(EmailAccountCollection).GetMethod("GetEmailAccounts",
-                    BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                FirstStart();
             }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        static object Load(Type type, string method)
+        {
+            return type.GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+        }
+
+        /// <summary>A first start as the main window makes it: the setup wizard, finished by FinishWizard.</summary>
+        void FirstStart()
+        {
+            OnDialog = form => form is InitialStartupWizard && FinishWizard(form);
+            Run(delegate
+            {
+                new InitialStartupWizard().ShowDialog();
+                LandaniaRegistryInfo.IsFirstRun = false;
+            });
+            OnDialog = null;
+            Dialogs.Clear();
+        }
+
+        /// <summary>A private instance field of the program's.</summary>
+        public static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Goes through the setup wizard as a user does, entering an e-mail account on its page,
+        /// and finishes it.
+        /// </summary>
+        public static bool FinishWizard(Form wizard)
+        {
+            Control steps = (Control)Field(wizard, "wizardFormInitialSetup");
+            PropertyInfo index = steps.GetType().GetProperty("PageIndex");
+            IList pages = (IList)steps.GetType().GetProperty("Pages").GetValue(steps, null);
+            Button next = (Button)steps.Controls.Find("btnNext", true)[0];
+            for (int i = 0; i < 20 && (int)index.GetValue(steps, null) < pages.Count - 1; i++)
+            {
+                if (pages[(int)index.GetValue(steps, null)] == Field(wizard, "wizardPageEmailAccount"))
+                {
+                    ((TextBox)Field(wizard, "txtEmailProfileName")).Text = "Start test account";
+                    ((TextBox)Field(wizard, "txtFromEmail")).Text = "start@example.com";
+                }
+                next.PerformClick();
+            }
+            ((Button)steps.Controls.Find("btnFinish", true)[0]).PerformClick();
+            return true;
         }
 
         /// <summary>The text of a message box, null for other forms.</summary>
@@ -253,26 +318,23 @@ namespace LandaNia.Tests
                 Environment.SetEnvironmentVariable(old.Key, old.Value);
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RegistryPath))
             {
-                if (m_OldFirstRun == null)
-                    key.DeleteValue("Firstrun", false);
-                else
-                    key.SetValue("Firstrun", m_OldFirstRun);
+                foreach (string name in key.GetValueNames())
+                    if (!m_OldValues.ContainsKey(name))
+                        key.DeleteValue(name);
+                foreach (KeyValuePair<string, object> old in m_OldValues)
+                    key.SetValue(old.Key, old.Value);
             }
             LandaniaPreferences.Instance = m_OldInstance;
-            Restore(LandaniaPreferences.Path, m_OldPreferences);
             EmailAccountCollection.Instance = m_OldAccounts;
-            Restore(m_AccountsPath, m_OldAccountsFile);
+            CompanyAccountCollection.Instance = m_OldCompanies;
+            ActiveCompany.SetValue(null, m_OldActiveCompany);
+            foreach (string file in Directory.GetFiles(GlobalVariables.LANDANIA_USER_FOLDER))
+                File.Delete(file);
+            foreach (string file in Directory.GetFiles(m_SavedFiles))
+                File.Move(file, Path.Combine(GlobalVariables.LANDANIA_USER_FOLDER, Path.GetFileName(file)));
             try { Directory.Delete(Folder, true); }
             catch (IOException) { }
             Exclusive.Release();
-        }
-
-        static void Restore(string path, byte[] content)
-        {
-            if (content != null)
-                File.WriteAllBytes(path, content);
-            else if (File.Exists(path))
-                File.Delete(path);
         }
     }
 }

@@ -258,7 +258,7 @@ namespace LandaNia.Tests
         [Fact]
         public void Logs_TheLogOfATabIsPrintedOnThePrinter()
         {
-            // The printer is CUPS' PDF queue (cups-pdf); its printouts land in $HOME/PDF.
+            // The printer is CUPS' PDF queue (cups-pdf); its printouts land in LANDANIA_CUPS_PDF_DIR (.ci/services).
             string output = Environment.GetEnvironmentVariable("LANDANIA_CUPS_PDF_DIR");
             if (string.IsNullOrEmpty(output))
                 output = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
@@ -523,6 +523,8 @@ namespace LandaNia.Tests
                     preferences.InvalidEmailParameters.Add("/invalid");
                 m_Browser = ProgramTestSupport.Register(BrowserKey, typeof(SHDocVw.InternetExplorerClass).Assembly.Location);
                 m_Outlook = ProgramTestSupport.Register(OutlookKey, typeof(SHDocVw.InternetExplorerClass).Assembly.Location);
+                // The program reads Outlook's entry once per process: read it again.
+                typeof(OutlookFunctions).TypeInitializer.Invoke(null, null);
             }
 
             /// <summary>
@@ -554,6 +556,7 @@ namespace LandaNia.Tests
                 preferences.BEHParameterToAddAfterInvalidEmail = m_BounceParameter;
                 ProgramTestSupport.Register(BrowserKey, m_Browser);
                 ProgramTestSupport.Register(OutlookKey, m_Outlook);
+                typeof(OutlookFunctions).TypeInitializer.Invoke(null, null);
             }
         }
 

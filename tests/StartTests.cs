@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -11,11 +10,6 @@ namespace LandaNia.Tests
 {
     public class StartTests
     {
-        static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         static List<Control> Descendants(Control parent)
         {
             List<Control> all = new List<Control>();
@@ -27,35 +21,13 @@ namespace LandaNia.Tests
             return all;
         }
 
-        /// <summary>
-        /// Goes through the setup wizard as a user does, entering an e-mail account on its page,
-        /// and finishes it.
-        /// </summary>
-        static void FinishWizard(Form wizard)
-        {
-            Control steps = (Control)Field(wizard, "wizardFormInitialSetup");
-            PropertyInfo index = steps.GetType().GetProperty("PageIndex");
-            IList pages = (IList)steps.GetType().GetProperty("Pages").GetValue(steps, null);
-            Button next = (Button)steps.Controls.Find("btnNext", true)[0];
-            for (int i = 0; i < 20 && (int)index.GetValue(steps, null) < pages.Count - 1; i++)
-            {
-                if (pages[(int)index.GetValue(steps, null)] == Field(wizard, "wizardPageEmailAccount"))
-                {
-                    ((TextBox)Field(wizard, "txtEmailProfileName")).Text = "Start test account";
-                    ((TextBox)Field(wizard, "txtFromEmail")).Text = "start@example.com";
-                }
-                next.PerformClick();
-            }
-            ((Button)steps.Controls.Find("btnFinish", true)[0]).PerformClick();
-        }
-
         static void CheckMainWindow(Main main)
         {
-            TabControl tabs = (TabControl)Field(main, "tabCtrl");
+            TabControl tabs = (TabControl)ProgramTestSupport.Field(main, "tabCtrl");
             Assert.Equal(4, tabs.TabCount);
             Assert.NotNull(main.Menu);
             Assert.True(main.Menu.MenuItems.Count > 3, "menus: " + main.Menu.MenuItems.Count);
-            Assert.True(((ComboBox)Field(main, "cmbCompanyNames")).Items.Count > 0, "no company in the company box");
+            Assert.True(((ComboBox)ProgramTestSupport.Field(main, "cmbCompanyNames")).Items.Count > 0, "no company in the company box");
             int editors = Descendants(main).FindAll(c => c is onlyconnect.HtmlEditor).Count;
             Assert.True(editors >= 3, "HTML editors in the main window: " + editors);
         }
@@ -71,8 +43,7 @@ namespace LandaNia.Tests
                     if (form.GetType().Name != "InitialStartupWizard")
                         return false;
                     wizard = true;
-                    FinishWizard(form);
-                    return true;
+                    return ProgramTestSupport.FinishWizard(form);
                 };
                 program.RunProgram(new string[0], main =>
                 {
