@@ -77,9 +77,7 @@ namespace LandaNia.Tests
                         key.DeleteValue(name);
                 }
             LandaniaPreferences.Instance = (LandaniaPreferences)Load(typeof(LandaniaPreferences), "LoadLandaniaPreferences");
-            EmailAccountCollection.Instance = (EmailAccountCollection)Load(typeof(EmailAccountCollection), "GetEmailAccounts");
-            CompanyAccountCollection.Instance = (CompanyAccountCollection)Load(typeof(CompanyAccountCollection), "GetCompanyAccounts");
-            ActiveCompany.SetValue(null, null);
+            LoadAccounts();
             if (firstRun)
                 return;
             try
@@ -98,7 +96,19 @@ namespace LandaNia.Tests
             return type.GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
         }
 
-        /// <summary>A first start as the main window makes it: the setup wizard, finished by FinishWizard.</summary>
+        /// <summary>The e-mail and company accounts as a start reads them from their files.</summary>
+        static void LoadAccounts()
+        {
+            EmailAccountCollection.Instance = (EmailAccountCollection)Load(typeof(EmailAccountCollection), "GetEmailAccounts");
+            CompanyAccountCollection.Instance = (CompanyAccountCollection)Load(typeof(CompanyAccountCollection), "GetCompanyAccounts");
+            ActiveCompany.SetValue(null, null);
+        }
+
+        /// <summary>
+        /// A first start as the main window makes it: the setup wizard, finished by FinishWizard; then
+        /// the accounts are read from the files it saved, as a later start reads them (the settings
+        /// stay as the first start leaves them on closing).
+        /// </summary>
         void FirstStart()
         {
             OnDialog = form => form is InitialStartupWizard && FinishWizard(form);
@@ -109,6 +119,7 @@ namespace LandaNia.Tests
             });
             OnDialog = null;
             Dialogs.Clear();
+            LoadAccounts();
         }
 
         /// <summary>A private instance field of the program's.</summary>
