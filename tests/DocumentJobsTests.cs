@@ -260,6 +260,14 @@ namespace LandaNia.Tests
                     Assert.True(editor.SelectionFont.Bold);
                     ToolBar(editor, "toolbarHTMLOptions", "tlbarBtnAlignCenter");
                     Assert.Equal(HorizontalAlignment.Center, editor.SelectionAlignment);
+                    // Format ticks the list the selection is in; clicking the ticked list removes it.
+                    Click(main, "mnuFormat_Popup");
+                    Click(main, "mnuUnorderedList_Click");
+                    Click(main, "mnuFormat_Popup");
+                    Assert.True(Get<MenuItem>(main, "mnuUnorderedList").Checked && !Get<MenuItem>(main, "mnuOrderedList").Checked);
+                    Click(main, "mnuUnorderedList_Click");
+                    Assert.DoesNotContain("<ul>", Html(editor).ToLower());
+                    Click(main, "mnuFormat_Popup");
                     Click(main, "mnuOrderedList_Click");
                     Assert.True(editor.SelectionNumbering);
                     ToolBar(editor, "toolbarHTMLOptions", "tlbarBtnIndent");

@@ -472,17 +472,15 @@ namespace LandaNia
         }
 
         /// <summary>
-        /// Note the crossing: the unordered-list item shows SelectionNumbering and the ordered-list
-        /// item shows SelectionBullets. The click handlers below keep the same pairing. Lists work
-        /// only in the full HTML editor, and font changes are off in the Publisher editor.
+        /// Lists work only in the full HTML editor, and font changes are off in the Publisher editor.
         /// </summary>
         private void mnuFormat_Popup(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Control ctrl = this.RealActiveControl;
             if (ctrl is LandaNia.Logic.IEditor)
             {
-                this.mnuUnorderedList.Checked = ((LandaNia.Logic.IEditor)ctrl).SelectionNumbering;
-                this.mnuOrderedList.Checked = ((LandaNia.Logic.IEditor)ctrl).SelectionBullets;
+                this.mnuUnorderedList.Checked = ((LandaNia.Logic.IEditor)ctrl).SelectionBullets;
+                this.mnuOrderedList.Checked = ((LandaNia.Logic.IEditor)ctrl).SelectionNumbering;
                 this.mnuUnorderedList.Enabled = this.mnuOrderedList.Enabled = (ctrl is LandaNia.FullHTMLEditor) && ((LandaNia.Logic.IEditor)ctrl).IsDesignMode;
                 this.mnuFont.Enabled = (((LandaNia.Logic.IEditor)ctrl).IsDesignMode) && (!(ctrl is LandaNia.PublisherEditor));
             }
