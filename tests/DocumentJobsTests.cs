@@ -293,7 +293,9 @@ namespace LandaNia.Tests
                     TabControl views = Get<TabControl>(editor, "tabCtrlHtmlViewType");
                     views.SelectedTab = Get<TabPage>(editor, "tabPageHTML");
                     LandaNia.Editors.RichTextBoxEx source = Get<LandaNia.Editors.RichTextBoxEx>(editor, "txtHTML");
-                    source.Text = source.Text.Replace("friend", "customer");
+                    // An unclosed quote (in the meta's content) is taken as a browser takes it: back in Design the document keeps a body.
+                    Assert.Contains("utf-8\"", source.Text);
+                    source.Text = source.Text.Replace("friend", "customer").Replace("utf-8\"", "utf-8");
                     source.Select(0, 0);
                     int dialogs = p.Dialogs.Count;
                     LandaNia.Editors.findAndReplaceFrm find = new LandaNia.Editors.findAndReplaceFrm(source);

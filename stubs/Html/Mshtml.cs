@@ -754,10 +754,11 @@ namespace mshtml
 			return nodes;
 		}
 
-		/// <summary>The position after the '>' of the start tag at lt (quotes may hold a '>').</summary>
+		/// <summary>The position after the '>' of the start tag at lt (a quoted attribute value may hold a '>'; as in a browser, a quote elsewhere is a plain character).</summary>
 		private static int TagEnd(string html, int lt)
 		{
 			char quote = '\0';
+			char last = '\0';
 			for (int i = lt + 1; i < html.Length; i++)
 			{
 				char c = html[i];
@@ -766,10 +767,12 @@ namespace mshtml
 					if (c == quote)
 						quote = '\0';
 				}
-				else if (c == '"' || c == '\'')
+				else if ((c == '"' || c == '\'') && last == '=')
 					quote = c;
 				else if (c == '>')
 					return i + 1;
+				if (!char.IsWhiteSpace(c))
+					last = c;
 			}
 			return html.Length;
 		}
