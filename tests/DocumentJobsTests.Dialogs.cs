@@ -163,19 +163,7 @@ namespace LandaNia.Tests
                     LandaNia.Editors.RichTextBoxEx source = Get<LandaNia.Editors.RichTextBoxEx>(editor, "txtHTML");
                     source.Select(0, 0);
 
-                    // Ctrl+H, with Mono's keyboard state telling that Ctrl is down.
-                    Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
-                    object keyboard = x11.GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-                    byte[] keys = Get<byte[]>(keyboard, "key_state_table");
-                    keys[(int)Keys.ControlKey] = 0x80;
-                    try
-                    {
-                        typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(source, new object[] { new KeyEventArgs(Keys.Control | Keys.H) });
-                    }
-                    finally
-                    {
-                        keys[(int)Keys.ControlKey] = 0;
-                    }
+                    CtrlDown(() => typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(source, new object[] { new KeyEventArgs(Keys.Control | Keys.H) }));
                     LandaNia.Editors.findAndReplaceFrm find = Application.OpenForms.OfType<LandaNia.Editors.findAndReplaceFrm>().Single();
                     Get<TextBox>(find, "txtFind").Text = "friend";
                     Get<TextBox>(find, "txtReplace").Text = "customer";

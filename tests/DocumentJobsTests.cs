@@ -113,6 +113,23 @@ namespace LandaNia.Tests
             box.Select(at, 0);
         }
 
+        /// <summary>Runs body with Mono's keyboard state telling that Ctrl is down.</summary>
+        static void CtrlDown(Action body)
+        {
+            Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            object keyboard = x11.GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            byte[] keys = Get<byte[]>(keyboard, "key_state_table");
+            keys[(int)Keys.ControlKey] = 0x80;
+            try
+            {
+                body();
+            }
+            finally
+            {
+                keys[(int)Keys.ControlKey] = 0;
+            }
+        }
+
         static void ToolBar(FullHTMLEditor editor, string toolbar, string button, bool pushed = false)
         {
             ToolBarButton b = Get<ToolBarButton>(editor, button);
@@ -203,15 +220,20 @@ namespace LandaNia.Tests
                     Assert.DoesNotContain("Spring news", Project(main).Mail.HTML);
                     Assert.False(Project(main).HasBeenSaved());
 
+                    // File > Open (the File menu opened before the project has a path: Save is off).
+                    Click(main, "menuFile_Popup");
                     AnswerFileDialog(p, projectPath);
                     Click(main, "mnuOpenDocuments_Click");
                     Assert.Contains("Spring news", Project(main).Mail.HTML);
                     Assert.Equal(projectPath, Project(main).LastSavePath);
 
+                    // Ctrl+S in the editor reaches File > Save, as Mono's message loop hands the key on.
                     editor = Editor(main, "mailEditor", "tabPageMail");
                     Caret(editor, "Spring news");
                     editor.WriteText(" and more");
-                    Click(main, "mnuSaveDocuments_Click");
+                    TextBox box = Get<TextBox>((onlyconnect.HtmlEditor)editor.InternalEditor, "m_Text");
+                    Message keyDown = Message.Create(box.Handle, 0x100, (IntPtr)Keys.S, IntPtr.Zero);
+                    CtrlDown(() => box.PreProcessControlMessage(ref keyDown));
                     Assert.Contains("and more", ProjectFile.Load(projectPath).Mail.HTML);
 
                     // Changed after saving: closing asks, Cancel keeps the window open.

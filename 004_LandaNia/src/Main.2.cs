@@ -343,6 +343,16 @@ namespace LandaNia
 		}
 
 		/// <summary>
+		/// Windows raises the File menu's Popup before a shortcut of its items (Ctrl+S finds Save
+		/// enabled once the project has a path); Mono does not, so it is raised here.
+		/// </summary>
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			menuFile_Popup(menuFile, EventArgs.Empty);
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		/// <summary>
 		/// When clearOnHD is false, only the text boxes are cleared and the main, mail, fax and
 		/// letter log files keep their contents.
 		/// </summary>
