@@ -46,8 +46,8 @@ namespace LandaNia.Tests
 
         /// <summary>
         /// Opens a project whose letter is edited in editorType, shows the letter tab (the editor
-        /// loads the letter through its host), with insert inserts a company field from the Insert
-        /// menu, and prints the letter for a recipient as a sending run does; saves, and
+        /// loads the letter through its host), inserts a company field from the Insert menu (without
+        /// insert, into an empty clipboard up to the paste key press), and prints the letter for a recipient as a sending run does; saves, and
         /// the saved project keeps the editor and the text.
         /// </summary>
         static void EditLetterIn(UsableEditors editorType, Type editorClass, bool insert)
@@ -80,6 +80,20 @@ namespace LandaNia.Tests
                         fieldItem.PerformClick();
                         Assert.Contains(field, Project(main).Letter.HTML);
                     }
+                    else
+                    {
+                        // Publisher takes a field through the clipboard and a paste key press to its
+                        // window (user32, not under Mono); an empty clipboard does not stop it before that.
+                        string clipboard = Clipboard.GetText();
+                        Clipboard.Clear();
+                        MenuItem fieldItem = Item(main, "mnuCompanyFields", i => Tag(i) is Field);
+                        Assert.Throws<EntryPointNotFoundException>(() => fieldItem.PerformClick());
+                        Assert.StartsWith(DocumentParser.FormatCompanyField((Field)Tag(fieldItem)), Clipboard.GetText());
+                        if (clipboard == "")
+                            Clipboard.Clear();
+                        else
+                            Clipboard.SetText(clipboard);
+                    }
 
                     Customer dora = new Customer();
                     dora.Fields["Name"].Value = "Dora";
@@ -111,7 +125,6 @@ namespace LandaNia.Tests
         [Fact]
         public void Publisher_edits_and_prints_the_letter_through_its_stand_in_and_the_project_keeps_it()
         {
-            // Text goes into Publisher by key presses to its window (user32): not under Mono.
             EditLetterIn(UsableEditors.MSPublisher, typeof(PublisherEditor), false);
         }
     }

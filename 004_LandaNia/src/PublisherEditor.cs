@@ -975,7 +975,7 @@ namespace LandaNia
    {
     // Replaces the clipboard contents with the plain text (kept after exit) and pastes through the
     // hosted window. Nothing happens when no document is open.
-    System.Windows.Forms.IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject();
+    System.Windows.Forms.IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject() ?? new System.Windows.Forms.DataObject();
     iData.GetFormats();
     System.Windows.Forms.DataObject d = new System.Windows.Forms.DataObject(System.Windows.Forms.DataFormats.Text, text);
     System.Windows.Forms.Clipboard.SetDataObject(d, true);
