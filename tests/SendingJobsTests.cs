@@ -60,7 +60,7 @@ namespace LandaNia.Tests
             using (ProgramTestSupport support = new ProgramTestSupport(false))
             using (SendingSettings settings = new SendingSettings())
             {
-                settings.MailOptions(true, 2, 1, 3);
+                settings.MailOptions(true, 2, 1, 3000);
                 DateTime started = DateTime.MinValue;
                 RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
@@ -164,7 +164,7 @@ namespace LandaNia.Tests
             using (ProgramTestSupport support = new ProgramTestSupport(false))
             using (SendingSettings settings = new SendingSettings())
             {
-                settings.MailOptions(false, 1, 1, 2);
+                settings.MailOptions(false, 1, 1, 2000);
                 string mainLog = null;
                 RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
@@ -529,15 +529,15 @@ namespace LandaNia.Tests
 
             /// <summary>
             /// The e-mail options: one BCC mail a batch of bccSize, and at most mailsInTime mails
-            /// in seconds (set as stored: the options dialog's range check has minutes in mind).
+            /// in milliseconds (set as stored, past the options' check of at least 200 ms a mail).
             /// </summary>
-            public void MailOptions(bool bcc, int bccSize, long mailsInTime, long seconds)
+            public void MailOptions(bool bcc, int bccSize, long mailsInTime, long milliseconds)
             {
                 LandaniaPreferences preferences = LandaniaPreferences.Instance;
                 preferences.SendOneBCCMail = bcc;
                 preferences.MaxNumOfEmailsInBCC = bccSize;
                 typeof(LandaniaPreferences).GetField("m_MaxEMailsSendInTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(preferences, mailsInTime);
-                typeof(LandaniaPreferences).GetField("m_EMailsSendTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(preferences, seconds);
+                typeof(LandaniaPreferences).GetField("m_EMailsSendTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(preferences, milliseconds);
             }
 
             public void Dispose()

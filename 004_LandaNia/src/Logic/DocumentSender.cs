@@ -795,13 +795,13 @@ namespace LandaNia.Logic
                                 if (allRecipients.Count > 0 || LandaniaPreferences.Instance.SendOneCopyToUserEmail)
                                 {                                     
 									OnMailProcessSuspended();
-                                    // Ticks are 100 ns units, so dividing by 10,000,000 gives
-                                    // whole seconds. With MaxEMailsSendInTime 50 and
-                                    // EMailsSendTime 60, after 50 mails the thread waits until 60
+                                    // Ticks are 100 ns units, so dividing by 10,000 gives
+                                    // milliseconds. With MaxEMailsSendInTime 50 and
+                                    // EMailsSendTime 60000, after 50 mails the thread waits until 60
                                     // s have passed since the window began, then starts a new
                                     // window.
-                                    long StartTimeInSec = startTime / 10000000;
-									while (DateTime.Now.Ticks / 10000000 - StartTimeInSec < LandaniaPreferences.Instance.EMailsSendTime)
+                                    long StartTimeInMs = startTime / 10000;
+									while (DateTime.Now.Ticks / 10000 - StartTimeInMs < LandaniaPreferences.Instance.EMailsSendTime)
 									{                                        
                                         Thread.Sleep(20);
 									}										
@@ -931,9 +931,9 @@ namespace LandaNia.Logic
 					{
                         OnMailProcessSuspended();
                         // Same window rule as the BCC path: n counts successful sends only, and
-                        // the wait is measured in whole seconds from startTime.
-                        long StartTimeInSec = startTime / 10000000;
-						while (DateTime.Now.Ticks / 10000000 - StartTimeInSec < LandaniaPreferences.Instance.EMailsSendTime)
+                        // the wait is measured in milliseconds from startTime.
+                        long StartTimeInMs = startTime / 10000;
+						while (DateTime.Now.Ticks / 10000 - StartTimeInMs < LandaniaPreferences.Instance.EMailsSendTime)
 						{
                             Thread.Sleep(20);
 						}
