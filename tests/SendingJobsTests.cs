@@ -176,9 +176,11 @@ namespace LandaNia.Tests
                     CheckBox pause = (CheckBox)Member(main, "chkPause");
                     pause.Checked = true;
                     Assert.True(sender.InPause);
+                    Assert.Equal("Resume", pause.Text);
                     Thread.Sleep(3500);
                     Assert.Equal(1, smtp.Messages.Count);
                     pause.Checked = false;
+                    Assert.Equal("Pause", pause.Text);
                     Assert.True(ProgramTestSupport.Pump(() => smtp.Messages.Count == 2, 20000), "no mail after resuming");
                     Click(main, "btnAbort_Click");
                     Assert.True(Ended(sender, 10000), "the run did not stop");
