@@ -313,6 +313,40 @@ namespace LandaNia.Tests
             }
         }
 
+        [Fact]
+        public void OptimalSending_MergesRunningAtOnceEachKeepTheirOwnRecipientsValues()
+        {
+            using (ProgramTestSupport support = new ProgramTestSupport(false))
+            using (new SendingSettings())
+            {
+                RunMainWindow(support, delegate (Main main, ProjectFile project)
+                {
+                    // The mail, fax and letter threads merge their documents at once, as here.
+                    string html = "<html><body>" + NameField + " " + DocumentParser.FormatUserField(new Customer().Fields["Fax"]) + "</body></html>";
+                    List<string> wrong = new List<string>();
+                    List<Thread> threads = new List<Thread>();
+                    foreach (string name in new string[] { "Dirk", "Frank", "Gina" })
+                    {
+                        Customer recipient = Recipient(name, "", "+32 2 111 00 0" + name.Length);
+                        string merged = DocumentParser.ParseDocument(project.Letter, recipient, html);
+                        Assert.Contains(name + " +32 2 111 00 0" + name.Length, merged);
+                        Thread thread = new Thread(delegate ()
+                        {
+                            for (int i = 0; i < 300; i++)
+                                if (DocumentParser.ParseDocument(project.Letter, recipient, html) != merged)
+                                    lock (wrong)
+                                        wrong.Add(name);
+                        });
+                        threads.Add(thread);
+                        thread.Start();
+                    }
+                    foreach (Thread thread in threads)
+                        thread.Join();
+                    Assert.Empty(wrong);
+                });
+            }
+        }
+
         #region Support
 
         /// <summary>The recipient's first-name field as the editors insert it.</summary>

@@ -14,7 +14,7 @@ namespace LandaNia.Logic
 		private static String DOCUMENTFIELDS_PREFIX = "document";
 		private static String SEPERATOR = ": ";
 		private static FieldCollection m_ExistingFields = null;
-		private static Object newFieldValue = "";
+		[ThreadStatic] private static Object newFieldValue;
 
 		#region public methods
 		/// <summary>
@@ -392,8 +392,8 @@ namespace LandaNia.Logic
 		{
 			Regex r = new Regex(pattern, RegexOptions.IgnoreCase | RegexOptions.Multiline);
 			MatchEvaluator me = new MatchEvaluator(ParseField);
-			// ParseField reads the value from this static field. It has to be set before each
-			// Replace, and the two calls must stay paired with nothing in between.
+			// ParseField reads the value from this static field, of which each sending thread has
+			// its own. It has to be set before each Replace.
 			newFieldValue = (value == null) ? "" : value;
 			return r.Replace(html, me);
 		}
