@@ -198,18 +198,21 @@ namespace LandaNia.Tests
             using (ProgramTestSupport support = new ProgramTestSupport(false))
             using (new SendingSettings())
             {
-                string mailLog = null;
+                string mailLog = null, faxLog = null;
                 RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
                     project.Mail.EmailAccount = Account(25);
                     LandaniaPreferences.Instance.TestMailingValidationLevel = LandaNia.Logic.EMail.EMailValidationType.Domain;
-                    DocumentSender sender = Send(main, "rdBtnCheckEMailAddresses", Recipient("Anna", "anna@127.0.0.1", ""), Recipient("Bert", "bert(at)example", ""));
+                    DocumentSender sender = Send(main, "rdBtnCheckEMailAddresses", Recipient("Anna", "anna@127.0.0.1", ""), Recipient("Bert", "bert(at)example", ""),
+                        Recipient("Carl", "", "0049 30 1234 5678 9012 34"));
                     Assert.Equal(1, sender.FailedEmailsRecipients.Count);
+                    faxLog = Log(main, "txtFaxLog");
                     // The MX lookup is Windows' DNS API; where it is missing the check ends in the program's message.
                     LandaniaPreferences.Instance.TestMailingValidationLevel = LandaNia.Logic.EMail.EMailValidationType.MXRecords;
                     Send(main, "rdBtnCheckEMailAddresses", Recipient("Anna", "anna@127.0.0.1", ""));
                     mailLog = Log(main, "txtEmailLog");
                 });
+                Assert.Contains("Invalid fax number: 0049 30 1234 5678 9012 34", faxLog);
                 Assert.Contains("Valid e-mail address: anna@127.0.0.1", mailLog);
                 Assert.Contains("Invalid e-mail address: bert(at)example", mailLog);
                 Assert.Contains("The e-mail address is not well formatted.", mailLog);

@@ -591,7 +591,7 @@ namespace LandaNia.Logic
 						{
 							if ((diagnosticsInput & TypeOfInfoToWriteInLog.InvalidRecords) == TypeOfInfoToWriteInLog.InvalidRecords)
 								FaxLogFile.Instance.WriteMessage(string.Format(ResLocator.GetResStr(ResLocator.LogicResManager, "RES_SENDING_InvalidFax"), 
-									curRecipient.Mail), MessageType.Warning);
+									curRecipient.Fax), MessageType.Warning);
 
 							if ((diagnosticsInput & TypeOfInfoToWriteInLog.Diagnostics) == TypeOfInfoToWriteInLog.Diagnostics)
 								FaxLogFile.Instance.WriteMessage(string.Format(ResLocator.GetResStr(ResLocator.LogicResManager, "RES_SENDING_ReasonInvalidFax"), err), 
