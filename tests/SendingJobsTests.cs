@@ -350,6 +350,76 @@ namespace LandaNia.Tests
             }
         }
 
+        [Fact]
+        public void RecoverBouncedEmails_TheMarkAddedInTheOptionsReachesTheAddressesReportedInTheChosenFolder()
+        {
+            using (ProgramTestSupport support = new ProgramTestSupport(false))
+            using (new SendingSettings())
+            {
+                string store = Path.Combine(support.Folder, "LANDANIA_OUTLOOK_STORE");
+                string notices = Path.Combine(store, "Inbox", "Failure Notices");
+                Directory.CreateDirectory(Path.Combine(store, "Contacts"));
+                Directory.CreateDirectory(notices);
+                File.WriteAllText(Path.Combine(store, "Contacts", "1.contact"), "FirstName: Anna\nEmail1Address: anna@example.org\n");
+                File.WriteAllText(Path.Combine(store, "Contacts", "2.contact"), "FirstName: Bert\nEmail1Address: bert@example.org\n");
+                File.WriteAllText(Path.Combine(notices, "1.eml"), Report(DateTime.Now, "bert@example.org"));
+                File.WriteAllText(Path.Combine(store, "Inbox", "1.eml"), Report(DateTime.Now, "anna@example.org"));
+                LandaniaPreferences preferences = LandaniaPreferences.Instance;
+                preferences.OperationOnBouncedEmails = OperationOnFoundEmails.DeleteEmails;
+                preferences.BEHCanModifyEmailInDataSource = true;
+                preferences.StartOptimalSendingAfterBEH = false;
+                support.OnDialog = delegate (Form form)
+                {
+                    if (form is LandaNia.UI.OptionForms.LandaniaOptionsFRM)
+                    {
+                        // Edit > Add "/bounced" > OK on the bounced e-mails page, then the mark chosen.
+                        Control page = (Control)Member(form, "m_ActivePage");
+                        ((Button)Member(page, "btnEdit")).PerformClick();
+                        ComboBox marks = (ComboBox)Member(page, "cmbBEHInvalidEmailParameter");
+                        Assert.True(marks.Items.Contains("/bounced"), "the mark list stayed empty");
+                        marks.SelectedItem = "/bounced";
+                        ((LandaNia.UI.OptionForms.LandaniaOptionsFRM)form).CloseWithOK();
+                        return true;
+                    }
+                    if (form is LandaNia.UI.ParameterEditor)
+                    {
+                        ((TextBox)Member(form, "txtParameter")).Text = "/bounced";
+                        ((Button)Member(form, "btnAdd")).PerformClick();
+                        ((Button)Member(form, "btnOK")).PerformClick();
+                        return true;
+                    }
+                    if (form is LandaNia.UI.OutlookInboxFolderChooser)
+                    {
+                        TreeView tree = (TreeView)Member(form, "treeFolders");
+                        tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                        Assert.Equal("Failure Notices", tree.SelectedNode.Text);
+                        ((Button)Member(form, "btnOK")).PerformClick();
+                        return true;
+                    }
+                    return AnswerBounceDialogs(form);
+                };
+                try
+                {
+                    RunMainWindow(support, delegate (Main main, ProjectFile project)
+                    {
+                        main.GetType().GetMethod("linkEmailRecovery_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, null });
+                        Assert.Equal("/bounced", preferences.BEHParameterToAddAfterInvalidEmail);
+                        main.GetType().GetMethod("ChangeMailSelection", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { RecipientsSource.Outlook, "" });
+                        ((RadioButton)Member(main, "rdBtnRecoverBouncedEmails")).Checked = true;
+                        Click(main, "btnSend_Click");
+                    });
+                }
+                finally
+                {
+                    preferences.InvalidEmailParameters.Remove("/bounced");
+                }
+                Assert.False(File.Exists(Path.Combine(notices, "1.eml")));
+                Assert.True(File.Exists(Path.Combine(store, "Inbox", "1.eml")));
+                Assert.Contains("Email1Address: bert@example.org /bounced", File.ReadAllText(Path.Combine(store, "Contacts", "2.contact")));
+                Assert.Contains("Email1Address: anna@example.org\n", File.ReadAllText(Path.Combine(store, "Contacts", "1.contact")));
+            }
+        }
+
         #region Support
 
         /// <summary>The recipient's first-name field as the editors insert it.</summary>

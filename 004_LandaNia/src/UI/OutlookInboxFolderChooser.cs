@@ -20,6 +20,7 @@ namespace LandaNia.UI
 		private System.ComponentModel.Container components = null;
 
 		private TreeNodeOutlookFolder m_InboxNode = null;
+		private MAPIFolder m_ChosenFolder = null;
 
 		#endregion
 
@@ -36,15 +37,11 @@ namespace LandaNia.UI
 		#region Properties
 
 		/// <summary>
-		/// The selected folder (at the start the inbox), or null when there is none.
+		/// The folder selected when the dialog closed (at the start the inbox), or null when there is none.
 		/// </summary>
 		public MAPIFolder ChosenFolder
 		{
-			get
-			{
-				TreeNodeOutlookFolder node = treeFolders.SelectedNode as TreeNodeOutlookFolder;
-				return node != null ? node.Folder : null;
-			}
+			get { return m_ChosenFolder; }
 		}
 
 		#endregion
@@ -88,6 +85,16 @@ namespace LandaNia.UI
 			if (node.Equals(m_InboxNode))
 				m_InboxNode = node;
 			return node;
+		}
+
+		/// <summary>
+		/// Keeps the selected folder: once the dialog has closed, its tree no longer holds the selection.
+		/// </summary>
+		protected override void OnClosed(EventArgs e)
+		{
+			TreeNodeOutlookFolder node = treeFolders.SelectedNode as TreeNodeOutlookFolder;
+			m_ChosenFolder = node != null ? node.Folder : null;
+			base.OnClosed(e);
 		}
 
 		protected override void Dispose( bool disposing )
