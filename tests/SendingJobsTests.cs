@@ -368,16 +368,17 @@ namespace LandaNia.Tests
                 preferences.OperationOnBouncedEmails = OperationOnFoundEmails.DeleteEmails;
                 preferences.BEHCanModifyEmailInDataSource = true;
                 preferences.StartOptimalSendingAfterBEH = false;
+                // A first start's empty mark list.
+                System.Collections.Specialized.StringCollection oldMarks = preferences.InvalidEmailParameters;
+                preferences.InvalidEmailParameters = new System.Collections.Specialized.StringCollection();
                 support.OnDialog = delegate (Form form)
                 {
                     if (form is LandaNia.UI.OptionForms.LandaniaOptionsFRM)
                     {
-                        // Edit > Add "/bounced" > OK on the bounced e-mails page, then the mark chosen.
+                        // Edit > Add "/bounced" > OK on the bounced e-mails page: the mark box shows the mark added.
                         Control page = (Control)Member(form, "m_ActivePage");
                         ((Button)Member(page, "btnEdit")).PerformClick();
-                        ComboBox marks = (ComboBox)Member(page, "cmbBEHInvalidEmailParameter");
-                        Assert.True(marks.Items.Contains("/bounced"), "the mark list stayed empty");
-                        marks.SelectedItem = "/bounced";
+                        Assert.Equal("/bounced", ((ComboBox)Member(page, "cmbBEHInvalidEmailParameter")).SelectedItem);
                         ((LandaNia.UI.OptionForms.LandaniaOptionsFRM)form).CloseWithOK();
                         return true;
                     }
@@ -411,7 +412,7 @@ namespace LandaNia.Tests
                 }
                 finally
                 {
-                    preferences.InvalidEmailParameters.Remove("/bounced");
+                    preferences.InvalidEmailParameters = oldMarks;
                 }
                 Assert.False(File.Exists(Path.Combine(notices, "1.eml")));
                 Assert.True(File.Exists(Path.Combine(store, "Inbox", "1.eml")));

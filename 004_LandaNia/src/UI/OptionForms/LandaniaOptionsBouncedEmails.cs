@@ -614,9 +614,9 @@ namespace LandaNia.UI.OptionForms
 			if (DialogResult.OK == newParameter.ShowDialog())
 			{
 				Preferences.InvalidEmailParameters = newParameter.Parameters;
-				// Passes the current selection back so it stays selected if the edited list still
-				// contains it.
-				FillCMBParameters(newParameter.Parameters, Convert.ToString(cmbBEHInvalidEmailParameter.SelectedItem));
+				// Shows the mark that is added: the chosen one if the edited list still contains it,
+				// else the list's first.
+				FillCMBParameters(Preferences.InvalidEmailParameters, Preferences.BEHParameterToAddAfterInvalidEmail);
 			}
 		}
 
