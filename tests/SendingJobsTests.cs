@@ -121,6 +121,7 @@ namespace LandaNia.Tests
                 string[] printed = Directory.GetFiles(Path.Combine(support.Folder, "LANDANIA_PRINTOUT"));
                 Assert.Single(printed);
                 Assert.Contains("Letter for Dora", File.ReadAllText(printed[0]));
+                Assert.True(RemoveCupsPdf(printed[0]), "the letter did not reach the printer");
             }
         }
 
@@ -154,6 +155,7 @@ namespace LandaNia.Tests
                 Assert.Equal(2, printed.Length);
                 Assert.DoesNotContain("Letter for", File.ReadAllText(printed[0]));
                 Assert.Contains("Letter for Gina", File.ReadAllText(printed[1]));
+                Assert.True(RemoveCupsPdf(printed[0]) & RemoveCupsPdf(printed[1]), "a letter did not reach the printer");
             }
         }
 
@@ -425,6 +427,22 @@ namespace LandaNia.Tests
 
         /// <summary>The recipient's first-name field as the editors insert it.</summary>
         static readonly string NameField = DocumentParser.FormatUserField(new Customer().Fields["Name"]);
+
+        /// <summary>
+        /// Waits (bounded) for the PDF of a print-out's job on CUPS's PDF printer (cups-pdf names it
+        /// after the job's title, the print-out's name) and deletes it; returns whether it came.
+        /// </summary>
+        static bool RemoveCupsPdf(string printOut)
+        {
+            string output = Environment.GetEnvironmentVariable("LANDANIA_CUPS_PDF_DIR");
+            if (string.IsNullOrEmpty(output))
+                output = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            string[] pdfs = new string[0];
+            if (!ProgramTestSupport.Pump(() => Directory.Exists(output) && (pdfs = Directory.GetFiles(output, Path.GetFileName(printOut) + "*.pdf")).Length > 0, 20000))
+                return false;
+            File.Delete(pdfs[0]);
+            return true;
+        }
 
         /// <summary>The HTML part of a received mail, decoded.</summary>
         static string HtmlPart(string message)

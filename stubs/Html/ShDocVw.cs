@@ -1,6 +1,8 @@
 // Stand-in for SHDocVw (the Internet Explorer automation library): InternetExplorer, the hidden
-// browser that loads a file's HTML into the mshtml stand-in and prints it into the print-out folder.
+// browser that loads a file's HTML into the mshtml stand-in and prints it into the print-out folder
+// and, as the browser prints, on the default printer (CUPS's, through lp).
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using mshtml;
@@ -38,8 +40,8 @@ namespace SHDocVw
 
 	/// <summary>
 	/// The browser: Navigate reads the HTML (a file path, a file: URL or a web address) into its one
-	/// document object and raises NavigateComplete2; printing writes the
-	/// document into StubSettings.PrintOutFolder and raises PrintTemplateTeardown.
+	/// document object and raises NavigateComplete2; printing writes the document into
+	/// StubSettings.PrintOutFolder, hands its text to the default printer and raises PrintTemplateTeardown.
 	/// </summary>
 	public class InternetExplorerClass : InternetExplorer
 	{
@@ -83,7 +85,20 @@ namespace SHDocVw
 			CheckRunning();
 			if (cmdID != OLECMDID.OLECMDID_PRINT)
 				return;
-			PrintOut.WriteHtmlJob("ie", m_Document.Html);
+			string file = PrintOut.WriteHtmlJob("ie", m_Document.Html);
+			// The job, titled as the print-out file, goes to CUPS's default destination.
+			ProcessStartInfo start = new ProcessStartInfo("lp", "-t \"" + Path.GetFileName(file) + "\"");
+			start.UseShellExecute = false;
+			start.RedirectStandardInput = start.RedirectStandardOutput = start.RedirectStandardError = true;
+			using (Process lp = Process.Start(start))
+			{
+				lp.StandardInput.Write(((HTMLElementClass)m_Document.body).InnerText);
+				lp.StandardInput.Close();
+				string error = lp.StandardError.ReadToEnd();
+				lp.WaitForExit();
+				if (lp.ExitCode != 0)
+					throw new InvalidOperationException("The printer did not take the job: " + error);
+			}
 			if (PrintTemplateTeardown != null)
 				PrintTemplateTeardown(this);
 		}
