@@ -153,6 +153,26 @@ namespace LandaNia.Tests
         }
 
         [Fact]
+        public void Main_window_starts_where_it_was_closed()
+        {
+            using (ProgramTestSupport p = new ProgramTestSupport(false))
+            {
+                System.Drawing.Rectangle bounds = new System.Drawing.Rectangle(60, 40, 900, 700), shown = System.Drawing.Rectangle.Empty;
+                p.RunProgram(new string[0], main =>
+                {
+                    main.Bounds = bounds;
+                    main.Close();
+                });
+                p.RunProgram(new string[0], main =>
+                {
+                    shown = main.Bounds;
+                    main.Close();
+                });
+                Assert.Equal(bounds, shown);
+            }
+        }
+
+        [Fact]
         public void ChooseWebLocationOfDBFile_takes_the_file_type_from_the_address()
         {
             using (ChooseWebLocationOfDBFile dlg = new ChooseWebLocationOfDBFile())
