@@ -153,11 +153,12 @@ namespace LandaNia.Tests
         }
 
         [Fact]
-        public void Main_window_starts_where_it_was_closed()
+        public void Main_window_starts_where_it_was_closed_with_Recipients_disabled_until_a_source_loads()
         {
             using (ProgramTestSupport p = new ProgramTestSupport(false))
             {
                 System.Drawing.Rectangle bounds = new System.Drawing.Rectangle(60, 40, 900, 700), shown = System.Drawing.Rectangle.Empty;
+                bool recipients = true;
                 p.RunProgram(new string[0], main =>
                 {
                     main.Bounds = bounds;
@@ -166,9 +167,11 @@ namespace LandaNia.Tests
                 p.RunProgram(new string[0], main =>
                 {
                     shown = main.Bounds;
+                    recipients = main.Controls.Find("btnOverviewRecipients", true)[0].Enabled;
                     main.Close();
                 });
                 Assert.Equal(bounds, shown);
+                Assert.False(recipients);
             }
         }
 
