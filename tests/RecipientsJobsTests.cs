@@ -609,6 +609,7 @@ namespace LandaNia.Tests
                 {
                     string project = Path.Combine(p.Folder, "mailing" + ProjectFile.EXTENSION);
                     string sorted = null, none = null, only = null, orFiltered = null, andFiltered = null, sendable = null, reloaded = null;
+                    bool reachable = false;
                     p.OnDialog = f =>
                     {
                         if (!(f is OverviewRecipients))
@@ -627,6 +628,10 @@ namespace LandaNia.Tests
                         FilterOverview filters = Get<FilterOverview>(f, "FiltersOverview");
                         FieldCollection fields = Get<DataLoaderAndMapper>(f, "m_DataLoader").FieldsAvailableInSource;
                         SetFilter(filters, 0, fields["LastName"], OperatorType.RegEx, "^J");
+                        // The first row's column, operator and value boxes show inside the filter editor, for the mouse.
+                        FilterLeaf leaf = (FilterLeaf)Get<LandaNia.Editors.ComponentOverviewer.Components>(filters, "filterComponents").ComponentChildren[0];
+                        Func<Control, bool> shown = c => filters.RectangleToScreen(filters.ClientRectangle).Contains(c.RectangleToScreen(c.ClientRectangle));
+                        reachable = shown(Get<ComboBox>(leaf, "cmbAllColumnNames")) && shown(Get<FilterWhere>(leaf, "m_CtrlFilterWhere"));
                         SetFilter(filters, 1, fields["Amount"], OperatorType.Greater, 60m);
                         SetFilter(filters, 2, fields["Joined"], OperatorType.Smaller, new DateTime(2021, 1, 1));
                         SetFilter(filters, 3, fields["Member"], OperatorType.Equal, true);
@@ -656,6 +661,7 @@ namespace LandaNia.Tests
                     }, project);
                     Assert.True(sorted == "+Maes +Claes +Peeters +Jansen", sorted + " " + said);
                     Assert.Equal("Maes Claes Peeters Jansen", none);
+                    Assert.True(reachable);
                     Assert.Equal("+Claes +Peeters +Jansen", only);
                     Assert.Equal("Maes +Claes +Peeters +Jansen", orFiltered);
                     Assert.Equal("Maes Claes Peeters +Jansen", andFiltered);
