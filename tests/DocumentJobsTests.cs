@@ -461,6 +461,7 @@ namespace LandaNia.Tests
 
                     Account chosen = main.ActiveAccount;
                     string name = chosen.CompanyName, info = null;
+                    bool moved = false;
                     int stage = 0;
                     Answer(p, f =>
                     {
@@ -478,6 +479,14 @@ namespace LandaNia.Tests
                         if (!(f is ChangeCompanyName))
                             return false;
                         Get<TextBox>(f, "txtNewCompanyName").Text = "Other name";
+                        // Four digits typed into the first box: the caret goes on to the second.
+                        TextBox first = Get<TextBox>(f, "txtRegistrationNumber1");
+                        first.Focus();
+                        Click(f, "txtRegistrationNumber1_KeyDown", new KeyEventArgs(Keys.D4));
+                        first.Text = "1234";
+                        first.SelectionStart = 4;
+                        Click(f, "txtRegistrationNumber1_KeyUp", new KeyEventArgs(Keys.D4));
+                        moved = f.ActiveControl == Get<TextBox>(f, "txtRegistrationNumber2");
                         foreach (string box in new[] { "txtRegistrationNumber1", "txtRegistrationNumber2", "txtRegistrationNumber3", "txtRegistrationNumber4" })
                             Get<TextBox>(f, box).Text = "1234";
                         Click(f, "btnChangeName_Click");
@@ -488,6 +497,7 @@ namespace LandaNia.Tests
                     });
                     Click(main, "mnuCompanyInfo_Click");
                     Assert.Equal(ResLocator.GetResStr(ResLocator.UIResManager, "RES_INFO_RegistrationNumberInValid"), info);
+                    Assert.True(moved);
                     Assert.Equal(name, chosen.CompanyName);
                     Assert.Same(chosen, main.ActiveAccount);
                 });
