@@ -529,7 +529,6 @@ namespace LandaNia
             this.cmbAppDLAMProfiles.Font = ((System.Drawing.Font)(resources.GetObject("cmbAppDLAMProfiles.Font")));
             this.cmbAppDLAMProfiles.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbAppDLAMProfiles.ImeMode")));
             this.cmbAppDLAMProfiles.IntegralHeight = ((bool)(resources.GetObject("cmbAppDLAMProfiles.IntegralHeight")));
-            this.cmbAppDLAMProfiles.ItemHeight = ((int)(resources.GetObject("cmbAppDLAMProfiles.ItemHeight")));
             this.cmbAppDLAMProfiles.Location = ((System.Drawing.Point)(resources.GetObject("cmbAppDLAMProfiles.Location")));
             this.cmbAppDLAMProfiles.MaxDropDownItems = ((int)(resources.GetObject("cmbAppDLAMProfiles.MaxDropDownItems")));
             this.cmbAppDLAMProfiles.MaxLength = ((int)(resources.GetObject("cmbAppDLAMProfiles.MaxLength")));

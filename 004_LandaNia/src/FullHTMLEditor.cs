@@ -1547,7 +1547,6 @@ namespace LandaNia
 			this.cmbFontType.Font = ((System.Drawing.Font)(resources.GetObject("cmbFontType.Font")));
 			this.cmbFontType.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbFontType.ImeMode")));
 			this.cmbFontType.IntegralHeight = ((bool)(resources.GetObject("cmbFontType.IntegralHeight")));
-			this.cmbFontType.ItemHeight = ((int)(resources.GetObject("cmbFontType.ItemHeight")));
 			this.cmbFontType.Location = ((System.Drawing.Point)(resources.GetObject("cmbFontType.Location")));
 			this.cmbFontType.MaxDropDownItems = ((int)(resources.GetObject("cmbFontType.MaxDropDownItems")));
 			this.cmbFontType.MaxLength = ((int)(resources.GetObject("cmbFontType.MaxLength")));
@@ -1572,7 +1571,6 @@ namespace LandaNia
 			this.cmbFontSize.Font = ((System.Drawing.Font)(resources.GetObject("cmbFontSize.Font")));
 			this.cmbFontSize.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbFontSize.ImeMode")));
 			this.cmbFontSize.IntegralHeight = ((bool)(resources.GetObject("cmbFontSize.IntegralHeight")));
-			this.cmbFontSize.ItemHeight = ((int)(resources.GetObject("cmbFontSize.ItemHeight")));
 			this.cmbFontSize.Location = ((System.Drawing.Point)(resources.GetObject("cmbFontSize.Location")));
 			this.cmbFontSize.MaxDropDownItems = ((int)(resources.GetObject("cmbFontSize.MaxDropDownItems")));
 			this.cmbFontSize.MaxLength = ((int)(resources.GetObject("cmbFontSize.MaxLength")));

@@ -342,7 +342,6 @@ namespace LandaNia
             this.cmbAccounts.Font = ((System.Drawing.Font)(resources.GetObject("cmbAccounts.Font")));
             this.cmbAccounts.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbAccounts.ImeMode")));
             this.cmbAccounts.IntegralHeight = ((bool)(resources.GetObject("cmbAccounts.IntegralHeight")));
-            this.cmbAccounts.ItemHeight = ((int)(resources.GetObject("cmbAccounts.ItemHeight")));
             this.cmbAccounts.Location = ((System.Drawing.Point)(resources.GetObject("cmbAccounts.Location")));
             this.cmbAccounts.MaxDropDownItems = ((int)(resources.GetObject("cmbAccounts.MaxDropDownItems")));
             this.cmbAccounts.MaxLength = ((int)(resources.GetObject("cmbAccounts.MaxLength")));

@@ -121,7 +121,6 @@ namespace LandaNia {
 			this.cmbCompanyNames.Font = ((System.Drawing.Font)(resources.GetObject("cmbCompanyNames.Font")));
 			this.cmbCompanyNames.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbCompanyNames.ImeMode")));
 			this.cmbCompanyNames.IntegralHeight = ((bool)(resources.GetObject("cmbCompanyNames.IntegralHeight")));
-			this.cmbCompanyNames.ItemHeight = ((int)(resources.GetObject("cmbCompanyNames.ItemHeight")));
 			this.cmbCompanyNames.Location = ((System.Drawing.Point)(resources.GetObject("cmbCompanyNames.Location")));
 			this.cmbCompanyNames.MaxDropDownItems = ((int)(resources.GetObject("cmbCompanyNames.MaxDropDownItems")));
 			this.cmbCompanyNames.MaxLength = ((int)(resources.GetObject("cmbCompanyNames.MaxLength")));

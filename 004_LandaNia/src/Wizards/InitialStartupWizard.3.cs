@@ -501,7 +501,6 @@ namespace LandaNia.Wizards
 			this.cmbCompanyCountries.Font = ((System.Drawing.Font)(resources.GetObject("cmbCompanyCountries.Font")));
 			this.cmbCompanyCountries.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbCompanyCountries.ImeMode")));
 			this.cmbCompanyCountries.IntegralHeight = ((bool)(resources.GetObject("cmbCompanyCountries.IntegralHeight")));
-			this.cmbCompanyCountries.ItemHeight = ((int)(resources.GetObject("cmbCompanyCountries.ItemHeight")));
 			this.cmbCompanyCountries.Location = ((System.Drawing.Point)(resources.GetObject("cmbCompanyCountries.Location")));
 			this.cmbCompanyCountries.MaxDropDownItems = ((int)(resources.GetObject("cmbCompanyCountries.MaxDropDownItems")));
 			this.cmbCompanyCountries.MaxLength = ((int)(resources.GetObject("cmbCompanyCountries.MaxLength")));
@@ -1588,7 +1587,6 @@ namespace LandaNia.Wizards
 			this.cmbAllPrinters.Font = ((System.Drawing.Font)(resources.GetObject("cmbAllPrinters.Font")));
 			this.cmbAllPrinters.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbAllPrinters.ImeMode")));
 			this.cmbAllPrinters.IntegralHeight = ((bool)(resources.GetObject("cmbAllPrinters.IntegralHeight")));
-			this.cmbAllPrinters.ItemHeight = ((int)(resources.GetObject("cmbAllPrinters.ItemHeight")));
 			this.cmbAllPrinters.Location = ((System.Drawing.Point)(resources.GetObject("cmbAllPrinters.Location")));
 			this.cmbAllPrinters.MaxDropDownItems = ((int)(resources.GetObject("cmbAllPrinters.MaxDropDownItems")));
 			this.cmbAllPrinters.MaxLength = ((int)(resources.GetObject("cmbAllPrinters.MaxLength")));
@@ -1634,7 +1632,6 @@ namespace LandaNia.Wizards
 			this.cmbAllFaxes.Font = ((System.Drawing.Font)(resources.GetObject("cmbAllFaxes.Font")));
 			this.cmbAllFaxes.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbAllFaxes.ImeMode")));
 			this.cmbAllFaxes.IntegralHeight = ((bool)(resources.GetObject("cmbAllFaxes.IntegralHeight")));
-			this.cmbAllFaxes.ItemHeight = ((int)(resources.GetObject("cmbAllFaxes.ItemHeight")));
 			this.cmbAllFaxes.Location = ((System.Drawing.Point)(resources.GetObject("cmbAllFaxes.Location")));
 			this.cmbAllFaxes.MaxDropDownItems = ((int)(resources.GetObject("cmbAllFaxes.MaxDropDownItems")));
 			this.cmbAllFaxes.MaxLength = ((int)(resources.GetObject("cmbAllFaxes.MaxLength")));

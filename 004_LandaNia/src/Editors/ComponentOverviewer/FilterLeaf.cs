@@ -346,7 +346,6 @@ namespace LandaNia.Editors.ComponentOverviewer
 			this.cmbAllColumnNames.Font = ((System.Drawing.Font)(resources.GetObject("cmbAllColumnNames.Font")));
 			this.cmbAllColumnNames.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbAllColumnNames.ImeMode")));
 			this.cmbAllColumnNames.IntegralHeight = ((bool)(resources.GetObject("cmbAllColumnNames.IntegralHeight")));
-			this.cmbAllColumnNames.ItemHeight = ((int)(resources.GetObject("cmbAllColumnNames.ItemHeight")));
 			this.cmbAllColumnNames.Location = ((System.Drawing.Point)(resources.GetObject("cmbAllColumnNames.Location")));
 			this.cmbAllColumnNames.MaxDropDownItems = ((int)(resources.GetObject("cmbAllColumnNames.MaxDropDownItems")));
 			this.cmbAllColumnNames.MaxLength = ((int)(resources.GetObject("cmbAllColumnNames.MaxLength")));

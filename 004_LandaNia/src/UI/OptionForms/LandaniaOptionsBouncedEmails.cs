@@ -424,7 +424,6 @@ namespace LandaNia.UI.OptionForms
 			this.cmbBEHInvalidEmailParameter.Font = ((System.Drawing.Font)(resources.GetObject("cmbBEHInvalidEmailParameter.Font")));
 			this.cmbBEHInvalidEmailParameter.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbBEHInvalidEmailParameter.ImeMode")));
 			this.cmbBEHInvalidEmailParameter.IntegralHeight = ((bool)(resources.GetObject("cmbBEHInvalidEmailParameter.IntegralHeight")));
-			this.cmbBEHInvalidEmailParameter.ItemHeight = ((int)(resources.GetObject("cmbBEHInvalidEmailParameter.ItemHeight")));
 			this.cmbBEHInvalidEmailParameter.Location = ((System.Drawing.Point)(resources.GetObject("cmbBEHInvalidEmailParameter.Location")));
 			this.cmbBEHInvalidEmailParameter.MaxDropDownItems = ((int)(resources.GetObject("cmbBEHInvalidEmailParameter.MaxDropDownItems")));
 			this.cmbBEHInvalidEmailParameter.MaxLength = ((int)(resources.GetObject("cmbBEHInvalidEmailParameter.MaxLength")));

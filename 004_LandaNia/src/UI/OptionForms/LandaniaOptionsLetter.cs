@@ -453,7 +453,6 @@ namespace LandaNia.UI.OptionForms
 			this.helpProvider.SetHelpString(this.cmbAllPrinters, resources.GetString("cmbAllPrinters.HelpString"));
 			this.cmbAllPrinters.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbAllPrinters.ImeMode")));
 			this.cmbAllPrinters.IntegralHeight = ((bool)(resources.GetObject("cmbAllPrinters.IntegralHeight")));
-			this.cmbAllPrinters.ItemHeight = ((int)(resources.GetObject("cmbAllPrinters.ItemHeight")));
 			this.cmbAllPrinters.Location = ((System.Drawing.Point)(resources.GetObject("cmbAllPrinters.Location")));
 			this.cmbAllPrinters.MaxDropDownItems = ((int)(resources.GetObject("cmbAllPrinters.MaxDropDownItems")));
 			this.cmbAllPrinters.MaxLength = ((int)(resources.GetObject("cmbAllPrinters.MaxLength")));
@@ -1179,7 +1178,6 @@ namespace LandaNia.UI.OptionForms
 			this.helpProvider.SetHelpString(this.cmbPaperSizes, resources.GetString("cmbPaperSizes.HelpString"));
 			this.cmbPaperSizes.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cmbPaperSizes.ImeMode")));
 			this.cmbPaperSizes.IntegralHeight = ((bool)(resources.GetObject("cmbPaperSizes.IntegralHeight")));
-			this.cmbPaperSizes.ItemHeight = ((int)(resources.GetObject("cmbPaperSizes.ItemHeight")));
 			this.cmbPaperSizes.Location = ((System.Drawing.Point)(resources.GetObject("cmbPaperSizes.Location")));
 			this.cmbPaperSizes.MaxDropDownItems = ((int)(resources.GetObject("cmbPaperSizes.MaxDropDownItems")));
 			this.cmbPaperSizes.MaxLength = ((int)(resources.GetObject("cmbPaperSizes.MaxLength")));
