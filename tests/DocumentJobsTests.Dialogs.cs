@@ -36,23 +36,18 @@ namespace LandaNia.Tests
                 // The logo is kept in the user's folder: put back what was there.
                 string[] logoFiles = { GlobalVariables.LANDANIA_USER_FOLDER + "companyLogo.gif", GlobalVariables.LANDANIA_USER_FOLDER + "orignalCompanyLogo.gif" };
                 byte[][] oldLogos = logoFiles.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
-                string banner = Path.Combine(GlobalVariables.BANNERS_FOLDER_DEFAULT, "test-banner-" + Guid.NewGuid().ToString("N") + ".png");
-                string templates = GlobalVariables.BANNER_TEMPLATES_FOLDER;
+                string templates = GlobalVariables.BANNER_TEMPLATES_FOLDER, banners = GlobalVariables.BANNERS_FOLDER, defaultBanners = GlobalVariables.BANNERS_FOLDER_DEFAULT;
                 try
                 {
                     LandaniaPreferences.Instance.CompanyLogo = new CompanyLogo();
                     LandaniaPreferences.Instance.CompanyLogo.Logo = new Bitmap(gif);
                     LandaniaPreferences.Instance.CompanyLogo.SaveLogo();
-                    Directory.CreateDirectory(GlobalVariables.BANNERS_FOLDER_DEFAULT);
-                    using (Bitmap white = new Bitmap(200, 60))
-                    {
-                        using (Graphics g = Graphics.FromImage(white))
-                            g.Clear(Color.White);
-                        white.Save(banner, System.Drawing.Imaging.ImageFormat.Png);
-                    }
                     LandaniaPreferences.Instance.CustomBanner.CustomerBannerPath = gif;
-                    // The test host runs from another folder than the program and its page template.
-                    GlobalVariables.BANNER_TEMPLATES_FOLDER = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Main).Assembly.CodeBase).LocalPath), "Resources", "Banner Templates");
+                    // The test host runs from another folder than the program, its page template and the banners it ships.
+                    string resources = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Main).Assembly.CodeBase).LocalPath), "Resources");
+                    GlobalVariables.BANNER_TEMPLATES_FOLDER = Path.Combine(resources, "Banner Templates");
+                    GlobalVariables.BANNERS_FOLDER = Path.Combine(resources, "Banners");
+                    GlobalVariables.BANNERS_FOLDER_DEFAULT = Path.Combine(GlobalVariables.BANNERS_FOLDER, "Mail Banners");
                     WithMain(p, main =>
                     {
                         FullHTMLEditor editor = Editor(main, "letterEditor", "tabPageLetter");
@@ -64,15 +59,14 @@ namespace LandaNia.Tests
                         using (Bitmap logo = new Bitmap(logoSrc))
                             logoColor = logo.GetPixel(10, 10).ToArgb();
 
-                        // The gallery opens on the default banner folder; the logo goes in the middle.
+                        // The gallery opens on the default banner folder with the shipped banner; the logo goes in the middle.
                         Answer(p, f =>
                         {
                             if (!(f is LandaNia.UI.BannerGalery))
                                 return false;
                             object list = Get<object>(f, "imgLstBanners");
                             foreach (object item in (IList)Property(list, "Items"))
-                                if (Path.GetFileName((string)Property(item, "ImagePath")) == Path.GetFileName(banner))
-                                    list.GetType().GetProperty("SelectedItem").SetValue(list, item, null);
+                                list.GetType().GetProperty("SelectedItem").SetValue(list, item, null);
                             Get<CheckBox>(f, "chkIncludeLogo").Checked = true;
                             Get<ComboBox>(f, "cmbLogoAlignment").SelectedItem = ContentAlignment.MiddleCenter;
                             f.DialogResult = Get<Button>(f, "btnOK").Enabled ? DialogResult.OK : DialogResult.Cancel;
@@ -82,11 +76,11 @@ namespace LandaNia.Tests
                         Click(main, "mnuOpenBannerGallery_Click");
                         p.OnDialog = null;
                         string bannerSrc = Regex.Match(Project(main).Mail.HTML, "<img src=\"([^\"]*)\"[^>]*alt=\"banner\"").Groups[1].Value;
-                        Assert.True(bannerSrc != "" && bannerSrc != banner, Project(main).Mail.HTML + " dialogs: " + string.Join(" | ", p.Dialogs.ToArray()));
+                        Assert.True(bannerSrc != "" && !bannerSrc.StartsWith(GlobalVariables.BANNERS_FOLDER), Project(main).Mail.HTML + " dialogs: " + string.Join(" | ", p.Dialogs.ToArray()));
                         using (Bitmap drawn = new Bitmap(bannerSrc))
                         {
                             Assert.Equal(Color.White.ToArgb(), drawn.GetPixel(2, 2).ToArgb());
-                            Assert.Equal(logoColor, drawn.GetPixel(100, 30).ToArgb());
+                            Assert.Equal(logoColor, drawn.GetPixel(drawn.Width / 2, drawn.Height / 2).ToArgb());
                         }
                         File.Delete(bannerSrc);
 
@@ -99,7 +93,8 @@ namespace LandaNia.Tests
                 finally
                 {
                     GlobalVariables.BANNER_TEMPLATES_FOLDER = templates;
-                    File.Delete(banner);
+                    GlobalVariables.BANNERS_FOLDER = banners;
+                    GlobalVariables.BANNERS_FOLDER_DEFAULT = defaultBanners;
                     for (int i = 0; i < logoFiles.Length; i++)
                     {
                         if (oldLogos[i] != null)
