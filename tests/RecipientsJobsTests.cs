@@ -701,10 +701,9 @@ namespace LandaNia.Tests
             string db = MakeDatabase(Table);
             string pdfs = Env("LANDANIA_CUPS_PDF_DIR", Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
             DateTime started = DateTime.Now.AddSeconds(-1);
-            // The file the program names (c:\contacts.xls); under Mono a folder "c:" beside the working directory.
+            // The file the program names (c:\contacts.xls); under Mono in a folder "c:" of the working directory, which saving makes.
             string excel = Path.GetFullPath(@"c:\contacts.xls");
             bool madeFolder = !Directory.Exists(Path.GetDirectoryName(excel));
-            Directory.CreateDirectory(Path.GetDirectoryName(excel));
             try
             {
                 using (ProgramTestSupport p = new ProgramTestSupport(false))

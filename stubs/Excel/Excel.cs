@@ -1,6 +1,7 @@
 // Stand-in for Excel's Application, ApplicationClass, Workbooks, Workbook, Sheets, _Worksheet, Range
 // and the Xl* enums the program passes (IxsaRex.Excel9.Interop; the six enums of 002 are compiled
-// into the program). Workbooks live in memory; SaveAs writes a sheet as tab-separated text.
+// into the program). Workbooks live in memory; SaveAs writes a sheet as tab-separated text,
+// making the file's folder.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -110,6 +111,8 @@ namespace IxsaRex.Excel9.Interop
 				}
 				text.Append("\r\n");
 			}
+			// Windows always has C:\; under Mono the file's folder ("c:") is made here.
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(Filename.ToString())));
 			File.WriteAllText(Filename.ToString(), text.ToString(), Encoding.UTF8);
 		}
 	}
