@@ -268,7 +268,7 @@ namespace LandaNia.Tests
 
         /// <summary>
         /// Answers the data-loading profile wizard: name, MySQL source, the adjuster's server and
-        /// table, and maps the field LastName to the column lastNameColumn.
+        /// table (from its list), and maps the field LastName to the column lastNameColumn.
         /// </summary>
         static bool AnswerProfileWizard(Form form, string name, string db, string table, string lastNameColumn)
         {
@@ -287,7 +287,9 @@ namespace LandaNia.Tests
             Get<TextBox>(adjuster, "txtDatabase").Text = db;
             Get<TextBox>(adjuster, "txtUsername").Text = User;
             Get<TextBox>(adjuster, "txtPassword").Text = Password;
-            Get<ComboBox>(adjuster, "cmbTable").Text = table;
+            // The table is chosen from the box's list of the database's tables.
+            Click(adjuster, "cmbTable_DropDown");
+            Get<ComboBox>(adjuster, "cmbTable").SelectedItem = table;
             Click(wizard, "btnNext_Click");
             foreach (ListViewItem item in Get<ListView>(form, "lstViewFields").Items)
                 if (item.Text == "LastName")
