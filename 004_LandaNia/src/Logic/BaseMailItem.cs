@@ -68,23 +68,7 @@ namespace LandaNia.Logic
         {
             get
             {
-                object obj = null;
-                try
-                {
-                    obj = m_Type.InvokeMember("MessageClass", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, m_Item, new object[] { });
-                }
-                catch (Exception ex)
-                {
-                    System.Diagnostics.Debug.WriteLine(ex.Message);
-                    System.Diagnostics.Debug.WriteLine(ex.ToString());
-                }
-
-                string returnValue = string.Empty;
-                if (obj != null)
-                {
-                    returnValue = obj.ToString();
-                }
-                return returnValue;
+                return GetStringProperty("MessageClass");
             }
         }
 
