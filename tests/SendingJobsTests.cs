@@ -166,7 +166,7 @@ namespace LandaNia.Tests
             using (ProgramTestSupport support = new ProgramTestSupport(false))
             using (SendingSettings settings = new SendingSettings())
             {
-                settings.MailOptions(false, 1, 1, 2000);
+                settings.MailOptions(false, 1, 1, 3000);
                 string mainLog = null;
                 RunMainWindow(support, delegate (Main main, ProjectFile project)
                 {
@@ -175,12 +175,14 @@ namespace LandaNia.Tests
                     DocumentSender sender = Start(main, "rdBtnOnlyMail",
                         Recipient("Anna", "anna@example.org", ""), Recipient("Bert", "bert@example.org", ""), Recipient("Carl", "carl@example.org", ""));
                     Assert.True(ProgramTestSupport.Pump(() => smtp.Messages.Count == 1, 20000));
+                    // Paused while the worker waits between two mails.
+                    Assert.True(ProgramTestSupport.Pump(() => ((Label)Member(main, "lblCurProgressMail")).Text == "Waiting to send the next e-mail...", 5000));
+                    Thread.Sleep(200);
                     CheckBox pause = (CheckBox)Member(main, "chkPause");
                     pause.Checked = true;
                     Assert.True(sender.InPause);
                     Assert.Equal("Resume", pause.Text);
-                    Thread.Sleep(3500);
-                    Assert.Equal(1, smtp.Messages.Count);
+                    Assert.False(ProgramTestSupport.Pump(() => smtp.Messages.Count > 1, 4000), "a mail went out in the pause");
                     pause.Checked = false;
                     Assert.Equal("Pause", pause.Text);
                     Assert.True(ProgramTestSupport.Pump(() => smtp.Messages.Count == 2, 20000), "no mail after resuming");
@@ -377,10 +379,11 @@ namespace LandaNia.Tests
                 {
                     if (form is LandaNia.UI.OptionForms.LandaniaOptionsFRM)
                     {
-                        // Edit > Add "/bounced" > OK on the bounced e-mails page: the mark box shows the mark added.
+                        // Edit > Add "/bounced" > OK on the bounced e-mails page: the mark box and the checkbox show the mark added.
                         Control page = (Control)Member(form, "m_ActivePage");
                         ((Button)Member(page, "btnEdit")).PerformClick();
                         Assert.Equal("/bounced", ((ComboBox)Member(page, "cmbBEHInvalidEmailParameter")).SelectedItem);
+                        Assert.Contains("\"/bounced\"", ((CheckBox)Member(page, "chkCanModifyEmailInDataSource")).Text);
                         ((LandaNia.UI.OptionForms.LandaniaOptionsFRM)form).CloseWithOK();
                         return true;
                     }

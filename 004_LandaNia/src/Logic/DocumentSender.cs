@@ -248,26 +248,26 @@ namespace LandaNia.Logic
 
 		public void Pause()
 		{
-			// Only workers in the Running state are suspended. Threads that are waiting, finished
-			// or never started are left alone.
+			// Workers that run or wait (between two mails, faxes or letters) are suspended; a waiting
+			// one stops when its wait ends. Threads that are finished or never started are left alone.
 			sendThread.Suspend();
 			
-			if (testMailThread.ThreadState == ThreadState.Running)
+			if (testMailThread.ThreadState == ThreadState.Running || testMailThread.ThreadState == ThreadState.WaitSleepJoin)
 				testMailThread.Suspend();
 
-			if (testFaxThread.ThreadState == ThreadState.Running)
+			if (testFaxThread.ThreadState == ThreadState.Running || testFaxThread.ThreadState == ThreadState.WaitSleepJoin)
 				testFaxThread.Suspend();
 
-			if (testLetterThread.ThreadState == ThreadState.Running)
+			if (testLetterThread.ThreadState == ThreadState.Running || testLetterThread.ThreadState == ThreadState.WaitSleepJoin)
 				testLetterThread.Suspend();
             
-			if (mailThread.ThreadState == ThreadState.Running)
+			if (mailThread.ThreadState == ThreadState.Running || mailThread.ThreadState == ThreadState.WaitSleepJoin)
 				mailThread.Suspend();
 
-			if (faxThread.ThreadState == ThreadState.Running)
+			if (faxThread.ThreadState == ThreadState.Running || faxThread.ThreadState == ThreadState.WaitSleepJoin)
 				faxThread.Suspend();
 
-			if (letterThread.ThreadState == ThreadState.Running)
+			if (letterThread.ThreadState == ThreadState.Running || letterThread.ThreadState == ThreadState.WaitSleepJoin)
 				letterThread.Suspend();
 
 			m_InPause = true;
@@ -278,29 +278,29 @@ namespace LandaNia.Logic
 		public void Resume()
 		{
 			// SuspendRequested is resumed as well, since a thread may not yet have reached its
-			// suspension point.
+			// suspension point (a waiting one reads SuspendRequested and WaitSleepJoin until its wait ends).
 			if (testMailThread.ThreadState == ThreadState.Suspended || 
-				testMailThread.ThreadState == ThreadState.SuspendRequested)
+				(testMailThread.ThreadState & ThreadState.SuspendRequested) != 0)
 				testMailThread.Resume();
 
 			if (testFaxThread.ThreadState == ThreadState.Suspended ||
-				testFaxThread.ThreadState == ThreadState.SuspendRequested)
+				(testFaxThread.ThreadState & ThreadState.SuspendRequested) != 0)
 				testFaxThread.Resume();
 
 			if (testLetterThread.ThreadState == ThreadState.Suspended ||
-				testLetterThread.ThreadState == ThreadState.SuspendRequested)
+				(testLetterThread.ThreadState & ThreadState.SuspendRequested) != 0)
 				testLetterThread.Resume();
 
 			if (mailThread.ThreadState == ThreadState.Suspended ||
-				mailThread.ThreadState == ThreadState.SuspendRequested)
+				(mailThread.ThreadState & ThreadState.SuspendRequested) != 0)
 				mailThread.Resume();
 
 			if (faxThread.ThreadState == ThreadState.Suspended ||
-				faxThread.ThreadState == ThreadState.SuspendRequested)
+				(faxThread.ThreadState & ThreadState.SuspendRequested) != 0)
 				faxThread.Resume();
 
 			if (letterThread.ThreadState == ThreadState.Suspended ||
-				letterThread.ThreadState == ThreadState.SuspendRequested)
+				(letterThread.ThreadState & ThreadState.SuspendRequested) != 0)
 				letterThread.Resume();
             
 			sendThread.Resume();
