@@ -292,6 +292,11 @@ namespace LandaNia.Tests
                     Click(main, "mnuFormat_Popup");
                     Click(main, "mnuOrderedList_Click");
                     Assert.True(editor.SelectionNumbering);
+                    // A numbered list turned bulleted keeps its text and gets matching tags.
+                    string numbered = Html(editor);
+                    Click(main, "mnuFormat_Popup");
+                    Click(main, "mnuUnorderedList_Click");
+                    Assert.Equal(numbered.Replace("<ol>", "<ul>").Replace("</ol>", "</ul>"), Html(editor));
                     ToolBar(editor, "toolbarHTMLOptions", "tlbarBtnIndent");
                     Assert.Contains("<blockquote>", Html(editor).ToLower());
 

@@ -677,8 +677,7 @@ namespace onlyconnect
 			}
 			else if (on && list.Name.ToLower() == otherName)
 			{
-				list.Name = name;
-				Rewrite(list);
+				Rewrite(list, name);
 			}
 			else if (!on && list != null && list.Name.ToLower() == name)
 			{
@@ -689,11 +688,13 @@ namespace onlyconnect
 			}
 		}
 
-		/// <summary>Writes the element's tags anew (after its name or attributes changed); the selection stays on the same text.</summary>
-		private void Rewrite(HTMLElementClass element)
+		/// <summary>Writes the element's tags anew (after its attributes changed, or under a new name); the selection stays on the same text.</summary>
+		private void Rewrite(HTMLElementClass element, string newName = null)
 		{
 			int innerStart, innerEnd;
 			InnerRange(element, out innerStart, out innerEnd);
+			if (newName != null)
+				element.Name = newName;
 			string startTag = element.StartTag();
 			string endTag = innerEnd < element.SourceEnd ? "</" + element.Name + ">" : "";
 			int shift = startTag.Length - (innerStart - element.SourceStart);
