@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using LandaNia.Data;
 using LandaNia.Logic;
 using Microsoft.Win32;
@@ -85,6 +86,33 @@ namespace LandaNia.Tests
             Assert.InRange(Registration.RemainingTimeInTicks, TimeSpan.FromDays(Registration.TrialPeriodInDays - 1).Ticks, TimeSpan.FromDays(Registration.TrialPeriodInDays).Ticks);
             // Even a feature of the highest edition only.
             Assert.True(AvailableFeatures.IsFeatureAvailable(Feature.LorlelioOptions));
+        }
+
+        [Fact]
+        public void The_trial_check_holds_on_three_threads_at_once_as_the_workers_merges_ask_it()
+        {
+            SetTrialStart(DateTime.UtcNow);
+            Exception failure = null;
+            Thread[] threads = new Thread[3];
+            for (int t = 0; t < threads.Length; t++)
+            {
+                threads[t] = new Thread(delegate ()
+                {
+                    try
+                    {
+                        for (int i = 0; i < 2000; i++)
+                            Assert.True(AvailableFeatures.IsFeatureAvailable(Feature.InsertRecepientFields));
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                });
+                threads[t].Start();
+            }
+            foreach (Thread thread in threads)
+                thread.Join();
+            Assert.Null(failure);
         }
 
         [Theory]

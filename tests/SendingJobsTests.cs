@@ -339,10 +339,18 @@ namespace LandaNia.Tests
                         Assert.Contains(name + " +32 2 111 00 0" + name.Length, merged);
                         Thread thread = new Thread(delegate ()
                         {
-                            for (int i = 0; i < 300; i++)
-                                if (DocumentParser.ParseDocument(project.Letter, recipient, html) != merged)
-                                    lock (wrong)
-                                        wrong.Add(name);
+                            try
+                            {
+                                for (int i = 0; i < 300; i++)
+                                    if (DocumentParser.ParseDocument(project.Letter, recipient, html) != merged)
+                                        lock (wrong)
+                                            wrong.Add(name);
+                            }
+                            catch (Exception e)
+                            {
+                                lock (wrong)
+                                    wrong.Add(name + ": " + e);
+                            }
                         });
                         threads.Add(thread);
                         thread.Start();

@@ -40,6 +40,8 @@ namespace LandaNia.Logic
 		#region private members
 		private static readonly Registration m_NoRegistration = new Registration(null);
 		private static readonly TemporaryRegistrationHandler m_TemporaryHandler = new RegTemporaryRegistrationHandler();
+		// Mono shares one registry key among threads: one thread at a time opens, reads and closes the trial's key.
+		private static readonly object m_TrialLock = new object();
 
 		private Account m_Account;
 		// The decoded number is cached for the code and company name it was decoded from.
@@ -384,25 +386,28 @@ namespace LandaNia.Logic
 		/// </summary>
 		private static long RemainingTrialTicks()
 		{
-			RegistryKey key = Registry.CurrentUser.CreateSubKey(REGKEY_PATH);
-			try
+			lock (m_TrialLock)
 			{
-				object value = key.GetValue(TRIAL_START_VALUE);
-				long start;
-				if (value == null)
+				RegistryKey key = Registry.CurrentUser.CreateSubKey(REGKEY_PATH);
+				try
 				{
-					start = DateTime.UtcNow.Ticks;
-					key.SetValue(TRIAL_START_VALUE, start.ToString(CultureInfo.InvariantCulture));
+					object value = key.GetValue(TRIAL_START_VALUE);
+					long start;
+					if (value == null)
+					{
+						start = DateTime.UtcNow.Ticks;
+						key.SetValue(TRIAL_START_VALUE, start.ToString(CultureInfo.InvariantCulture));
+					}
+					else if (!long.TryParse(value.ToString(), NumberStyles.None, CultureInfo.InvariantCulture, out start))
+					{
+						return 0;
+					}
+					return RemainingOfPeriod(start, TrialPeriodInDays);
 				}
-				else if (!long.TryParse(value.ToString(), NumberStyles.None, CultureInfo.InvariantCulture, out start))
+				finally
 				{
-					return 0;
+					key.Close();
 				}
-				return RemainingOfPeriod(start, TrialPeriodInDays);
-			}
-			finally
-			{
-				key.Close();
 			}
 		}
 
