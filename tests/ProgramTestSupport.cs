@@ -47,6 +47,9 @@ namespace LandaNia.Tests
         readonly Dictionary<Form, DateTime> m_Seen = new Dictionary<Form, DateTime>();
         Exception m_DialogError;
         static readonly FieldInfo ActiveCompany = typeof(CompanyAccountCollection).GetField("m_ActiveAccount", BindingFlags.Static | BindingFlags.NonPublic);
+        /// <summary>Where CUPS's PDF printer (cups-pdf) writes print-outs: LANDANIA_CUPS_PDF_DIR (.ci/services), else $HOME/PDF.</summary>
+        public static readonly string CupsPdfFolder = string.IsNullOrEmpty(Environment.GetEnvironmentVariable("LANDANIA_CUPS_PDF_DIR"))
+            ? Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF") : Environment.GetEnvironmentVariable("LANDANIA_CUPS_PDF_DIR");
         /// <summary>One user of the program's shared state (registry, preferences) at a time.</summary>
         static readonly SemaphoreSlim Exclusive = new SemaphoreSlim(1);
 

@@ -701,7 +701,7 @@ namespace LandaNia.Tests
         public void Overview_prints_the_list_on_the_CUPS_printer_and_saves_the_selected_to_Excel()
         {
             string db = MakeDatabase(Table);
-            string pdfs = Env("LANDANIA_CUPS_PDF_DIR", Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
+            string pdfs = ProgramTestSupport.CupsPdfFolder;
             DateTime started = DateTime.Now.AddSeconds(-1);
             // The file the program names (c:\contacts.xls); under Mono in a folder "c:" of the working directory, which saving makes.
             string excel = Path.GetFullPath(@"c:\contacts.xls");

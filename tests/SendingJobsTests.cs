@@ -267,10 +267,8 @@ namespace LandaNia.Tests
         [Fact]
         public void Logs_TheLogOfATabIsPrintedOnThePrinter()
         {
-            // The printer is CUPS' PDF queue (cups-pdf); its printouts land in LANDANIA_CUPS_PDF_DIR (.ci/services).
-            string output = Environment.GetEnvironmentVariable("LANDANIA_CUPS_PDF_DIR");
-            if (string.IsNullOrEmpty(output))
-                output = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            // The printer is CUPS' PDF queue (cups-pdf).
+            string output = ProgramTestSupport.CupsPdfFolder;
             Directory.CreateDirectory(output);
             List<string> before = new List<string>(Directory.GetFiles(output, "*.pdf"));
             using (ProgramTestSupport support = new ProgramTestSupport(false))
@@ -445,9 +443,7 @@ namespace LandaNia.Tests
         /// </summary>
         static bool RemoveCupsPdf(string printOut)
         {
-            string output = Environment.GetEnvironmentVariable("LANDANIA_CUPS_PDF_DIR");
-            if (string.IsNullOrEmpty(output))
-                output = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            string output = ProgramTestSupport.CupsPdfFolder;
             string[] pdfs = new string[0];
             if (!ProgramTestSupport.Pump(() => Directory.Exists(output) && (pdfs = Directory.GetFiles(output, Path.GetFileName(printOut) + "*.pdf")).Length > 0, 20000))
                 return false;
