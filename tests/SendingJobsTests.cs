@@ -138,24 +138,31 @@ namespace LandaNia.Tests
                     project.Mail.HTML = "<html><body>Mail for " + NameField + "</body></html>";
                     project.Fax.HTML = "<html><body>Fax for " + NameField + "</body></html>";
                     project.Letter.HTML = "<html><body>Letter for " + NameField + "</body></html>";
-                    DocumentSender sender = Send(main, "rdBtnOptimalDelivery",
-                        Recipient("Emma", "emma@example.org", "0301234"),
-                        Recipient("Finn", "finn(at)example", "0305678"),
-                        Recipient("Gina", "gina(at)example", ""));
-                    Assert.Equal(2, sender.FailedEmailsRecipients.Count);
-                    Assert.Equal(1, sender.NumOfFaxesToBeSend);
-                    Assert.Equal(1, sender.NumOfLettersToBePrinted);
+                    // The second run keeps the first run's log lines (the log question is answered No).
+                    for (int run = 0; run < 2; run++)
+                    {
+                        DocumentSender sender = Send(main, "rdBtnOptimalDelivery",
+                            Recipient("Emma", "emma@example.org", "0301234"),
+                            Recipient("Finn", "finn(at)example", "0305678"),
+                            Recipient("Gina", "gina(at)example", ""));
+                        Assert.Equal(2, sender.FailedEmailsRecipients.Count);
+                        Assert.Equal(1, sender.NumOfFaxesToBeSend);
+                        Assert.Equal(1, sender.NumOfLettersToBePrinted);
+                    }
                 });
-                Assert.Single(smtp.Messages);
-                Assert.Contains("RCPT TO:<emma@example.org>", smtp.Messages[0]);
-                Assert.Single(Directory.GetFiles(Path.Combine(support.Folder, "LANDANIA_FAX_OUTBOX"), "*.job"));
+                Assert.Equal(2, smtp.Messages.Count);
+                Assert.Contains("RCPT TO:<emma@example.org>", smtp.Messages[1]);
+                Assert.Equal(2, Directory.GetFiles(Path.Combine(support.Folder, "LANDANIA_FAX_OUTBOX"), "*.job").Length);
                 Assert.Contains("Fax for Finn", File.ReadAllText(Path.Combine(support.Folder, "LANDANIA_FAX_OUTBOX", "1.html")));
                 string[] printed = Directory.GetFiles(Path.Combine(support.Folder, "LANDANIA_PRINTOUT"));
                 Array.Sort(printed);
-                Assert.Equal(2, printed.Length);
-                Assert.DoesNotContain("Letter for", File.ReadAllText(printed[0]));
-                Assert.Contains("Letter for Gina", File.ReadAllText(printed[1]));
-                Assert.True(RemoveCupsPdf(printed[0]) & RemoveCupsPdf(printed[1]), "a letter did not reach the printer");
+                Assert.Equal(4, printed.Length);
+                for (int i = 0; i < 4; i += 2)
+                {
+                    Assert.DoesNotContain("Letter for", File.ReadAllText(printed[i]));
+                    Assert.Contains("Letter for Gina", File.ReadAllText(printed[i + 1]));
+                    Assert.True(RemoveCupsPdf(printed[i]) & RemoveCupsPdf(printed[i + 1]), "a letter did not reach the printer");
+                }
             }
         }
 

@@ -862,7 +862,7 @@ namespace LandaNia.Logic
 				for (i = m_AllMailRecipients.Count - 1; i >= 0; i--)
 				{						
 					m_CurMailProcess++;
-					// Busy-waits with DoEvents until the cache thread has flagged this wrapper. A
+					// Sleeps until the cache thread has flagged this wrapper. A
 					// customer is not sent before CanSendToRecipiant has prepared its parameters.
 					while (!((RecipientWrapper)m_AllMailRecipients[i]).Value) // wait until all Emali sending parameters are cached
 						Thread.Sleep(20);

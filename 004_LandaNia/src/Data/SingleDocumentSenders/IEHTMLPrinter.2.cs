@@ -24,7 +24,7 @@ namespace LandaNia.Data.SingleDocumentSenders
                 m_IE.Navigate("about:blank", ref noValue, ref noValue, ref noValue, ref noValue);
                 while (!m_navigationComplete)
                 {
-                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
                 }
                 m_HTMLDoc2 = (IHTMLDocument2)m_IE.Document;
                 return true;

@@ -281,9 +281,9 @@ namespace LandaNia.Data.SingleDocumentSenders
         }
 
         /// <summary>
-        /// Navigation, loading and printing are asynchronous COM operations. Each wait pumps
-        /// messages with DoEvents so the IE events can set the flags; without that the loops would
-        /// never end.
+        /// Navigation, loading and printing are asynchronous COM operations. Each wait sleeps on
+        /// the letter worker until the IE events set the flags; it pumps no messages, as the
+        /// window's messages are the window thread's.
         /// </summary>
         public override void PrintHTMLPage(string htmlFile)
         {
@@ -294,13 +294,13 @@ namespace LandaNia.Data.SingleDocumentSenders
             // There is no timeout, so this loops forever if NavigateComplete2 never fires.
             while ( !m_navigationComplete )
             {
-                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
             }
 
            
             while ( m_HTMLDoc2.readyState == "loading" )
             {
-                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
             }
             
             m_Printed = false;
@@ -309,15 +309,15 @@ namespace LandaNia.Data.SingleDocumentSenders
             // spooling is done.
             while (!m_Printed)
             {
-                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
             }
 
             long prev = DateTime.Now.Ticks;
-            // Pumps messages until at least one whole second has passed, so the next Navigate does
+            // Waits until at least one whole second has passed, so the next Navigate does
             // not cut off the job that was just spooled.
             while ((DateTime.Now.Ticks - prev) / TimeSpan.TicksPerSecond <= 0) // wait up to one second
             {
-                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
             }
         }
 

@@ -145,7 +145,7 @@ namespace LandaNia.Data.SingleDocumentSenders
 				// Waits for Word's background print queue to empty before quitting, so queued jobs
 				// for earlier recipients are not lost.
 				while (WordApp.BackgroundPrintingStatus > 0) 
-					System.Windows.Forms.Application.DoEvents();
+					System.Threading.Thread.Sleep(20);
 				object saveChanges = false;
 				WordApp.Quit(ref saveChanges, ref noValue, ref noValue);
 				// Deletion failures are ignored so that shutdown still reaches base.EndSending.
@@ -215,10 +215,10 @@ namespace LandaNia.Data.SingleDocumentSenders
 				ref noValue, ref noValue,
 				ref noValue);
 			
-			// Pumps messages for about one to two seconds so the background print can pick up the
+			// Waits for about one to two seconds so the background print can pick up the
 			// document before it is closed.
 			long time = DateTime.Now.Ticks;
-			while((DateTime.Now.Ticks - time) / System.TimeSpan.TicksPerSecond <= 1) System.Windows.Forms.Application.DoEvents();
+			while((DateTime.Now.Ticks - time) / System.TimeSpan.TicksPerSecond <= 1) System.Threading.Thread.Sleep(20);
 			
 			Object saveChanges = Word.WdSaveOptions.wdDoNotSaveChanges;
 			Object doNotRestoreDoCAsTemplate = Word.WdOriginalFormat.wdOriginalDocumentFormat;
