@@ -48,8 +48,7 @@ namespace LandaNia.Tests
         Exception m_DialogError;
         static readonly FieldInfo ActiveCompany = typeof(CompanyAccountCollection).GetField("m_ActiveAccount", BindingFlags.Static | BindingFlags.NonPublic);
         /// <summary>Where CUPS's PDF printer (cups-pdf) writes print-outs: LANDANIA_CUPS_PDF_DIR (.ci/services), else $HOME/PDF.</summary>
-        public static readonly string CupsPdfFolder = string.IsNullOrEmpty(Environment.GetEnvironmentVariable("LANDANIA_CUPS_PDF_DIR"))
-            ? Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF") : Environment.GetEnvironmentVariable("LANDANIA_CUPS_PDF_DIR");
+        public static readonly string CupsPdfFolder = Env("LANDANIA_CUPS_PDF_DIR", Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
         /// <summary>One user of the program's shared state (registry, preferences) at a time.</summary>
         static readonly SemaphoreSlim Exclusive = new SemaphoreSlim(1);
 
@@ -252,6 +251,13 @@ namespace LandaNia.Tests
                     key.SetValue("", value);
                 return old;
             }
+        }
+
+        /// <summary>The environment variable's value, or fallback where it is unset or empty.</summary>
+        public static string Env(string name, string fallback)
+        {
+            string value = Environment.GetEnvironmentVariable(name);
+            return string.IsNullOrEmpty(value) ? fallback : value;
         }
 
         /// <summary>Pumps messages until done() holds or timeoutMs pass; returns done().</summary>

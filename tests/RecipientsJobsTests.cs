@@ -25,16 +25,10 @@ namespace LandaNia.Tests
     [Collection("Forms")]
     public class RecipientsJobsTests
     {
-        static string Env(string name, string fallback)
-        {
-            string value = Environment.GetEnvironmentVariable(name);
-            return string.IsNullOrEmpty(value) ? fallback : value;
-        }
-
-        static readonly string Host = Env("LANDANIA_MYSQL_HOST", "127.0.0.1");
-        static readonly string Port = Env("LANDANIA_MYSQL_PORT", "3307");
-        static readonly string User = Env("LANDANIA_MYSQL_USER", "landania");
-        static readonly string Password = Env("LANDANIA_MYSQL_PASSWORD", "landania");
+        static readonly string Host = ProgramTestSupport.Env("LANDANIA_MYSQL_HOST", "127.0.0.1");
+        static readonly string Port = ProgramTestSupport.Env("LANDANIA_MYSQL_PORT", "3307");
+        static readonly string User = ProgramTestSupport.Env("LANDANIA_MYSQL_USER", "landania");
+        static readonly string Password = ProgramTestSupport.Env("LANDANIA_MYSQL_PASSWORD", "landania");
 
         static FieldInfo FindField(Type type, string name)
         {
