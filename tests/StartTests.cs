@@ -74,6 +74,11 @@ namespace LandaNia.Tests
                 });
                 Assert.DoesNotContain(program.Dialogs, d => d.StartsWith("InitialStartupWizard"));
                 Assert.Contains("<WindowBounds>", File.ReadAllText(LandaniaPreferences.Path));
+                // An account file that cannot be read is kept aside before a save overwrites it.
+                string accounts = LandaNia.Logic.GlobalVariables.LANDANIA_USER_FOLDER + "CompanyAccounts.xml";
+                File.WriteAllText(accounts, "not xml");
+                typeof(CompanyAccountCollection).GetMethod("GetCompanyAccounts", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                Assert.Equal("not xml", File.ReadAllText(accounts + ".bak"));
             }
         }
     }

@@ -783,9 +783,9 @@ namespace LandaNia.Data
 		{
 			System.IO.TextReader reader = null;
             Account[] companyAccounts = null;
+            string path = "";
 			try
 			{
-                string path = "";
                 // There is the company new account file
                 if (System.IO.File.Exists(SavePath))
                 {
@@ -809,7 +809,14 @@ namespace LandaNia.Data
                 }
 			}
 			catch(Exception)
-			{}
+			{
+                // Keep a copy of the unreadable file, since the next save overwrites it.
+                if (path != "")
+                {
+                    try { System.IO.File.Copy(path, path + ".bak", true); }
+                    catch (Exception) {}
+                }
+			}
 			finally
 			{
 				if (reader != null) reader.Close();

@@ -216,6 +216,9 @@ namespace LandaNia.Data
 			}
 			catch
 			{
+				// Keep a copy of the unreadable file, since the next save overwrites it.
+				try { File.Copy(SavePath, SavePath + ".bak", true); }
+				catch (Exception) {}
 			}
 			finally
 			{
