@@ -73,12 +73,12 @@ namespace LandaNia.Data
 
 		public int Add(ApplicationDLAMProfile profile)
 		{
-			return InnerList.Add(profile);
+			return List.Add(profile);
 		}
 
 		public void Remove(ApplicationDLAMProfile profile)
 		{			
-			InnerList.Remove(profile);
+			List.Remove(profile);
 		}
 
 		public bool Contains(ApplicationDLAMProfile profile)
@@ -117,16 +117,20 @@ namespace LandaNia.Data
 
 		public void Save()
 		{
-			// FileMode.Create truncates the file before serializing. Serialization errors are
-			// swallowed, so callers get no failure signal.
+			// Serializes into memory first, so the file is only truncated once serialization has
+			// succeeded. Errors are passed on to the caller.
+			MemoryStream buffer = new MemoryStream();
+			SoapFormatter formatter= new SoapFormatter();
+			formatter.Serialize(buffer,this);
 			Stream stream = new FileStream(ProfilePath, FileMode.Create);
 			try
 			{
-				SoapFormatter formatter= new SoapFormatter();
-				formatter.Serialize(stream,this);
+				buffer.WriteTo(stream);
 			}
 			catch
-			{}
+			{
+				throw;
+			}
 			finally
 			{
 				stream.Close();
