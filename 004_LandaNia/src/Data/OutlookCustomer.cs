@@ -342,13 +342,13 @@ namespace LandaNia.Data
 		{
 			get
 			{
-				// The field key is "MailDisplayName1" while the property is MailDisplayName, and
+				// The field key is "MailDisplayName", the same as the property, because
 				// GetFields keys fields by property name.
-				if (Fields["MailDisplayName1"].Value == null)
+				if (Fields["MailDisplayName"].Value == null)
 				{
 					return "";
 				}
-				return Fields["MailDisplayName1"].Value.ToString();
+				return Fields["MailDisplayName"].Value.ToString();
 			}
 		}
 		
