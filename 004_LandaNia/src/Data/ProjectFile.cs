@@ -152,7 +152,7 @@ namespace LandaNia.Data
 				Stream steam = null;
 				try
 				{					
-					steam = new FileStream(path, FileMode.Open);
+					steam = new FileStream(path, FileMode.Open, FileAccess.Read);
 					BinaryFormatter bf = new BinaryFormatter(null, new StreamingContext(StreamingContextStates.All, path));
 					newProject = (ProjectFile)bf.Deserialize(steam);
 
