@@ -126,6 +126,7 @@ namespace LandaNia.Data.SingleDocumentSenders
 
             int retryTimes = 0;
             bool retry = false;
+            bool imageMailSent = false;
 
             string templatedImageFileName = "";
             if (ReadyToSend)
@@ -183,8 +184,12 @@ namespace LandaNia.Data.SingleDocumentSenders
                             email2 = DocumentParser.AddAditionalHTML(Document, null, email2);
 
 
-                            mail = Conversion.ConvertHTML2MHTML(email2, emailConfig, emailAddressesForImage );
-                            SendEmail(mail, emailAddressesForImage, tempOneSelectedString[0]);
+                            if (!imageMailSent)
+                            {
+                                mail = Conversion.ConvertHTML2MHTML(email2, emailConfig, emailAddressesForImage );
+                                SendEmail(mail, emailAddressesForImage, tempOneSelectedString[0]);
+                                imageMailSent = true;
+                            }
 
 
                             // Email as HTML
@@ -452,6 +457,10 @@ namespace LandaNia.Data.SingleDocumentSenders
                             {
                                 noOfTimesTriedToSend = 0;
                             }
+                        }
+                        else
+                        {
+                            noOfTimesTriedToSend = 0;
                         }
                     }
                 }
