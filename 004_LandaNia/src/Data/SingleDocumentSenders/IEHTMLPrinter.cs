@@ -28,6 +28,7 @@ namespace LandaNia.Data.SingleDocumentSenders
         private bool m_navigationComplete = false;
         private bool m_IE6IsInstalled = false;
         private bool m_Printed = false;
+        private bool m_PageSetupChanged = false;
 
         private string leftMargin = null;
         private string rightMargin = null;
@@ -64,7 +65,9 @@ namespace LandaNia.Data.SingleDocumentSenders
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(regKeyName, true);
                 
                 if ( registryKey != null )
-                {//footer
+                {
+                    m_PageSetupChanged = true;
+                    //footer
                     m_UserIEFooter = registryKey.GetValue("footer") != null ? registryKey.GetValue("footer").ToString() : "";
                     registryKey.SetValue("footer", m_TempFooterValue);
                     //header
@@ -198,7 +201,7 @@ namespace LandaNia.Data.SingleDocumentSenders
 
             try
             {
-                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(regKeyName, true);
+                RegistryKey registryKey = m_PageSetupChanged ? Registry.CurrentUser.OpenSubKey(regKeyName, true) : null;
                 if (registryKey != null)
                 {
                     object tempValue = registryKey.GetValue("footer");
@@ -277,6 +280,7 @@ namespace LandaNia.Data.SingleDocumentSenders
             catch
             {
             }
+            m_PageSetupChanged = false;
             base.EndSending();
         }
 
