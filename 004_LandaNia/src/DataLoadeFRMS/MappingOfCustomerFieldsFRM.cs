@@ -241,6 +241,7 @@ namespace LandaNia.DataLoadeFRMS
 			foreach (ComboBox comboBox in this.pnlComboboxes.Controls)
             {
 				if (comboBox.SelectedItem != null &&
+					comboBox.SelectedItem.ToString() != m_NoValue &&
 					columnsWithUpdateCheck.IndexOf(comboBox.SelectedItem.ToString()) >= 0)
 				{
 					columnsWithUpdateCheck.Remove(comboBox.SelectedItem.ToString());
@@ -250,6 +251,7 @@ namespace LandaNia.DataLoadeFRMS
             foreach (ComboBox comboBox in this.pnlNotRequiredComboboxes.Controls)
 			{
 				if (comboBox.SelectedItem != null &&
+					comboBox.SelectedItem.ToString() != m_NoValue &&
 					columnsWithUpdateCheck.IndexOf(comboBox.SelectedItem.ToString()) >= 0)
 				{
 					columnsWithUpdateCheck.Remove(comboBox.SelectedItem.ToString());
@@ -265,7 +267,8 @@ namespace LandaNia.DataLoadeFRMS
 					object objsavedItem = comboBox.SelectedItem;
 					// The box's own choice goes back in at the top, so it stays in the list while
 					// other boxes no longer offer it.
-					columnsWithDistinctChanges.Insert(0, comboBox.SelectedItem.ToString());
+					if (comboBox.SelectedItem.ToString() != m_NoValue)
+						columnsWithDistinctChanges.Insert(0, comboBox.SelectedItem.ToString());
 					comboBox.DataSource = columnsWithDistinctChanges;
 					// A new DataSource resets the selection, so the saved item is restored.
 					comboBox.SelectedItem = objsavedItem;
@@ -279,7 +282,8 @@ namespace LandaNia.DataLoadeFRMS
 				{
 					ArrayList columnsWithDistinctChanges = new ArrayList(columnsWithUpdateCheck);
 					object objsavedItem = comboBox.SelectedItem;
-					columnsWithDistinctChanges.Insert(0, comboBox.SelectedItem.ToString());
+					if (comboBox.SelectedItem.ToString() != m_NoValue)
+						columnsWithDistinctChanges.Insert(0, comboBox.SelectedItem.ToString());
 					comboBox.DataSource = columnsWithDistinctChanges;
 					comboBox.SelectedItem = objsavedItem;
 				}
