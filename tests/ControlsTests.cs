@@ -118,6 +118,15 @@ namespace LandaNia.Tests
                 Assert.Equal(OperatorType.Equal, leaf.Filter.OperatorType);
                 Assert.Equal("30", leaf.Filter.ValueToCompare);
             }
+            // A saved filter on the field shown first keeps its operator and value.
+            Filter saved = new Filter(age);
+            saved.OperatorType = OperatorType.Greater;
+            saved.ValueToCompare = 30m;
+            using (FilterLeaf loaded = new FilterLeaf(fields, saved))
+            {
+                Assert.Equal(OperatorType.Greater, loaded.Filter.OperatorType);
+                Assert.Equal(30m, loaded.Filter.ValueToCompare);
+            }
         }
 
         private static T FindOfType<T>(Control root) where T : Control

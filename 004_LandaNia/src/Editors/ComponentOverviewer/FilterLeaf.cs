@@ -71,6 +71,12 @@ namespace LandaNia.Editors.ComponentOverviewer
 				// initialize the column combo box to the correct column.
 				m_Initializing = true;
 				SelectedColumn = filter.Field;
+				// When the field was already selected no new editor is built, so seed the current one.
+				if (m_CtrlFilterWhere != null)
+				{
+					m_CtrlFilterWhere.EditValue = filter.ValueToCompare;
+					m_CtrlFilterWhere.OperatorType = filter.OperatorType;
+				}
 				m_Initializing = false;
 			}
 			else if (fields != null && fields.Count>0 ) 
