@@ -309,7 +309,8 @@ namespace LandaNia.Editors.ComponentOverviewer
 				this.m_SingleLeaf.CanRemoveItself = false;
 
 			}
-			if( e.Component != null )
+			// A rebuild in progress leaves Filters untouched.
+			if( e.Component != null && ! m_SynchronizingFilters )
 			{
 				// The filter is removed from whichever group holds it, not only from the top-level
 				// Filters. A filter with no parent is left as it is.
