@@ -214,6 +214,7 @@ namespace LandaNia.Editors.ComponentOverviewer
 		private void ComponentHeightChanged(object sender, System.EventArgs e)
 		{
 			this.Controls.Remove(sender as Control);
+			this.Controls.Add(sender as Control);
 			// adjust this's height
 		
 			AdjustLayoutOfComponents();
@@ -228,7 +229,6 @@ namespace LandaNia.Editors.ComponentOverviewer
 				}
 			}
 			this.Height = height;
-			this.Controls.Add(sender as Control);
 		}
 
 
