@@ -38,7 +38,7 @@ namespace LandaNia.Editors
         [Category("Appearance"),
         DefaultValue(""),
         Bindable(true)]
-        public override string Text { get { return m_Text; } set { m_Text = value; } }
+        public override string Text { get { return base.Text; } set { base.Text = value; } }
 
         #endregion Text
 
