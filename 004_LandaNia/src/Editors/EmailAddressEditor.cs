@@ -33,7 +33,8 @@ namespace LandaNia.Editors
 
 			// Initialize member variables
 			m_Addresses = new EmailAddresses();
-			// Every change to the list, including calls from outside, redraws the text.
+			// Changes to the list made from outside redraw the text; changes parsed from typing redraw
+			// it only when a finished address was added and no other entry would be dropped.
 			m_Addresses.CollectionChanged += new EventHandler(m_Addresses_CollectionChanged);
 		}
 
@@ -208,7 +209,29 @@ namespace LandaNia.Editors
 			base.OnTextChanged(e);
 			if(!m_UpdatingText)
 			{
-				UpdateEmailAddresses();
+				int countBefore=EmailAddresses.Count;
+				m_UpdatingText=true;
+				try
+				{
+					UpdateEmailAddresses();
+				}
+				finally
+				{
+					m_UpdatingText=false;
+				}
+				// A newly finished address still gets its separator, but only while every entry in
+				// the text is a kept address, so no entry being edited is wiped.
+				if(EmailAddresses.Count>countBefore)
+				{
+					int entries=0;
+					foreach(string entry in this.Text.Split(new char[] {';'}))
+					{
+						if(entry.Trim()!="")
+							entries++;
+					}
+					if(entries==EmailAddresses.Count)
+						ShowEmailAddresses();
+				}
 			}
 		}
 
