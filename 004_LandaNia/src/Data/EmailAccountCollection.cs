@@ -240,9 +240,9 @@ namespace LandaNia.Data
 			OnNumberOfEmailAccountsChanged();
 		}
 
-		protected override void OnClear()
+		protected override void OnClearComplete()
 		{
-			base.OnClear ();
+			base.OnClearComplete ();
 			OnNumberOfEmailAccountsChanged();
 		}
 

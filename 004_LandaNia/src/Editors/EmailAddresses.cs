@@ -55,6 +55,11 @@ namespace LandaNia.Editors
 		protected override void OnClear() 
 		{ 
 			base.OnClear();
+		}
+
+		protected override void OnClearComplete() 
+		{ 
+			base.OnClearComplete();
 			OnCollectionChanged();
 		}
 
