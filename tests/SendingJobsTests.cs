@@ -320,7 +320,7 @@ namespace LandaNia.Tests
                     tabs.SelectedTab = (TabPage)Member(main, "tabPageSendDocuments");
                     Application.DoEvents();
                     foreach (string thumbnail in new string[] { "htmlThumbCtlMail", "htmlThumbCtlFax", "htmlThumbCtlLetter" })
-                        Assert.Null(((PictureBox)Member(Member(main, thumbnail), "picThumbNail")).Image);
+                        Assert.Null(((LandaNia.Editors.PictureBoxEx)Member(Member(main, thumbnail), "picThumbNail")).Image);
                 });
             }
         }

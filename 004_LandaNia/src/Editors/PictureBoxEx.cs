@@ -101,7 +101,7 @@ namespace LandaNia.Editors
 		/// </summary>
 		private void OnImageChanged()
 		{
-			base.Image = this.GetAdjustedImage();
+			base.Image = (m_SizeModeEx == PictureBoxSizeModeEx.CenterImageAndKeepAspectRatio) ? null : this.GetAdjustedImage();
 		}
 		private void OnSizeModeExChanged()
 		{
