@@ -167,6 +167,15 @@ namespace LandaNia.Tests
                     Get<Button>(find, "btnReplaceAll").PerformClick();
                     find.Close();
                     Assert.Contains(string.Format(ResLocator.GetResStr(ResLocator.EditorsResManager, "Res_NumOfOccurencesReplaced"), 2), p.Dialogs.Last());
+                    // A text that does not occur replaces nothing, whatever is selected.
+                    CtrlDown(() => typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(source, new object[] { new KeyEventArgs(Keys.Control | Keys.H) }));
+                    find = Application.OpenForms.OfType<LandaNia.Editors.findAndReplaceFrm>().Single();
+                    source.Select(source.Text.IndexOf("Dear"), 4);
+                    Get<TextBox>(find, "txtFind").Text = "nowhere";
+                    Get<Button>(find, "btnReplace").PerformClick();
+                    Get<Button>(find, "btnReplaceAll").PerformClick();
+                    find.Close();
+                    Assert.Contains(string.Format(ResLocator.GetResStr(ResLocator.EditorsResManager, "Res_NumOfOccurencesReplaced"), 0), p.Dialogs.Last());
                     views.SelectedTab = Get<TabPage>(editor, "tabPageDesign");
                     Assert.Contains("Dear customer, our customer and your customer", Project(main).Mail.HTML);
                 });

@@ -60,8 +60,8 @@ namespace LandaNia.Editors
             if (wholeWord)
                 Opts += (int)RichTextBoxFinds.WholeWord;
             // Search starts at the caret, not at the top, so repeated calls walk through the text.
-            this.Find(findText,(RichTextBoxFinds)Enum.Parse(typeof(RichTextBoxFinds),Opts.ToString(),true));
-            if (this.SelectionLength != 0)
+            int foundAt = this.Find(findText,(RichTextBoxFinds)Enum.Parse(typeof(RichTextBoxFinds),Opts.ToString(),true));
+            if (foundAt >= 0 && this.SelectionLength != 0)
                 this.SelectedText = replaceText;
             else
                 MessageBox.Show(string.Format(LandaNia.Logic.ResLocator.GetResStr
@@ -74,6 +74,7 @@ namespace LandaNia.Editors
             if(replaceAll)
             {
                 int start = 0;
+                int foundAt;
                 // The loop counter counts replacements; the text length only bounds it and changes
                 // with each replacement.
                 for (int i = 0; i < this.TextLength; i++)
@@ -81,18 +82,18 @@ namespace LandaNia.Editors
                     if (matchCase)
                     {
                         if (wholeWord)
-                            Find(findText, start, RichTextBoxFinds.WholeWord|RichTextBoxFinds.MatchCase);
+                            foundAt = Find(findText, start, RichTextBoxFinds.WholeWord|RichTextBoxFinds.MatchCase);
                         else
-                            Find(findText, start, RichTextBoxFinds.MatchCase);
+                            foundAt = Find(findText, start, RichTextBoxFinds.MatchCase);
                     }
                     else
                     {
                         if (wholeWord)
-                            Find(findText, start, RichTextBoxFinds.WholeWord);
+                            foundAt = Find(findText, start, RichTextBoxFinds.WholeWord);
                         else
-                            Find(findText, start, RichTextBoxFinds.None);
+                            foundAt = Find(findText, start, RichTextBoxFinds.None);
                     }
-                    if (SelectionLength != 0)
+                    if (foundAt >= 0 && SelectionLength != 0)
                     {
                         SelectedText = replaceText;
                         // Continuing from the start of the inserted text can match the replacement
