@@ -54,6 +54,7 @@ namespace LandaNia.Editors
         {
             if (disposing)
             {
+                Application.RemoveMessageFilter(this);
                 if (components != null)
                 {
                     components.Dispose();
