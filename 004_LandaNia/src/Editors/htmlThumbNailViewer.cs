@@ -39,7 +39,9 @@ namespace LandaNia.Editors
         {
             if (htmlFile == "")
             {
+                Image oldImage = picThumbNail.Image;
                 picThumbNail.Image = null;
+                if (oldImage != null) oldImage.Dispose();
             }
             else
             {
@@ -52,8 +54,18 @@ namespace LandaNia.Editors
 
                 // No snapshot (the page could not be drawn) leaves the thumbnail blank.
                 Bitmap[] bmps = bmp == null ? new Bitmap[0] : LandaNia.Imaging.ImageFunctions.SplitImageIntoPages(5,5,5,5,bmp,105,105);
+                Bitmap shown = bmps.Length > 0 ? bmps[0] : null;
                 if (bmps.Length >0)
-			    picThumbNail.Image =  bmps[0];
+                {
+                    Image oldImage = picThumbNail.Image;
+			        picThumbNail.Image =  bmps[0];
+                    if (oldImage != null && oldImage != shown) oldImage.Dispose();
+                }
+                for (int i = 1; i < bmps.Length; i++)
+                {
+                    if (bmps[i] != null && bmps[i] != shown && bmps[i] != bmp) bmps[i].Dispose();
+                }
+                if (bmp != null && bmp != shown) bmp.Dispose();
             }
         }
 
