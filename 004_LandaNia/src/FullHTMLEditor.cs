@@ -261,6 +261,7 @@ namespace LandaNia
 			{
 				LandaNia.Data.LandaniaPreferences.Instance.PaperMarginChanged -= this.m_PaperMarginChanged;
 				LandaNia.Data.LandaniaPreferences.Instance.PrintPaperSizeChanged -= this.m_PrintPaperChanged;
+				Application.RemoveMessageFilter(this);
 			}
 			if( disposing )
 			{
