@@ -74,10 +74,10 @@ namespace LandaNia.Imaging.Filters
 					{
 
 						//get the values for ARGB from the image
-						byte A = *(p1stLineSourceImage + (uiSourceStride * y) + (x * 4));
-						byte R = *(p1stLineSourceImage + (uiSourceStride * y) + (x * 4) + 1);
-						byte G = *(p1stLineSourceImage + (uiSourceStride * y) + (x * 4) + 2);
-						byte B = *(p1stLineSourceImage + (uiSourceStride * y) + (x * 4) + 3);
+						byte A = *(p1stLineSourceImage + (uiSourceStride * y) + (x * 4) + 3);
+						byte R = *(p1stLineSourceImage + (uiSourceStride * y) + (x * 4) + 2);
+						byte G = *(p1stLineSourceImage + (uiSourceStride * y) + (x * 4) + 1);
+						byte B = *(p1stLineSourceImage + (uiSourceStride * y) + (x * 4));
 
 						//convert it to grayscale
 						grayScale[y,x] = ARGB2GrayScale(A,R,G,B);
