@@ -69,6 +69,12 @@ namespace AxSHDocVw
 		{
 		}
 
+		/// <summary>Complete once a page is loaded: Navigate loads it at once.</summary>
+		public tagREADYSTATE ReadyState
+		{
+			get { return ((IHTMLDocument2)m_Browser.Document).readyState == "complete" ? tagREADYSTATE.READYSTATE_COMPLETE : tagREADYSTATE.READYSTATE_UNINITIALIZED; }
+		}
+
 		/// <summary>The browser object (an IWebBrowser2).</summary>
 		public object GetOcx()
 		{

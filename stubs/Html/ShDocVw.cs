@@ -20,6 +20,12 @@ namespace SHDocVw
 		OLECMDEXECOPT_DONTPROMPTUSER = 2
 	}
 
+	public enum tagREADYSTATE
+	{
+		READYSTATE_UNINITIALIZED = 0,
+		READYSTATE_COMPLETE = 4
+	}
+
 	public delegate void DWebBrowserEvents2_NavigateComplete2EventHandler(object pDisp, ref object URL);
 	public delegate void DWebBrowserEvents2_PrintTemplateTeardownEventHandler(object pDisp);
 

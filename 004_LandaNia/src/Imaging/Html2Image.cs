@@ -80,8 +80,8 @@ namespace LandaNia.Imaging
         }
 
         /// <summary>
-        /// Pumps messages until the browser exists, the navigation completes and a body is
-        /// available. Each wait has no timeout, so a page that never loads blocks the caller.
+        /// Pumps messages until the browser exists, the navigation completes, the page has loaded
+        /// and a body is available. Each wait has no timeout, so a page that never loads blocks the caller.
         /// </summary>
         public System.Drawing.Bitmap GetSnapShotOfHtml(String url)
         {
@@ -97,9 +97,10 @@ namespace LandaNia.Imaging
             object headers = "";
             // The browser starts small so the later resize reflects the size of the content.
             m_IE.ClientSize = new System.Drawing.Size(50, 50);
+            m_DocComplete = false;
             m_IE.Navigate(url, ref flags, ref targetFrameName, ref postData, ref headers);
 
-            while (m_DocComplete == false)
+            while (m_DocComplete == false || m_IE.ReadyState != SHDocVw.tagREADYSTATE.READYSTATE_COMPLETE)
             {
                 Application.DoEvents();
             }
