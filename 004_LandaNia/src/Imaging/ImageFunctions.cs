@@ -152,7 +152,8 @@ namespace LandaNia.Imaging
 			retBitmap.SetResolution(img2Convert.HorizontalResolution, img2Convert.VerticalResolution);
 
 			//set the pallete and tpye to 1bppIndexed
-			retBitmap.Palette = img2Convert.Palette;
+			if (img2Convert.Palette.Entries.Length > 0)
+				retBitmap.Palette = img2Convert.Palette;
 
 			//lock the bitmap
 			System.Drawing.Imaging.BitmapData SrcData =  img2Convert.LockBits(new Rectangle(0,0, img2Convert.Width, img2Convert.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
@@ -188,10 +189,10 @@ namespace LandaNia.Imaging
 					for ( int x =0; x < img2Convert.Width; x++)
 					{   
 						//Get the ARGB values from the source image -- readonly
-						byte a = *(pSource + (StrideSource * y)+(x*4));
-						byte r = *(pSource + (StrideSource * y)+(x*4)+1);
-						byte g = *(pSource + (StrideSource * y)+(x*4)+2);
-						byte b = *(pSource + (StrideSource * y)+(x*4)+3);
+						byte a = *(pSource + (StrideSource * y)+(x*4)+3);
+						byte r = *(pSource + (StrideSource * y)+(x*4)+2);
+						byte g = *(pSource + (StrideSource * y)+(x*4)+1);
+						byte b = *(pSource + (StrideSource * y)+(x*4));
 
 
 						// create a byte for the destination image where we can put wat byte we want on black or white
