@@ -121,7 +121,7 @@ namespace LandaNia.Logic
 		{
 			get
 			{
-				return this.TableName;
+				return "[" + this.TableName + "]";
 			}
 		}
 	}
