@@ -304,12 +304,11 @@ namespace LandaNia.Logic
 				// from the original-logo path, which falls back to the default file.
 				if (PathToLoadCompanyLogo  != string.Empty)
 				{
-					System.IO.Stream file = File.Open(PathToLoadOriginalCompanyLogo, FileMode.Open, FileAccess.Read);
+					// The bitmap reads its stream for as long as it is used, so the file is read into a
+					// memory stream that stays open. Any failure leaves m_GIF null, so Logo returns null.
+					System.IO.Stream file = new MemoryStream(File.ReadAllBytes(PathToLoadOriginalCompanyLogo));
 					
 					Bitmap image = (Bitmap)Image.FromStream(file);
-					// The stream is closed right after decoding. Any failure leaves m_GIF null, so
-					// Logo returns null.
-					file.Close();
 
 					// Create the wrapper
 					m_GIF = new GIFWrapper(image);
