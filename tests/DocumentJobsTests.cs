@@ -209,11 +209,13 @@ namespace LandaNia.Tests
                 {
                     FullHTMLEditor editor = Editor(main, "mailEditor", "tabPageMail");
                     Caret(editor, null);
-                    editor.WriteHTML("Spring news <img src=\"" + new Uri(picture).AbsoluteUri + "\">");
+                    // A missing picture is left out of the saved project; the picture before it stays.
+                    editor.WriteHTML("Spring news <img src=\"" + new Uri(picture).AbsoluteUri + "\"><img src=\"" + new Uri(Path.Combine(p.Folder, "gone.png")).AbsoluteUri + "\">");
                     AnswerFileDialog(p, projectPath);
                     Click(main, "mnuSaveDocumentsAs_Click");
                     Assert.True(File.Exists(projectPath), "dialogs: " + string.Join(" | ", p.Dialogs.ToArray()));
                     Assert.NotEmpty(Directory.GetFiles(p.Folder, "*picture*", SearchOption.AllDirectories).Where(f => f != picture));
+                    Assert.Contains("picture.png\"", ProjectFile.Load(projectPath).Mail.HTML);
                     Assert.Contains("news", main.Text);
 
                     Click(main, "nmuNewMassMail_Click");

@@ -172,7 +172,7 @@ namespace LandaNia.Logic
             }
             tagsWithText = System.Text.RegularExpressions.Regex.Escape(tagsWithText);
 
-            System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex("<img.*?"+tagsWithText+".*?>", 
+            System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex("<img[^>]*?"+tagsWithText+"[^>]*?>", 
                 System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
             System.Text.RegularExpressions.MatchCollection matches = rx.Matches(html);
             foreach (System.Text.RegularExpressions.Match m in matches)
@@ -208,8 +208,7 @@ namespace LandaNia.Logic
                     // Plain string concatenation, so newResourcePath must end with a separator.
                     newFilePath = newResourcePath + oldFileInfo.Name;
                     
-                    // A file already created, possibly by an earlier call, is neither copied again
-                    // nor relinked.
+                    // A file already created, possibly by an earlier call, is not copied again.
                     if (!CreatedFiles.Contains(newFilePath))
                     {
                         if (!oldFilePath.Equals(newFilePath))
@@ -217,8 +216,8 @@ namespace LandaNia.Logic
                             File.Copy(oldFilePath, newFilePath, true);
                         }
                         CreatedFiles.Add(newFilePath);
-                        html = html.Replace(link, relativePathOfResources + oldFileInfo.Name);
                     }
+                    html = html.Replace(link, relativePathOfResources + oldFileInfo.Name);
                 }
             }
         }
