@@ -82,10 +82,11 @@ namespace LandaNia.Logic
 				{
 					bool error = false;
 
-					// When saving fails, an underscore is prefixed to the file name and the save
-					// is retried with no limit, so a failure that persists never ends the loop.
+					// When saving over an existing file fails, an underscore is prefixed to the file
+					// name and the save is retried; any other failure ends the loop.
 					do
 					{
+						bool taken = File.Exists(this.CustomerBannerPath);
 						try
 						{
 							error = false;
@@ -93,7 +94,7 @@ namespace LandaNia.Logic
 						}
 						catch
 						{
-							error = true;
+							error = taken;
 						}
 						if (error)
 						{
