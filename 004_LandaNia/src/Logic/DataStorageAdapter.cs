@@ -46,6 +46,7 @@ namespace LandaNia.Logic
         /// </summary>
         public DataSet GetData()
         {
+            this.exGetData = null;
             Thread thread = new Thread(new ThreadStart(this.ThreadGetData));
             thread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             thread.CurrentCulture = Thread.CurrentThread.CurrentCulture;
@@ -112,6 +113,7 @@ namespace LandaNia.Logic
             }
             catch
             {
+                throw;
             }
             finally
             {
