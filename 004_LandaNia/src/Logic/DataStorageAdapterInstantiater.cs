@@ -19,8 +19,7 @@ namespace LandaNia.Logic
             {
                 if (fileType == null)
                 {
-                    // The type is taken only from the extension and the match is case-sensitive,
-                    // so ".CSV" is not recognised.
+                    // The type is taken only from the extension, in any case.
                     fileType = DataStorageFileType.GetFileTypeForFile(path);
                     if (fileType == null)
                     {

@@ -54,19 +54,19 @@ namespace LandaNia.Logic
         public static DataStorageFileType GetFileTypeForFile(string filename)
         {
             System.IO.FileInfo fileInfo = new FileInfo(filename);
-            if (System.Array.IndexOf(Excel.Extension,fileInfo.Extension) > -1)
+            if (System.Array.IndexOf(Excel.Extension,fileInfo.Extension.ToLower(System.Globalization.CultureInfo.InvariantCulture)) > -1)
             {
                 return Excel;
             }
-            if (System.Array.IndexOf(Access.Extension,fileInfo.Extension) > -1)
+            if (System.Array.IndexOf(Access.Extension,fileInfo.Extension.ToLower(System.Globalization.CultureInfo.InvariantCulture)) > -1)
             {
                 return Access;
             }
-            if (System.Array.IndexOf(FoxPro.Extension,fileInfo.Extension) > -1)
+            if (System.Array.IndexOf(FoxPro.Extension,fileInfo.Extension.ToLower(System.Globalization.CultureInfo.InvariantCulture)) > -1)
             {
                 return FoxPro;
             }
-            if (System.Array.IndexOf(CSV.Extension,fileInfo.Extension) > -1)
+            if (System.Array.IndexOf(CSV.Extension,fileInfo.Extension.ToLower(System.Globalization.CultureInfo.InvariantCulture)) > -1)
             {
                 return CSV;
             }
