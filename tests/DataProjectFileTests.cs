@@ -52,6 +52,14 @@ namespace LandaNia.Tests
                 Assert.Equal("News", loaded.Mail.Subject);
                 Assert.Equal(new DateTime(2020, 1, 2), loaded.LatestMailTime);
                 Assert.False(loaded.IsProjectChangedSinceLastSave());
+                // Placeholders of fields the recipients have stay, a title with a space as well.
+                FieldCollection fields = new FieldCollection();
+                fields.Add(new Field("Name", "Name", "Name"));
+                fields.Add(new Field("Zip", "Zip Code", "Zip"));
+                string zip = LandaNia.Logic.DocumentParser.FormatUserField(fields["Zip"]);
+                loaded.Mail.HTML = "<html><body>Dear [recipient: Name] " + zip + "</body></html>";
+                loaded.Mail.RemoveNonExistingRecFields(fields);
+                Assert.Contains("Dear [recipient: Name] " + zip, loaded.Mail.HTML);
                 Assert.False(loaded.Filters.AndFilters);
                 Customer inBrugge = new Customer(), inGentToo = new Customer();
                 inBrugge.Fields["City"].Value = "Brugge";

@@ -325,12 +325,12 @@ namespace LandaNia.Logic
 
 		public static string InsertBeforeEndBody(string html, string codeToInsert)
 		{
-			// Searches case-insensitively for the last "</body>". A body without one yields "",
-			// not the input.
+			// Searches case-insensitively for the last "</body>". A body without one gets the
+			// code appended at its end.
 			int iEnd = (html.ToLower()).LastIndexOf("</body>");
 			if (iEnd > -1)
 				return html.Insert(iEnd, codeToInsert);
-			return "";
+			return html + codeToInsert;
 		}
 		#endregion
 
@@ -382,10 +382,10 @@ namespace LandaNia.Logic
 			field = field.Trim().Replace(" ", "_"); // transform "sales organisation" to "sales_organisation"
 			// Matches "[", then the prefix, a colon, the word-bounded field name and the closing
 			// "]". None of the gaps may contain "[" or ".", so a match never spans two
-			// placeholders. The field is inserted unescaped, so regex characters in a title act as
-			// regex.
-			return @"\[[^\[.]*?(" + prefix + @")[^\[.]*?:[^\[.]*?\b" +
-				field + @"\b[^\[.]*?\]";
+			// placeholders. The field is escaped, so regex characters in a title match literally,
+			// and a title that starts or ends with such a character needs no word boundary there.
+			return @"\[[^\[.]*?(" + prefix + @")[^\[.]*?:[^\[.]*?" +
+				(field.Length == 0 ? @"\b" : @"(?<!\w)" + Regex.Escape(field) + @"(?!\w)") + @"[^\[.]*?\]";
 		}
 
 		private static String ParseFieldInHTMLText(String pattern, String html, Object value)
@@ -471,8 +471,8 @@ namespace LandaNia.Logic
 			int iEnd;
 			if (iStart != -1)
 			{
-				// The title starts one character after the colon, so it keeps the space that
-				// follows it.
+				// The title starts one character after the colon; the space that follows it is
+				// trimmed below.
 				fieldTitle = ifField.Substring(i+1, iStart-i-1);
 				iEnd = ifField.IndexOf(")", iStart);
 				if (iEnd != -1)
@@ -486,7 +486,7 @@ namespace LandaNia.Logic
 			// Tags an HTML editor may have inserted inside the placeholder are stripped from each
 			// part.
 			fieldPrefix		= RemoveAllTags(fieldPrefix);
-			fieldTitle		= RemoveAllTags(fieldTitle);
+			fieldTitle		= RemoveAllTags(fieldTitle).Trim();
 			formatOfField	= RemoveAllTags(formatOfField);
 		}
 
@@ -519,11 +519,11 @@ namespace LandaNia.Logic
 			String formatedField = m.Value.Substring(1, m.Value.Length-2); // strip "[" and "]"
 			String value = "";
 			// Keeps the placeholder only when its title equals, case-sensitively, the title of one
-			// of the existing fields. An empty collection or no match returns "", deleting it.
+			// of the existing fields, written as FormatField writes it. An empty collection or no match returns "", deleting it.
 			for (int i = 0; (i < m_ExistingFields.Count) && (value == ""); ++i)
 			{
 				SplitFormatedField(out preText, out postText, out fieldPrefix, out fieldTitle, out formatOfField, formatedField);
-				if (fieldTitle == m_ExistingFields.GetFieldAt(i).Title)
+				if (fieldTitle == m_ExistingFields.GetFieldAt(i).Title.Trim().Replace(" ", "_"))
 					value = m.Value;
 			}
 			return value;
