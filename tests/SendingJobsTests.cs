@@ -70,8 +70,11 @@ namespace LandaNia.Tests
                     DocumentSender sender = Send(main, "rdBtnOnlyMail",
                         Recipient("Anna", "anna@example.org", ""), Recipient("Bert", "bert@example.org", ""), Recipient("Carl", "carl@example.org", ""));
                     Assert.Equal(2, sender.StartNumOfMailsToBeSend);
+                    // With faxes and letters in the run as well, the run ends once the batches are sent.
+                    project.Fax.HTML = project.Letter.HTML = project.Mail.HTML;
+                    Send(main, "rdBtnOptimalDelivery", Recipient("Dora", "dora@example.org", ""));
                 });
-                Assert.Equal(2, smtp.Messages.Count);
+                Assert.Equal(3, smtp.Messages.Count);
                 Assert.Equal(2, CountOf(smtp.Messages[0], "RCPT TO:"));
                 string data = smtp.Messages[0].Substring(smtp.Messages[0].IndexOf("\nDate:"));
                 Assert.DoesNotContain("@example.org", data);

@@ -471,21 +471,22 @@ namespace LandaNia.Logic
 				{
 					m_CurMailProcess++;
 					Customer curRecipient = ((RecipientWrapper) m_AllMailRecipients[i]).Recipient;
+					string curMail = curRecipient.AllEmailAddresses[((RecipientWrapper) m_AllMailRecipients[i]).SendsourceIndex];
 					OnMailBeginRecipientProcessing(new BeginRecipientProcessingEventArgs(curRecipient, m_CurMailProcess));
 
 					if ((diagnosticsInput & TypeOfInfoToWriteInLog.Diagnostics) == TypeOfInfoToWriteInLog.Diagnostics)
 						MailLogFile.Instance.WriteMessage(string.Format(ResLocator.GetResStr(ResLocator.LogicResManager, "RES_SENDING_TestEmail"),
-							curRecipient.Mail, curRecipient.Name, curRecipient.LastName));
+							curMail, curRecipient.Name, curRecipient.LastName));
 
 
 					//condition:  that delay in sending 1 email depends on mail server and connection
-                    mailChecker.ValidateEMail(curRecipient.Mail);
+                    mailChecker.ValidateEMail(curMail);
 
 					if (mailChecker.Validated)
 					{
 						if ((diagnosticsInput & TypeOfInfoToWriteInLog.ValidRecords) == TypeOfInfoToWriteInLog.ValidRecords)
 							MailLogFile.Instance.WriteMessage(string.Format(ResLocator.GetResStr(ResLocator.LogicResManager, "RES_SENDING_ValidMail"), 
-								curRecipient.Mail));
+								curMail));
 
 						OnMailRecipientProcessed(new RecipientProcessedEventArgs(true, curRecipient, false, m_CurMailProcess, 
 							m_CurMailProcess == m_NumOfMailsToBeSend));					
@@ -495,7 +496,7 @@ namespace LandaNia.Logic
 					else
 					{
 						if ((diagnosticsInput & TypeOfInfoToWriteInLog.InvalidRecords) == TypeOfInfoToWriteInLog.InvalidRecords)
-							MailLogFile.Instance.WriteMessage(string.Format(ResLocator.GetResStr(ResLocator.LogicResManager, "RES_SENDING_InvalidMail"), curRecipient.Mail), 
+							MailLogFile.Instance.WriteMessage(string.Format(ResLocator.GetResStr(ResLocator.LogicResManager, "RES_SENDING_InvalidMail"), curMail), 
 								MessageType.Warning);
 
 						if ((diagnosticsInput & TypeOfInfoToWriteInLog.Diagnostics) == TypeOfInfoToWriteInLog.Diagnostics)
@@ -503,8 +504,12 @@ namespace LandaNia.Logic
 								MessageType.Warning);
                         
                         
-						m_AllFailedMails.Add(curRecipient);
-						bool addedToFax = AddRecipientToFaxRecipients(curRecipient);
+						bool addedToFax = false;
+						if (! m_AllFailedMails.Contains(curRecipient)) // test for each recipient only once
+						{
+							m_AllFailedMails.Add(curRecipient);
+							addedToFax = AddRecipientToFaxRecipients(curRecipient);
+						}
 						OnMailRecipientProcessed(new RecipientProcessedEventArgs(false, curRecipient, addedToFax, m_CurMailProcess, 
 							m_CurMailProcess == m_NumOfMailsToBeSend, mailChecker.Exception));
 					}
@@ -523,8 +528,11 @@ namespace LandaNia.Logic
 				{
 					foreach(RecipientWrapper recipient in m_AllMailRecipients)
 					{
-						m_AllFailedMails.Add(recipient.Recipient);
-						AddRecipientToFaxRecipients(recipient.Recipient);						
+						if (! m_AllFailedMails.Contains(recipient.Recipient))
+						{
+							m_AllFailedMails.Add(recipient.Recipient);
+							AddRecipientToFaxRecipients(recipient.Recipient);
+						}
 					}
 				}
 			}
@@ -603,7 +611,8 @@ namespace LandaNia.Logic
 								m_CurMailProcess + m_CurFaxProcess == m_NumOfMailsToBeSend + m_NumOfFaxesToBeSend, err));
 						}
 
-						m_AllFaxRecipients.RemoveAt(i);
+						lock (m_AllFaxRecipients)
+							m_AllFaxRecipients.RemoveAt(i);
 					}
 					Thread.Sleep(20);
 				}
@@ -683,7 +692,8 @@ namespace LandaNia.Logic
 							OnLetterRecipientProcessed(new RecipientProcessedEventArgs(false, curRecipient, false, m_CurLetterProcess, 
 								m_CurLetterProcess + m_CurFaxProcess + m_CurMailProcess == TotalNumberOfItemsToBeSend, err));
 						}
-						m_AllLetterRecipients.RemoveAt(i);
+						lock (m_AllLetterRecipients)
+							m_AllLetterRecipients.RemoveAt(i);
 					}
 
 					Thread.Sleep(20);
@@ -829,6 +839,7 @@ namespace LandaNia.Logic
 					{
                         m_Project.Mail.EndSending();
 
+						m_AllMailRecipients.Clear();
 						OnEmailProcessStopped();
 						mailThread.Abort();
                     }
@@ -954,8 +965,11 @@ namespace LandaNia.Logic
 				{				
 					foreach(RecipientWrapper recipient in m_AllMailRecipients)
 					{
-						m_AllFailedMails.Add(recipient.Recipient);
-						AddRecipientToFaxRecipients(recipient.Recipient);						
+						if (! m_AllFailedMails.Contains(recipient.Recipient))
+						{
+							m_AllFailedMails.Add(recipient.Recipient);
+							AddRecipientToFaxRecipients(recipient.Recipient);
+						}
 					}
 				}
 			}
@@ -1035,7 +1049,8 @@ namespace LandaNia.Logic
 								m_CurMailProcess + m_CurFaxProcess == m_NumOfMailsToBeSend + m_NumOfFaxesToBeSend, err));
 						}
 
-						m_AllFaxRecipients.RemoveAt(i);
+						lock (m_AllFaxRecipients)
+							m_AllFaxRecipients.RemoveAt(i);
 					}
 					Thread.Sleep(20);
 				}
@@ -1109,7 +1124,8 @@ namespace LandaNia.Logic
 							OnLetterRecipientProcessed(new RecipientProcessedEventArgs(false, curRecipient, false, m_CurLetterProcess,
 								m_CurLetterProcess + m_CurFaxProcess + m_CurMailProcess == TotalNumberOfItemsToBeSend, err));
 						}
-						m_AllLetterRecipients.RemoveAt(i);
+						lock (m_AllLetterRecipients)
+							m_AllLetterRecipients.RemoveAt(i);
 					}
 
 					Thread.Sleep(20);
@@ -1169,7 +1185,8 @@ namespace LandaNia.Logic
 						FaxLogFile.Instance.WriteMessage(string.Format(ResLocator.GetResStr(ResLocator.LogicResManager, "RES_SENDING_AddedToFaxRecipients"), 
 							recipient.Name, recipient.LastName));
 
-					m_AllFaxRecipients.Add(new RecipientWrapper(recipient));
+					lock (m_AllFaxRecipients)
+						m_AllFaxRecipients.Add(new RecipientWrapper(recipient));
 					// Raising the totals keeps the done flags and the unsent counts in
 					// SendingFinished in line with the grown queue.
 					m_NumOfFaxesToBeSend++;
@@ -1197,7 +1214,8 @@ namespace LandaNia.Logic
 						LetterLogFile.Instance.WriteMessage(string.Format(ResLocator.GetResStr(ResLocator.LogicResManager, "RES_SENDING_AddedToLetterRecipients"), 
 							recipient.Name, recipient.LastName));
 						
-					m_AllLetterRecipients.Add(new RecipientWrapper(recipient));
+					lock (m_AllLetterRecipients)
+						m_AllLetterRecipients.Add(new RecipientWrapper(recipient));
 					m_NumOfLettersToBePrinted++;
 					m_CountAddedToLetterQueue++;
 
