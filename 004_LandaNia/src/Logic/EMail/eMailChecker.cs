@@ -377,6 +377,8 @@ namespace LandaNia.Logic.EMail
 		private bool CheckRecievedData(StreamReader reader,SMTPResponse expectedMSG)
 		{		
 			string buff = reader.ReadLine();
+			while (buff != null && buff.Length > 3 && buff[3] == '-')
+				buff = reader.ReadLine();
 			// A line shorter than three characters or not numeric throws, and the caller's catch
 			// absorbs it.
 			return ((int.Parse(buff.Substring(0,3)) == (int) expectedMSG));
