@@ -96,6 +96,20 @@ namespace LandaNia.Logic
                     }
                     iCounter++;
                 }
+
+                // Without an exact match, the first entry within the deviation becomes transparent.
+                if (transparentColorIndex == -1)
+                {
+                    for (int i = 0; i < clrPalette.Entries.Length; i++)
+                    {
+                        if (EqualRGB(clrPalette.Entries[i], colorToMakeTransparent, deviation))
+                        {
+                            clrPalette.Entries[i] = Color.FromArgb(0, clrPalette.Entries[i]);
+                            transparentColorIndex = i;
+                            break;
+                        }
+                    }
+                }
             }
 
             // Put our palette to the bitmap
@@ -173,8 +187,8 @@ namespace LandaNia.Logic
         {
             try
             {
-                // The target is removed before saving. Any failure in this method is swallowed and
-                // no file is written.
+                // The target is removed before saving. Any failure in this method is passed on to
+                // the caller.
                 File.Delete(filename);
                 int iWidth;
                 int iHeight;
@@ -238,7 +252,7 @@ namespace LandaNia.Logic
             }
             catch
             {
-
+                throw;
             }
         }
     }
