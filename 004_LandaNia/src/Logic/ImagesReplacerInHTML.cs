@@ -66,7 +66,8 @@ namespace LandaNia.Logic
 			MatchEvaluator evaluator = new MatchEvaluator(ReplaceIMG);
 
 			// here every tag with img is searched
-			string searchPattern = @"<img.*?((alt=""" + altTextOfImg + @""")|(alt='" + altTextOfImg + @"')|(alt=" + altTextOfImg + @")).*?\>";
+			string alt = Regex.Escape(altTextOfImg ?? "");
+			string searchPattern = @"<img[^>]*?((alt=""" + alt + @""")|(alt='" + alt + @"')|(alt=" + alt + @"))[^>]*?\>";
 			m_AdjustedHTML = Regex.Replace(html, searchPattern, evaluator);
 			return;
 		}
@@ -85,15 +86,19 @@ namespace LandaNia.Logic
 
 			if (pos > -1)
 			{
-				int j = HTMLtag.IndexOf(" ", pos);
-				if (j == -1)
+				int valueStart = pos + 4;
+				int j;
+				if (HTMLtag[valueStart] == '"' || HTMLtag[valueStart] == '\'')
+					j = HTMLtag.IndexOf(HTMLtag[valueStart], valueStart + 1) + 1;
+				else
+					j = HTMLtag.IndexOfAny(new char[] { ' ', '\t', '\r', '\n', '>' }, valueStart);
+				if (j <= 0)
 					j = HTMLtag.Length - 1;
 
-				// The search runs from "src=" to the next space, dropping the last character
-				// before it. That is usually the closing quote, which is why the replacement
-				// reopens one.
-				string oldUrl = HTMLtag.Substring(pos, j - pos - 1);
-				HTMLtag = HTMLtag.Replace(oldUrl, "src=\"" + m_PathOfNewImage);
+				// The old value runs from "src=" to the end of the attribute, closing quote
+				// included, and is replaced by a quoted new path.
+				string oldUrl = HTMLtag.Substring(pos, j - pos);
+				HTMLtag = HTMLtag.Replace(oldUrl, "src=\"" + m_PathOfNewImage + "\"");
 			}
 			if (m_KeepAspectRatio)
 			{
