@@ -115,10 +115,11 @@ namespace LandaNia.Logic
 				Point logoLocation = GetLogoLocation( alignment, (Size)banner.Size, logoSize, Offset );
 				// Draw it
 				graphics.DrawImage( logo, new Rectangle ( logoLocation, logoSize ), 0, 0, logo.Width, logo.Height, GraphicsUnit.Pixel );
+				graphics.Dispose();
 			} 
 			catch
 			{
-				// The Graphics object is disposed only when drawing throws, and the partly drawn
+				// The Graphics object is disposed here when drawing throws, and the partly drawn
 				// result is still returned.
 				graphics.Dispose();
 			}
