@@ -122,10 +122,11 @@ namespace LandaNia.Logic
                 // Each logged in account could have one or more.
                 if (MapiNameSpace != null)
                 {
-                    IxsaRex.OUTLOOK9.Interop.MAPIFolder mapiFolder = MapiNameSpace.Folders.GetFirst();
+                    IxsaRex.OUTLOOK9.Interop.Folders rootFolders = MapiNameSpace.Folders;
+                    IxsaRex.OUTLOOK9.Interop.MAPIFolder mapiFolder = rootFolders.GetFirst();
                     // Count bounds the GetFirst/GetNext walk so it stops even if GetNext keeps
                     // returning folders.
-                    int count = MapiNameSpace.Folders.Count;
+                    int count = rootFolders.Count;
                     while(mapiFolder != null && returnValue == null && count > 0)
                     {
                         // This is the user information store (personal folders)
@@ -133,7 +134,7 @@ namespace LandaNia.Logic
                         {
                             returnValue = mapiFolder;
                         }
-                        mapiFolder = MapiNameSpace.Folders.GetNext();
+                        mapiFolder = rootFolders.GetNext();
                         count--;
                     }
                 }
