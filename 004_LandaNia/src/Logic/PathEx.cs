@@ -83,7 +83,7 @@ namespace LandaNia.Logic
         public static bool PathEquals(string path1, string path2)
         {
             // Both files must exist; otherwise the result is false even for identical strings.
-            if (File.Exists(path1) && File.Exists(path2))
+            if (File.Exists(ConvertFromUri2NormalLink(path1)) && File.Exists(ConvertFromUri2NormalLink(path2)))
             {
                 path1 = ConvertFromUri2NormalLink(path1);
                 path2 = ConvertFromUri2NormalLink(path2);
