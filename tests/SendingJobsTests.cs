@@ -290,6 +290,8 @@ namespace LandaNia.Tests
                     Send(main, "rdBtnOnlyFax", Recipient("Carl", "", "0301234"));
                     TabControl logs = (TabControl)Member(main, "tbCrlLogFiles");
                     logs.SelectedTab = (TabPage)Member(main, "tabPageFaxLog");
+                    // A paragraph taller than a page is printed too.
+                    ((RichTextBox)Member(main, "txtFaxLog")).AppendText("\n" + new StringBuilder().Insert(0, "word ", 3000));
                     // The print dialog is answered OK, on the default printer.
                     support.OnDialog = delegate (Form form)
                     {

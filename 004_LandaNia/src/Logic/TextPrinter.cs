@@ -37,9 +37,13 @@ namespace LandaNia.Logic
 		{
 			m_Doc = document;
 			m_LinesOfTextToPrint = textToPrint.Split(new Char[]{'\n'});
+			m_CurLine = 0;
+			m_CurCharIndex = 0;
 			
 			if(m_Doc != null && m_LinesOfTextToPrint != null)
 			{
+				m_Doc.PrintPage -= new PrintPageEventHandler(document_PrintPage);
+				m_Doc.PrintPage -= new PrintPageEventHandler(RichTextFormat_PrintPage);
 				m_Doc.PrintPage += new PrintPageEventHandler(document_PrintPage);
 				// finally print the specified string
 				m_Doc.Print();
@@ -50,10 +54,14 @@ namespace LandaNia.Logic
 		{
 			m_Doc = document;
 			m_RTBox = textBox;
+			m_CurLine = 0;
+			m_CurCharIndex = 0;
 			m_LinesOfTextToPrint = m_RTBox.Lines;
 			
 			if(m_Doc != null)
 			{
+				m_Doc.PrintPage -= new PrintPageEventHandler(document_PrintPage);
+				m_Doc.PrintPage -= new PrintPageEventHandler(RichTextFormat_PrintPage);
 				m_Doc.PrintPage += new PrintPageEventHandler(RichTextFormat_PrintPage);
 				// finally print the specified string
 				m_Doc.Print();
@@ -111,7 +119,7 @@ namespace LandaNia.Logic
                     e.MarginBounds.Width);
 				yPos = topMargin + (count * fontHeight);
 
-                if (stringSize.Height + yPos <= e.MarginBounds.Bottom)
+                if (stringSize.Height + yPos <= e.MarginBounds.Bottom || count == 0)
 				{
 					e.Graphics.DrawString(m_LinesOfTextToPrint[m_CurLine], m_PrintFont, 
 						new SolidBrush(m_RTBox.SelectionColor), 
