@@ -80,6 +80,7 @@ namespace LandaNia
             // the mail.
             cmbAccounts.SelectedItem = (Data.EmailAccount)((LandaNia.Data.Mail)this.Document).EmailAccount;
             this.txtSubject.Text = this.Document.Subject;
+            ShowAttachements(((Data.Mail)this.Document).Attachements);
         }
 
         protected override void OnDocumentEditorChanged()
