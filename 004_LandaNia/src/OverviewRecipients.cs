@@ -43,6 +43,7 @@ namespace LandaNia
 
 		private Hashtable checkedItems = new Hashtable();
 		private bool m_ShowOnlyActiveCus;
+		private bool m_CanChangeMapping = true;
 
 		public OverviewRecipients( DataLoaderAndMapper dataLoader )
 		{
@@ -91,6 +92,7 @@ namespace LandaNia
 				if ( !tempCus.CanChangeMapping )
 				{
 					this.btnChangeMapping.Enabled = false;
+					m_CanChangeMapping = false;
 				}
 
 			}
@@ -631,7 +633,7 @@ namespace LandaNia
 			this.pnlFilter.Enabled = !chkShowOnlySelectedRecipients.Checked;
 			this.btnFilter.Enabled = !chkShowOnlySelectedRecipients.Checked;
 			this.btnClearFilter.Enabled = !chkShowOnlySelectedRecipients.Checked;
-			this.btnChangeMapping.Enabled = !chkShowOnlySelectedRecipients.Checked;
+			this.btnChangeMapping.Enabled = !chkShowOnlySelectedRecipients.Checked && m_CanChangeMapping;
 			this.btnDeselectAll.Enabled = !chkShowOnlySelectedRecipients.Checked;
 			this.btnSelectAll.Enabled = !chkShowOnlySelectedRecipients.Checked;
 
