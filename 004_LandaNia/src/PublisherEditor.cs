@@ -45,6 +45,7 @@ namespace LandaNia
   private string m_FileLoaded = "";
   private string m_State = "unitialised";
   private string m_EditValue = null;
+  private bool m_EditValueFiltered = false;
   /// <summary>
   /// Holds every hosted application instance, shared across all editors in the process.
   /// </summary>
@@ -295,7 +296,7 @@ namespace LandaNia
     User32.CREATESTRUCTW b = (User32.CREATESTRUCTW) Marshal.PtrToStructure(a.lpcs, typeof( User32.CREATESTRUCTW ));
 
     System.Text.StringBuilder sb = new System.Text.StringBuilder(255);
-    User32.GetClassName(wParam, sb, sb.Length);
+    User32.GetClassName(wParam, sb, sb.Capacity);
     if (sb.ToString() == "#32770") 
     {
      handle = User32.GetDlgItem(wParam, 200888);
@@ -454,10 +455,10 @@ namespace LandaNia
    
     if (m_PubApp == null) return;
     m_DeActivateEvents = true;
-    m_PubDoc.Close();
+    if (m_PubDoc != null) m_PubDoc.Close();
     m_PubApp.Quit();
 
-    Helpers.ReleaseComObject(m_PubDoc);
+    if (m_PubDoc != null) Helpers.ReleaseComObject(m_PubDoc);
     Helpers.ReleaseComObject(m_PubApp);
 
     m_DeActivateEvents = false;
@@ -722,7 +723,7 @@ namespace LandaNia
    {
     // The saved HTML is cached and rebuilt only when the undo count has changed or the cache has
     // been cleared. An edit that leaves the undo count unchanged therefore returns stale text.
-    if (m_PrevUndoActions != m_PubDoc.UndoActionsAvailable || m_EditValue == null)
+    if (m_PrevUndoActions != m_PubDoc.UndoActionsAvailable || m_EditValue == null || m_EditValueFiltered != filteredHTML)
     {
      object tempFile = m_TempSaveName;
      // A name is picked once and reused. A candidate is rejected while more than one file already
@@ -777,6 +778,7 @@ namespace LandaNia
      }
 
      m_PrevUndoActions = m_PubDoc.UndoActionsAvailable;
+     m_EditValueFiltered = filteredHTML;
      return m_EditValue;          
     }
     else return m_EditValue;
