@@ -328,6 +328,7 @@ namespace LandaNia.UI
 			protected override void OnControlRemoved(ControlEventArgs e)
 			{
 				this.CheckSize();
+				this.UpdatePositionOfCtrls();
 				base.OnControlRemoved (e);
 			}
 			#region Collection events
