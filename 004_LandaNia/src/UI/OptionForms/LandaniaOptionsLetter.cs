@@ -303,6 +303,7 @@ namespace LandaNia.UI.OptionForms
 				// Items.Clear drops the selection. It is restored afterwards. If the stored
 				// printer is not installed, nothing ends up selected.
 				object tmpSelectedValue = this.cmbAllPrinters.SelectedItem;
+				this.cmbAllPrinters.SelectedIndexChanged -= new System.EventHandler(this.cmbAllPrinters_SelectedIndexChanged);
 				this.cmbAllPrinters.Items.Clear();
 				System.Collections.Specialized.StringCollection allPrinters =PrintInformation.InstalledPrinters();
 				foreach (string str in allPrinters)
@@ -310,6 +311,7 @@ namespace LandaNia.UI.OptionForms
 					this.cmbAllPrinters.Items.Add(str);
 				}
 				this.cmbAllPrinters.SelectedItem = tmpSelectedValue;
+				this.cmbAllPrinters.SelectedIndexChanged += new System.EventHandler(this.cmbAllPrinters_SelectedIndexChanged);
 				m_CMBPrintersFilled = true;
 			}
 		}
