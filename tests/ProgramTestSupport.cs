@@ -131,10 +131,10 @@ namespace LandaNia.Tests
         }
 
         /// <summary>
-        /// Goes through the setup wizard as a user does, entering an e-mail account on its page,
-        /// and finishes it.
+        /// Goes through the setup wizard as a user does, entering an e-mail account on its page
+        /// and the zip code, if given, on the company page, and finishes it.
         /// </summary>
-        public static bool FinishWizard(Form wizard)
+        public static bool FinishWizard(Form wizard, string zipCode = null)
         {
             Control steps = (Control)Field(wizard, "wizardFormInitialSetup");
             PropertyInfo index = steps.GetType().GetProperty("PageIndex");
@@ -147,6 +147,8 @@ namespace LandaNia.Tests
                     ((TextBox)Field(wizard, "txtEmailProfileName")).Text = "Start test account";
                     ((TextBox)Field(wizard, "txtFromEmail")).Text = "start@example.com";
                 }
+                if (zipCode != null && pages[(int)index.GetValue(steps, null)] == Field(wizard, "wizardPageCompanyInfo"))
+                    ((TextBox)Field(wizard, "txtCompanyZipcode")).Text = zipCode;
                 next.PerformClick();
             }
             ((Button)steps.Controls.Find("btnFinish", true)[0]).PerformClick();

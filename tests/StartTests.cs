@@ -43,7 +43,8 @@ namespace LandaNia.Tests
                     if (form.GetType().Name != "InitialStartupWizard")
                         return false;
                     wizard = true;
-                    return ProgramTestSupport.FinishWizard(form);
+                    // A zip code with letters does not stop the wizard from saving.
+                    return ProgramTestSupport.FinishWizard(form, "B-1000");
                 };
                 program.RunProgram(new string[0], main =>
                 {

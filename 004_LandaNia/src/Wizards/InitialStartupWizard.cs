@@ -198,8 +198,11 @@ namespace LandaNia.Wizards
 			txtCompanyState.Visible = m_Account.HasExtendedAddressInfo;
 			txtCompanyZipCodeExtra.Visible = m_Account.HasExtendedAddressInfo;
 			lblZipcodeExtra.Visible = m_Account.HasExtendedAddressInfo;
-			txtCompanyState.Text = "";
-			txtCompanyZipCodeExtra.Text = "";
+			if (!m_Account.HasExtendedAddressInfo)
+			{
+				txtCompanyState.Text = "";
+				txtCompanyZipCodeExtra.Text = "";
+			}
 		}
 
 		private void ShowCompanyInfo()
@@ -370,7 +373,7 @@ namespace LandaNia.Wizards
 			}
 			if (page == wizardPageEmailAccount)
 			{
-				if ((m_DefaultEmailAccount == null && txtEmailProfileName.Text != null) || m_DefaultEmailAccount != null)
+				if ((m_DefaultEmailAccount == null && txtEmailProfileName.Text.Trim() != "") || m_DefaultEmailAccount != null)
 					m_EmailAccountChanged = true;
 			}
 			if (page == wizardPageGeneral)
@@ -399,9 +402,13 @@ namespace LandaNia.Wizards
 			m_Account.CompanyName = txtCompanyName.Text;
 			m_Account.VAT = txtCompanyVAT.Text;
 			m_Account.CompanyAddress = txtCompanyAddress.Text;
-			// An empty zip code is stored as 0. Non-numeric text makes double.Parse throw a
-			// FormatException, and parsing follows the current culture.
-			m_Account.CompanyZipCode = txtCompanyZipcode.Text != "" ? double.Parse(txtCompanyZipcode.Text):0;
+			// An empty zip code is stored as 0. Non-numeric text keeps the stored zip code, and
+			// parsing follows the current culture.
+			double zipCode;
+			if (double.TryParse(txtCompanyZipcode.Text, out zipCode))
+				m_Account.CompanyZipCode = zipCode;
+			else if (txtCompanyZipcode.Text == "")
+				m_Account.CompanyZipCode = 0;
 			m_Account.CompanyCity = txtCompanyCity.Text;
 			m_Account.CompanyPhone = txtCompanyPhone.Text;
 			m_Account.CompanyFax = txtCompanyFax.Text;
@@ -412,7 +419,11 @@ namespace LandaNia.Wizards
 				m_Account.CompanyCountry = ((ListItem)cmbCompanyCountries.SelectedItem).Value.ToString();
 			if (m_Account.HasExtendedAddressInfo)
 			{
-				m_Account.CompanyZipCodeExtra = txtCompanyZipCodeExtra.Text != "" ? double.Parse(txtCompanyZipCodeExtra.Text):0;
+				double zipCodeExtra;
+				if (double.TryParse(txtCompanyZipCodeExtra.Text, out zipCodeExtra))
+					m_Account.CompanyZipCodeExtra = zipCodeExtra;
+				else if (txtCompanyZipCodeExtra.Text == "")
+					m_Account.CompanyZipCodeExtra = 0;
 				m_Account.CompanyState = txtCompanyState.Text;
 			}
 			// A new account is not yet in the collection, so it is added before saving through it.
