@@ -205,7 +205,8 @@ namespace LandaNia
         object opt1 = (object)Word.WdSaveOptions.wdDoNotSaveChanges;
         object opt2 = (object)Word.WdOriginalFormat.wdOriginalDocumentFormat;
         // Changes are discarded; the content is only kept through the HTML export in GetEditValue.
-        WordDocument.Close(ref opt1, ref opt2, ref oMissing);
+        if (WordDocument != null)
+          WordDocument.Close(ref opt1, ref opt2, ref oMissing);
         WordApplication.Quit(ref opt1, ref opt2, ref oMissing);
         LandaNia.Logic.Helpers.ReleaseComObject(WordDocument);
         LandaNia.Logic.Helpers.ReleaseComObject(WordApplication);
@@ -411,9 +412,16 @@ namespace LandaNia
 		{
 			while(true)
 			{
-        // GetActiveObject throws when no Word instance is running, and that throw is outside the
-        // try.
-        Word.Application app = (Word.Application)System.Runtime.InteropServices.Marshal.GetActiveObject("Word.Application");
+        // GetActiveObject throws when no Word instance is running; that throw is caught and the
+        // poll is skipped.
+        Word.Application app = null;
+        try
+        {
+          app = (Word.Application)System.Runtime.InteropServices.Marshal.GetActiveObject("Word.Application");
+        }
+        catch
+        {
+        }
 				if(app != null)
 				{
 					try
