@@ -182,9 +182,9 @@ namespace LandaNia
           System.IO.File.Delete(tmpFile);
 
           string path = System.IO.Path.Combine(fileinfo.DirectoryName, System.IO.Path.GetFileNameWithoutExtension(fileinfo.FullName));
-          string curPath = fileinfo.Name;
+          string curPath = System.IO.Path.GetFileNameWithoutExtension(fileinfo.Name);
           // Relative links to the "<name>_files/" folder become absolute. For a save to
-          // C:\T\a.tmp, "a.tmp_files/" becomes "C:\T\a_files\".
+          // C:\T\a.tmp, "a_files/" becomes "C:\T\a_files\".
           m_EditValue = m_EditValue.Replace(curPath + "_files/", path + "_files\\");
 
           curPath = System.IO.Path.GetDirectoryName(this.GetPathFromWichDocumentLoaded());
