@@ -16,9 +16,9 @@ namespace LandaNia
 	/// </summary>
 	public class FullHTMLEditor : System.Windows.Forms.UserControl, System.Windows.Forms.IMessageFilter, LandaNia.Logic.IEditor
 	{
-		protected static int KEYDOWN = 0x102;
-		protected static int KEYUP = 0x101;
-		protected static int KEYPRESS = 0x100;
+		protected static int WM_CHAR = 0x102;
+		protected static int WM_KEYUP = 0x101;
+		protected static int WM_KEYDOWN = 0x100;
 		/// <summary>
 		/// Character code produced by Ctrl+S; PreFilterMessage compares the message wParam with it.
 		/// </summary>
@@ -739,7 +739,7 @@ namespace LandaNia
 			// The message is passed on in every case, because the method always returns false. It
 			// only raises SaveDocument when the key value is 19, the character code Ctrl+S
 			// produces, and the HTML editor is the active control.
-			if(m.Msg == FullHTMLEditor.KEYDOWN)
+			if(m.Msg == FullHTMLEditor.WM_CHAR)
 			{
 				if(m.WParam.ToInt32() == FullHTMLEditor.Ctrl_With_Key_S && this.ActiveControl == this.htmlEditor)
 				{

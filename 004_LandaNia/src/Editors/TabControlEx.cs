@@ -18,9 +18,9 @@ namespace LandaNia.Editors
         /// <summary>
         /// Windows message codes compared against the message number.
         /// </summary>
-        protected static int KEYDOWN = 0x0102;
-        protected static int KEYUP = 0x0101;
-        protected static int KEYPRESS = 0x0100;
+        protected static int WM_CHAR = 0x0102;
+        protected static int WM_KEYUP = 0x0101;
+        protected static int WM_KEYDOWN = 0x0100;
 
         //the tab is locked or not
         private bool m_SelectedTabLocked = false;
