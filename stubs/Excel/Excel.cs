@@ -1,5 +1,5 @@
 // Stand-in for Excel's Application, ApplicationClass, Workbooks, Workbook, Sheets, _Worksheet, Range
-// and the Xl* enums the program passes (IxsaRex.Excel9.Interop; the six enums of 002 are compiled
+// and the Xl* enums the program passes (IxsaRex.Excel9.Interop; the six enums of ../IxsaRex.Excel9.Interop are compiled
 // into the program). Workbooks live in memory; SaveAs writes a sheet as tab-separated text,
 // making the file's folder.
 using System;

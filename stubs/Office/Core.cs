@@ -1,4 +1,4 @@
-// Stand-in for the Microsoft.Office.Core enums that the Publisher type library (001's ShapeRange)
+// Stand-in for the Microsoft.Office.Core enums that the Publisher type library (the older import's ShapeRange)
 // names in its signatures. Nothing in the program calls those members, so the enums carry no values.
 namespace Microsoft.Office.Core
 {

@@ -1,5 +1,5 @@
 // Stand-in for Publisher's Application, ApplicationClass, its events (ApplicationEvents_Event),
-// Documents, Window and the program settings object (001's Options) (Microsoft.Office.Interop.Publisher).
+// Documents, Window and the program settings object (the older import's Options) (Microsoft.Office.Interop.Publisher).
 // It runs in this process; its window is a hidden control that takes paste and undo messages.
 using System;
 using System.Collections;
@@ -227,7 +227,7 @@ namespace Microsoft.Office.Interop.Publisher
 		}
 	}
 
-	/// <summary>The program settings (001's Options), kept for the life of the instance.</summary>
+	/// <summary>The program settings (the older import's Options), kept for the life of the instance.</summary>
 	internal class ApplicationOptions : Options
 	{
 		private Application m_Application;

@@ -1,6 +1,6 @@
-// Stand-in for the part of the Publisher type library import that 001's ApplicationEvents_SinkHelper
-// lacks: the application events that 003's newer ApplicationEvents interface adds (print, catalog
-// and further mail merge events), forwarded to their handlers like 001's own.
+// Stand-in for the part of the Publisher type library import that the older import's ApplicationEvents_SinkHelper
+// lacks: the application events that the newer import's ApplicationEvents interface adds (print, catalog
+// and further mail merge events), forwarded to their handlers like the older import's own.
 namespace Microsoft.Office.Interop.Publisher
 {
 	public sealed partial class ApplicationEvents_SinkHelper

@@ -1,5 +1,5 @@
 // Stand-in for the Publisher type library's document event interface and its handler delegates
-// (Microsoft.Office.Interop.Publisher), which 001's DocumentEvents_SinkHelper implements and holds.
+// (Microsoft.Office.Interop.Publisher), which the older import's DocumentEvents_SinkHelper implements and holds.
 namespace Microsoft.Office.Interop.Publisher
 {
 	public interface DocumentEvents
@@ -21,6 +21,6 @@ namespace Microsoft.Office.Interop.Publisher
 	public delegate void DocumentEvents_UndoEventHandler();
 	public delegate void DocumentEvents_RedoEventHandler();
 
-	/// <summary>003 has a handler delegate for each application event but this one.</summary>
+	/// <summary>The newer import has a handler delegate for each application event but this one.</summary>
 	public delegate void ApplicationEvents_MailMergeGenerateBarcodeEventHandler(Document Doc, ref string bstrString);
 }

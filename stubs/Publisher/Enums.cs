@@ -1,5 +1,5 @@
 // Stand-in for the Publisher type library's Pb* enums (Microsoft.Office.Interop.Publisher): the
-// values the program passes or reads; the enums that only 001's signatures name carry none.
+// values the program passes or reads; the enums that only the older import's signatures name carry none.
 namespace Microsoft.Office.Interop.Publisher
 {
 	public enum PbSaveOptions

@@ -1,4 +1,4 @@
-// Stand-in for the Publisher type library's interfaces that 001's ShapeRange and 003's
+// Stand-in for the Publisher type library's interfaces that the older import's ShapeRange and the newer import's
 // ApplicationEvents name in their signatures (Microsoft.Office.Interop.Publisher). Nothing in the
 // program reaches them, so they have no members.
 namespace Microsoft.Office.Interop.Publisher
