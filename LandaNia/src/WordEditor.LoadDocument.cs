@@ -29,8 +29,8 @@ namespace LandaNia
         object missing = null;
         if (WordDocument != null)
         {
-          object doNotSave = (object)Word.WdSaveOptions.wdDoNotSaveChanges;
-          object originalFormat = (object)Word.WdOriginalFormat.wdOriginalDocumentFormat;
+          object doNotSave = Word.WdSaveOptions.wdDoNotSaveChanges;
+          object originalFormat = Word.WdOriginalFormat.wdOriginalDocumentFormat;
           WordDocument.Close(ref doNotSave, ref originalFormat, ref missing);
           WordDocument = null;
         }

@@ -202,8 +202,8 @@ namespace LandaNia
         // The flag is set before Close so OnClose lets the close through instead of cancelling it.
         deactivateevents = true;
         object oMissing = null;
-        object opt1 = (object)Word.WdSaveOptions.wdDoNotSaveChanges;
-        object opt2 = (object)Word.WdOriginalFormat.wdOriginalDocumentFormat;
+        object opt1 = Word.WdSaveOptions.wdDoNotSaveChanges;
+        object opt2 = Word.WdOriginalFormat.wdOriginalDocumentFormat;
         // Changes are discarded; the content is only kept through the HTML export in GetEditValue.
         if (WordDocument != null)
           WordDocument.Close(ref opt1, ref opt2, ref oMissing);
@@ -243,8 +243,8 @@ namespace LandaNia
 			if(!deactivateevents)
 			{
 				deactivateevents = true;
-				object opt1 = (object)Word.WdSaveOptions.wdDoNotSaveChanges;
-				object opt2 = (object)Word.WdOriginalFormat.wdOriginalDocumentFormat;
+				object opt1 = Word.WdSaveOptions.wdDoNotSaveChanges;
+				object opt2 = Word.WdOriginalFormat.wdOriginalDocumentFormat;
 				object val = null;
 				// The arguments are passed positionally in Close's order: save option, then
 				// original format, then route document.

@@ -627,7 +627,7 @@ namespace LandaNia
           // front of the selection instead of replacing it.
           if (WordApplication.Options.ReplaceSelection)
           {
-            object arg = (object)Word.WdCollapseDirection.wdCollapseStart;
+            object arg = Word.WdCollapseDirection.wdCollapseStart;
             selection.Collapse(ref arg);
           }
           selection.TypeText(text);

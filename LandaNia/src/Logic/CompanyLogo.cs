@@ -202,8 +202,7 @@ namespace LandaNia.Logic
 			{
 				// For example, red 255, green 128 and blue 0 give "rgb(255,128,0)"; alpha is not
 				// written.
-				string sClr = "rgb(" + clr.R.ToString() + "," + clr.G.ToString() + "," + clr.B.ToString() + ")";
-				return sClr;
+				return "rgb(" + clr.R.ToString() + "," + clr.G.ToString() + "," + clr.B.ToString() + ")";
 			}
 			else
 			{

@@ -411,8 +411,7 @@ namespace LandaNia.Logic
 			// Any "(format)" given in the placeholder is applied to the value, and the text from
 			// the "&amp;" markers is wrapped around it.
 			String newFormat = FieldFormatProvider.FormatObject(newFieldValue, formatOfField);
-			String newText = preText + newFormat + postText;
-			return newText;
+			return preText + newFormat + postText;
 		}
 		#endregion
 

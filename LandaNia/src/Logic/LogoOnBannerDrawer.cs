@@ -112,7 +112,7 @@ namespace LandaNia.Logic
 				// example, a 400x100 banner gives a 380x80 box.
 				Size logoSize = LandaNia.Imaging.ImageFunctions.GetScaledImageSize( new Size ( banner.Width - 2 * Offset,  banner.Height - 2 * Offset), logo.Size );
 				// Get the logo's location
-				Point logoLocation = GetLogoLocation( alignment, (Size)banner.Size, logoSize, Offset );
+				Point logoLocation = GetLogoLocation( alignment, banner.Size, logoSize, Offset );
 				// Draw it
 				graphics.DrawImage( logo, new Rectangle ( logoLocation, logoSize ), 0, 0, logo.Width, logo.Height, GraphicsUnit.Pixel );
 				graphics.Dispose();

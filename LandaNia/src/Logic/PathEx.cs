@@ -105,8 +105,7 @@ namespace LandaNia.Logic
                 // Relative paths and plain strings that are not URIs fall back to the input
                 // unchanged.
                 Uri myLink = new Uri(uriLink);
-                string localPath = myLink.LocalPath;
-                return localPath;
+                return myLink.LocalPath;
             }
             catch (Exception)
             {

@@ -94,7 +94,7 @@ namespace LandaNia.Logic
                 String fullPrinterName = obj.Properties["Name"].Value.ToString();
                 // Win32_PrintJob names look like "Printer, 12"; the part before the first comma is
                 // the printer name.
-                string currPrinterName = fullPrinterName.Split(Convert.ToChar(","))[0];
+                string currPrinterName = fullPrinterName.Split(',')[0];
 
                 string currPrintJobName = obj.Properties["Document"].Value.ToString();
 
