@@ -127,10 +127,6 @@ namespace LandaNia.Data
 			{
 				buffer.WriteTo(stream);
 			}
-			catch
-			{
-				throw;
-			}
 			finally
 			{
 				stream.Close();

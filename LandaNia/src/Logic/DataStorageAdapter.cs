@@ -111,10 +111,6 @@ namespace LandaNia.Logic
                 command.Parameters.AddWithValue("@value", value.ToString());
                 command.ExecuteNonQuery();
             }
-            catch
-            {
-                throw;
-            }
             finally
             {
                 if (connection != null)
