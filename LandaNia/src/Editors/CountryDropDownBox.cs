@@ -33,8 +33,6 @@ namespace LandaNia.Editors
 
         #region Text
 
-        private string m_Text;
-
         [Category("Appearance"),
         DefaultValue(""),
         Bindable(true)]
