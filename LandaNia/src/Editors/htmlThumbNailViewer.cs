@@ -54,18 +54,16 @@ namespace LandaNia.Editors
 
                 // No snapshot (the page could not be drawn) leaves the thumbnail blank.
                 Bitmap[] bmps = bmp == null ? new Bitmap[0] : LandaNia.Imaging.ImageFunctions.SplitImageIntoPages(5,5,5,5,bmp,105,105);
-                Bitmap shown = bmps.Length > 0 ? bmps[0] : null;
+                // The pages are new bitmaps: the first is shown, the rest and the snapshot go.
                 if (bmps.Length >0)
                 {
                     Image oldImage = picThumbNail.Image;
-			        picThumbNail.Image =  bmps[0];
-                    if (oldImage != null && oldImage != shown) oldImage.Dispose();
+                    picThumbNail.Image =  bmps[0];
+                    if (oldImage != null) oldImage.Dispose();
                 }
                 for (int i = 1; i < bmps.Length; i++)
-                {
-                    if (bmps[i] != null && bmps[i] != shown && bmps[i] != bmp) bmps[i].Dispose();
-                }
-                if (bmp != null && bmp != shown) bmp.Dispose();
+                    bmps[i].Dispose();
+                if (bmp != null) bmp.Dispose();
             }
         }
 
