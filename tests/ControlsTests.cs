@@ -48,6 +48,12 @@ namespace LandaNia.Tests
                 Find(form, "txtCompanyName").Text = "Acme";
                 Click(wizard, "btnNext");
                 Assert.Equal(2, wizard.PageIndex);
+
+                // Listing country names, the country box gives each item its name as value.
+                CountryDropDownBox countries = (CountryDropDownBox)Find(form, "cmbCompanyCountries");
+                countries.TypeInList = CountryDropDownBox.ValueListChoice.CountryNames;
+                ListItem last = (ListItem)countries.Items[countries.Items.Count - 1];
+                Assert.Equal(last.Text, last.Value);
             }
         }
 

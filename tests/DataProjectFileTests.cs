@@ -74,6 +74,10 @@ namespace LandaNia.Tests
                 {
                     Assert.Same(loaded.Filters, filter.Parent);
                 }
+                // A file naming a type that no project holds is not opened.
+                inGent.ValueToCompare = new Version(1, 0);
+                project.Save("foreign" + ProjectFile.EXTENSION);
+                Assert.Null(ProjectFile.Load("foreign" + ProjectFile.EXTENSION));
             }
             finally
             {

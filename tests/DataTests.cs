@@ -42,6 +42,22 @@ namespace LandaNia.Tests
             // Every customer has its own copy of the fields.
             customer.Fields["City"].Value = "Gent";
             Assert.Null(new Customer().Fields["City"].Value);
+
+            // An address marked for both picture and HTML mail is still sent to.
+            LandaniaPreferences preferences = LandaniaPreferences.Instance;
+            preferences.PictureEmailParameters.Add("/picture");
+            preferences.HTMLEmailParameters.Add("/html");
+            try
+            {
+                customer.Fields["Mail"].Value = "ann@example.org /picture /html";
+                customer.CheckFields();
+                Assert.True(customer.SendToThisCustomer);
+            }
+            finally
+            {
+                preferences.PictureEmailParameters.Remove("/picture");
+                preferences.HTMLEmailParameters.Remove("/html");
+            }
         }
 
         [Fact]
@@ -71,6 +87,14 @@ namespace LandaNia.Tests
             afterBert.OperatorType = OperatorType.Greater;
             afterBert.ValueToCompare = "Bert";
             Assert.Equal(new Customer[] { cleo }, Items(afterBert.StartFiltering(all)));
+
+            // Besides "?" and "*", a typed pattern's characters stand for themselves.
+            Customer dirk = MakeCustomer("Dirk (B)", "Gent");
+            all.Add(dirk);
+            Filter likeBracket = new Filter(anna.Fields["Name"]);
+            likeBracket.OperatorType = OperatorType.RegEx;
+            likeBracket.ValueToCompare = "(B*";
+            Assert.Equal(new Customer[] { dirk }, Items(likeBracket.StartFiltering(all)));
         }
 
         [Fact]

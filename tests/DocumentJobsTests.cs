@@ -68,17 +68,7 @@ namespace LandaNia.Tests
         /// <summary>Answers the next file dialog of the program with path (Open/Save pressed).</summary>
         static void AnswerFileDialog(ProgramTestSupport p, string path)
         {
-            Answer(p, form =>
-            {
-                FieldInfo owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-                FileDialog dialog = owner == null ? null : owner.GetValue(form) as FileDialog;
-                if (dialog == null)
-                    return false;
-                ((ComboBox)FindField(typeof(FileDialog), "fileNameComboBox").GetValue(dialog)).Text = path;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(dialog, new object[] { dialog, EventArgs.Empty });
-                return true;
-            });
+            Answer(p, form => ProgramTestSupport.FillFileDialog(form, path));
         }
 
         /// <summary>Answers the next colour, font or other common dialog with OK after fill set it.</summary>
@@ -427,6 +417,7 @@ namespace LandaNia.Tests
             {
                 EmailAccountCollection.Instance = (EmailAccountCollection)typeof(EmailAccountCollection).GetMethod("GetEmailAccounts",
                     BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                string accountName = "News desk " + Guid.NewGuid().ToString("N").Substring(0, 6);
                 WithMain(p, main =>
                 {
                     Editor(main, "mailEditor", "tabPageMail");
@@ -435,7 +426,6 @@ namespace LandaNia.Tests
                     Click(header, "txtSubject_Leave");
                     Assert.Equal("Spring offer", Project(main).Mail.Subject);
 
-                    string accountName = "News desk " + Guid.NewGuid().ToString("N").Substring(0, 6);
                     Answer(p, f =>
                     {
                         if (!(f is EmailAccountsOverviewFRM))
@@ -452,6 +442,12 @@ namespace LandaNia.Tests
                     Assert.NotNull(EmailAccountCollection.Instance.GetAccountWithName(accountName));
 
                 });
+                // Cleared accounts are out of the collection, so the last default can be unset.
+                EmailAccount added = EmailAccountCollection.Instance.GetAccountWithName(accountName);
+                added.Default = true;
+                EmailAccountCollection.Instance.Clear();
+                added.Default = false;
+                Assert.False(added.Default);
             }
         }
 
@@ -603,9 +599,12 @@ namespace LandaNia.Tests
                             }
                         Assert.Equal(new[] { "LandaniaOptionsEMail", "LandaniaOptionsLetter", "LandaniaOptionsMailAnalyse", "LandaniaOptionsBouncedEmails" }, pages.ToArray());
 
-                        p.OnDialog = null;
+                        p.OnDialog = f => f is LandaNia.Wizards.InitialStartupWizard && ProgramTestSupport.FinishWizard(f, "01000");
                         Click(main, "mnuItemRunWizard_Click");
                         Assert.Contains(p.Dialogs, d => d.StartsWith("InitialStartupWizard"));
+                        // The company's zip code keeps its leading zero.
+                        Assert.Equal("01000", CompanyAccountCollection.Instance.GetDefaultCompanyAccount().CompanyZipCode);
+                        p.OnDialog = null;
                         Click(main, "mnuAbout_Click");
                         Assert.Contains(p.Dialogs, d => d.StartsWith("About"));
 

@@ -38,6 +38,16 @@ namespace LandaNia.Tests
                 {
                     LandaniaPreferences prefs = LandaniaPreferences.Instance;
                     bool original = prefs.SendFaxWhenMailFails;
+                    // Cancel restores them also before they were ever saved.
+                    File.Delete(LandaniaPreferences.Path);
+                    prefs.MaxNumOfEmailsInBCC = 7;
+                    using (LandaniaOptionsFRM frm = new LandaniaOptionsFRM(null))
+                    {
+                        frm.Show();
+                        prefs.MaxNumOfEmailsInBCC = 8;
+                        frm.CancelButton.PerformClick();
+                    }
+                    Assert.Equal(7, prefs.MaxNumOfEmailsInBCC);
                     using (LandaniaOptionsFRM frm = new LandaniaOptionsFRM(null))
                     {
                         frm.Show();

@@ -155,6 +155,19 @@ namespace LandaNia.Tests
             return true;
         }
 
+        /// <summary>Fills a file dialog of the program with path and presses Open/Save; false for other forms.</summary>
+        public static bool FillFileDialog(Form form, string path)
+        {
+            FieldInfo owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+            FileDialog dialog = owner == null ? null : owner.GetValue(form) as FileDialog;
+            if (dialog == null)
+                return false;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
+            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+            return true;
+        }
+
         /// <summary>The text of a message box, null for other forms.</summary>
         public static string MessageText(Form form)
         {

@@ -623,7 +623,7 @@ namespace LandaNia.Tests
                         onlySelected.Checked = false;
                         FilterOverview filters = Get<FilterOverview>(f, "FiltersOverview");
                         FieldCollection fields = Get<DataLoaderAndMapper>(f, "m_DataLoader").FieldsAvailableInSource;
-                        SetFilter(filters, 0, fields["LastName"], OperatorType.RegEx, "^J");
+                        SetFilter(filters, 0, fields["LastName"], OperatorType.RegEx, "J*");
                         // The first row's column, operator and value boxes show inside the filter editor, for the mouse.
                         FilterLeaf leaf = (FilterLeaf)Get<LandaNia.Editors.ComponentOverviewer.Components>(filters, "filterComponents").ComponentChildren[0];
                         Func<Control, bool> shown = c => filters.RectangleToScreen(filters.ClientRectangle).Contains(c.RectangleToScreen(c.ClientRectangle));
@@ -697,15 +697,16 @@ namespace LandaNia.Tests
             string db = MakeDatabase(Table);
             string pdfs = ProgramTestSupport.CupsPdfFolder;
             DateTime started = DateTime.Now.AddSeconds(-1);
-            // The file the program names (c:\contacts.xls); under Mono in a folder "c:" of the working directory, which saving makes.
-            string excel = Path.GetFullPath(@"c:\contacts.xls");
-            bool madeFolder = !Directory.Exists(Path.GetDirectoryName(excel));
+            // The file picked in the save dialog.
+            string excel = Path.Combine(Path.GetTempPath(), "contacts-" + Guid.NewGuid().ToString("N") + ".xls");
             try
             {
                 using (ProgramTestSupport p = new ProgramTestSupport(false))
                 {
                     p.OnDialog = f =>
                     {
+                        if (ProgramTestSupport.FillFileDialog(f, excel))
+                            return true;
                         if (f is OverviewRecipients)
                         {
                             // Bob is unchecked: only Ann is saved.
@@ -743,8 +744,6 @@ namespace LandaNia.Tests
             finally
             {
                 File.Delete(excel);
-                if (madeFolder)
-                    Directory.Delete(Path.GetDirectoryName(excel));
                 DropDatabase(db);
             }
         }

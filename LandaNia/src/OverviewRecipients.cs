@@ -776,8 +776,16 @@ namespace LandaNia
 					exportCollection.Add( cus );
 				}
 			}
-			// Only ticked customers are exported, with every field the source provides.
-			LandaNia.Logic.CustomerSaver.SaveToExcel( @"c:\contacts.xls" , exportCollection, m_DataLoader.FieldsAvailableInSource );				
+			// Only ticked customers are exported, with every field the source provides, to the
+			// file the user picks.
+			using (SaveFileDialog saveExcel = new SaveFileDialog())
+			{
+				saveExcel.Filter = "Excel files (*.xls)|*.xls";
+				saveExcel.InitialDirectory = GlobalVariables.LANDANIA_USERDOCUMENTS_FILES;
+				saveExcel.FileName = "contacts.xls";
+				if (saveExcel.ShowDialog(this) == DialogResult.OK)
+					LandaNia.Logic.CustomerSaver.SaveToExcel( saveExcel.FileName , exportCollection, m_DataLoader.FieldsAvailableInSource );
+			}
 		}
 
 		#region Windows Form Designer generated code

@@ -96,7 +96,7 @@ namespace LandaNia.Data
 
 
 		[Title("LandaNia.Localization.Strings-Data","RES_COMPANY_ZIPCODE")]
-		public virtual double CompanyZipCode
+		public virtual string CompanyZipCode
 		{
 			get { return m_ZipCode; }
 			set { m_ZipCode = value; }
@@ -104,7 +104,7 @@ namespace LandaNia.Data
 		
 		
 		[System.ComponentModel.Browsable(false)]
-		public double CompanyZipCodeExtra
+		public string CompanyZipCodeExtra
 		{
 			get { return m_ZipCodeExtra; } 
 			set { m_ZipCodeExtra = value; }
@@ -116,12 +116,12 @@ namespace LandaNia.Data
 		{
 			get 
 			{
-				// Example: zip 12345 with extra 6789 gives "12345-6789"; with extra 0 only "12345"
+				// Example: zip 02345 with extra 0789 gives "02345-0789"; with no extra only "02345"
 				// is returned.
-				if (CompanyZipCodeExtra != 0)
-					return CompanyZipCode.ToString() + "-" + CompanyZipCodeExtra.ToString();
+				if (CompanyZipCodeExtra != "")
+					return CompanyZipCode + "-" + CompanyZipCodeExtra;
 				else
-					return CompanyZipCode.ToString();
+					return CompanyZipCode;
 			}
 		}
 
@@ -378,7 +378,7 @@ namespace LandaNia.Data
         private CompanyAccountCollection m_Companies;
         private string m_CompanyName = "", m_VAT = "", m_CompanyPhone = "", m_CompanyFax = "", m_CompanyMail = ""; 
         private string m_CompanyURL = "", m_Address = "", m_Address2 = "", m_Place = "", m_Country = "";
-        private double m_ZipCode = 0, m_ZipCodeExtra = 0;
+        private string m_ZipCode = "", m_ZipCodeExtra = "";
         private string m_State = "";
         private string m_UserName = "", m_UserDepartment = "", m_UserFunction = "", m_UserMessage1 = "";
         private string m_UserMessage2 = "", m_UserPhone = "", m_UserFax = "", m_UserMail = "";

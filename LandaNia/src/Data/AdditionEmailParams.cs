@@ -6,11 +6,11 @@ namespace LandaNia.Data
 	public enum AdditionEmailParams
 	{
 		/// <summary>
-		/// Only 1, 2 and 4 are single bits; 3 equals SendMailAsPicture | SendMailAsHTML.
+		/// Each value is a single bit, so flags combine without standing for another.
 		/// </summary>
 		SendMailAsPicture = 1,
 		SendMailAsHTML = 2,
-		SkipCommunicationToCustomer = 3,
+		SkipCommunicationToCustomer = 8,
 		IgnoreEmail = 4
 	}
 }

@@ -240,6 +240,13 @@ namespace LandaNia.Data
 			OnNumberOfEmailAccountsChanged();
 		}
 
+		protected override void OnClear()
+		{
+			foreach (EmailAccount account in InnerList)
+				account.EmailAccountCollection = null;
+			base.OnClear();
+		}
+
 		protected override void OnClearComplete()
 		{
 			base.OnClearComplete ();

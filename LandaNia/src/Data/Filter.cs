@@ -622,11 +622,10 @@ namespace LandaNia.Data
 		/// </summary>
 		private string ParseSearchString(string searchString)
         {
-            string search = searchString;
-			// The dot is escaped first so the dots added for "?" and "*" are not escaped too.
-			search = search.Replace(".","\\.");
-			search = search.Replace("?",".");
-			search = search.Replace("*",".*");
+			// Every other character is escaped first so only "?" and "*" become wildcards.
+            string search = System.Text.RegularExpressions.Regex.Escape(searchString);
+			search = search.Replace("\\?",".");
+			search = search.Replace("\\*",".*");
 			return search;
 		}
 

@@ -1197,18 +1197,13 @@ namespace LandaNia.Data
             LandaniaPreferences newOpPrefs = new LandaniaPreferences();
             try
             {
-                // The copy is made only when the config file exists. Otherwise the caller gets a
-                // new object with default values, not a copy of this one.
-                if (File.Exists(Path))
-                {
-                    XmlSerializer sr = new XmlSerializer(typeof(LandaniaPreferences));
-                    sr.Serialize(m, this);
-                    m.Position = 0;
-                    newOpPrefs = (LandaniaPreferences)sr.Deserialize(m);
-                    // Marked as loaded so later STDPrinter assignments on the copy accept any
-                    // printer name.
-                    newOpPrefs.m_IsLoaded = true;
-                }
+                XmlSerializer sr = new XmlSerializer(typeof(LandaniaPreferences));
+                sr.Serialize(m, this);
+                m.Position = 0;
+                newOpPrefs = (LandaniaPreferences)sr.Deserialize(m);
+                // Marked as loaded so later STDPrinter assignments on the copy accept any
+                // printer name.
+                newOpPrefs.m_IsLoaded = true;
             }
             finally
             {

@@ -154,6 +154,7 @@ namespace LandaNia.Data
 				{					
 					steam = new FileStream(path, FileMode.Open, FileAccess.Read);
 					BinaryFormatter bf = new BinaryFormatter(null, new StreamingContext(StreamingContextStates.All, path));
+					bf.Binder = new ProjectFileBinder();
 					newProject = (ProjectFile)bf.Deserialize(steam);
 
 					newProject.SetLastSavePath(path);
@@ -168,6 +169,22 @@ namespace LandaNia.Data
 			}
 
 			return newProject;
+		}
+
+		/// <summary>
+		/// Lets a project file name only the program's own types and the framework types a saved
+		/// project holds (a list, and the holder of a field's type); any other type stops the load.
+		/// </summary>
+		private class ProjectFileBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = Type.GetType(typeName + ", " + assemblyName);
+				if (type == null || !(type.Assembly == typeof(ProjectFile).Assembly || type.IsPrimitive || type == typeof(string)
+					|| type == typeof(System.Collections.ArrayList) || type.FullName == "System.UnitySerializationHolder"))
+					throw new SerializationException("A project file does not hold " + typeName);
+				return type;
+			}
 		}
 
 		public void LoadTemplate(string template)

@@ -82,9 +82,11 @@ namespace LandaNia.Editors
             m_NoCountryListItem = new LandaNia.Logic.Country("--Country--", "");
             Items.Add(m_NoCountryListItem);
 
+            // With CountryNames each item's value is the country's name; with CountryCodes the item
+            // is the Country itself, which compares by its ISO code.
             foreach (LandaNia.Logic.Country c in LandaNia.Logic.Countries.Instance)
             {
-                Items.Add(c);
+                Items.Add(TypeInList == ValueListChoice.CountryNames ? (object)new ListItem(c.FullName, c.FullName) : c);
             }
         }
 

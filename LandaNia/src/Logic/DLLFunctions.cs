@@ -8,11 +8,11 @@ namespace LandaNia.Logic
     public class DLLFunctions
     {
         /// <summary>
-        /// The signature declares 64-bit longs for the window handle and show flag, so callers must
-        /// match this declaration exactly.
+        /// The window handle and the result are pointer-sized and the show flag is an int, as the
+        /// native function declares them, in 32-bit and 64-bit processes alike.
         /// </summary>
         [DllImport("Shell32.dll", EntryPoint="ShellExecute")]
-        internal static extern long ShellExecute(long hwnd, string lpOperation, 
-            string lpFile, string lpParameters, string lpDirectory, long nShowCMD); 
+        internal static extern System.IntPtr ShellExecute(System.IntPtr hwnd, string lpOperation, 
+            string lpFile, string lpParameters, string lpDirectory, int nShowCMD); 
     }
 }

@@ -216,8 +216,8 @@ namespace LandaNia.Wizards
 				txtCompanyPhone.Text = m_Account.CompanyPhone;
 				txtCompanyFax.Text = m_Account.CompanyFax;
 				txtCompanyEmail.Text = m_Account.CompanyMail;
-				// The zip codes are numbers. For an account that was not created from the data
-				// source, the box starts empty instead of showing the number.
+				// For an account that was not created from the data source, the box starts empty
+				// instead of showing the stored zip code.
 				txtCompanyZipcode.Text = m_Account.IsCreatedFromDataSource ? m_Account.CompanyZipCode.ToString(): "";
 				txtCompanyAddress.Text = m_Account.CompanyAddress;
 				txtCompanyURL.Text = m_Account.CompanyURL;
@@ -402,13 +402,13 @@ namespace LandaNia.Wizards
 			m_Account.CompanyName = txtCompanyName.Text;
 			m_Account.VAT = txtCompanyVAT.Text;
 			m_Account.CompanyAddress = txtCompanyAddress.Text;
-			// An empty zip code is stored as 0. Non-numeric text keeps the stored zip code, and
-			// parsing follows the current culture.
+			// An empty zip code is stored as empty. Non-numeric text keeps the stored zip code, and
+			// parsing follows the current culture; a number is stored as typed, leading zeros kept.
 			double zipCode;
 			if (double.TryParse(txtCompanyZipcode.Text, out zipCode))
-				m_Account.CompanyZipCode = zipCode;
+				m_Account.CompanyZipCode = txtCompanyZipcode.Text;
 			else if (txtCompanyZipcode.Text == "")
-				m_Account.CompanyZipCode = 0;
+				m_Account.CompanyZipCode = "";
 			m_Account.CompanyCity = txtCompanyCity.Text;
 			m_Account.CompanyPhone = txtCompanyPhone.Text;
 			m_Account.CompanyFax = txtCompanyFax.Text;
@@ -421,9 +421,9 @@ namespace LandaNia.Wizards
 			{
 				double zipCodeExtra;
 				if (double.TryParse(txtCompanyZipCodeExtra.Text, out zipCodeExtra))
-					m_Account.CompanyZipCodeExtra = zipCodeExtra;
+					m_Account.CompanyZipCodeExtra = txtCompanyZipCodeExtra.Text;
 				else if (txtCompanyZipCodeExtra.Text == "")
-					m_Account.CompanyZipCodeExtra = 0;
+					m_Account.CompanyZipCodeExtra = "";
 				m_Account.CompanyState = txtCompanyState.Text;
 			}
 			// A new account is not yet in the collection, so it is added before saving through it.
