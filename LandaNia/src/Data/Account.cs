@@ -117,8 +117,8 @@ namespace LandaNia.Data
 			get 
 			{
 				// Example: zip 02345 with extra 0789 gives "02345-0789"; with no extra only "02345"
-				// is returned.
-				if (CompanyZipCodeExtra != "")
+				// is returned. Account files written when zip codes were numbers hold 0 for none.
+				if (CompanyZipCodeExtra != "" && CompanyZipCodeExtra != "0")
 					return CompanyZipCode + "-" + CompanyZipCodeExtra;
 				else
 					return CompanyZipCode;
